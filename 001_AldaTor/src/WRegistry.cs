@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Win32;
+
+namespace AldaTor
+{
+    /// <summary>Class for registry calls</summary>
+    public class WRegistry
+    {
+        /// <summary>Hive Constant</summary>
+        public enum Hive
+        {
+            /// <summary>User Hive</summary>
+            User = 0,
+            /// <summary>Computer Hive</summary>
+            Computer = 1
+        }
+
+        /// <summary>Private data type</summary>
+        private object registryObject;
+        private bool regKeyExists;
+        private RegistryKey rk;
+
+        /// <summary>Public registry object</summary>
+        public const string WPRegistryValue_UserOptions = "UserOptions";
+
+        /// <summary>Standard constructor</summary>
+        public WRegistry(Hive IsUser, string Key)
+        {
+            createRegistryKey(IsUser, Key);
+        }
+
+        /// <summary>Standard constructor</summary>
+        public WRegistry(Hive IsUser, string ProductID, string Key)
+        {
+            createRegistryKey(IsUser, ProductID, Key);
+        }
+
+        /// <summary>Write to the Microsoft Windows registry</summary>
+        /// <param name="IsUser">Either the  user hive or computer hive</param>
+        /// <param name="ProductID">The product ID</param>
+        /// <param name="Key">Registry key</param>
+        /// <param name="Value">Registry value</param>
+        /// <param name="WriteData">Data to be written</param>
+        public WRegistry(Hive IsUser, string ProductID, string Key, string Value, object WriteData)
+        {
+            createRegistryKey(IsUser, ProductID, Key);
+            rk.SetValue(Value, WriteData);
+        }
+
+        /// <summary>Write to the Microsoft Windows registry</summary>
+        /// <param name="IsUser">Either the  user hive or computer hive</param>
+        /// <param name="ProductID">The product ID</param>
+        /// <param name="Key">Registry key</param>
+        /// <param name="Value">Registry value</param>
+        /// <param name="WriteData">Data to be written</param>
+        /// <param name="valueKind">Kind of value in private data</param>
+        public WRegistry(Hive IsUser, string ProductID, string Key, string Value, object WriteData, RegistryValueKind valueKind)
+        {
+            createRegistryKey(IsUser, ProductID, Key);
+            rk.SetValue(Value, WriteData, valueKind);
+        }
+
+        /// <summary>Read from the registry</summary>
+        /// <param name="ProductID"></param>
+        /// <param name="Key"></param>
+        /// <param name="Value"></param>
+        public WRegistry(Hive IsUser, string ProductID, string Key, string Value)
+        {
+            createRegistryKey(IsUser, ProductID, Key);
+            registryObject = rk.GetValue(Value);
+        }
+
+        /// <summary>Registry data</summary>
+        /// <returns>registryObject</returns>
+        public object RegData
+        {
+            get { return registryObject; }
+            set { registryObject = value; }
+        }
+
+        /// <summary>Key exists</summary>
+        /// <returns>regKeyExists</returns>
+        public bool KeyExists
+        {
+            get { return regKeyExists; }
+        }
+        private void createRegistryKey(Hive c, string e, string x)
+        {
+            try
+            {
+                rk = c == Hive.User ? Registry.CurrentUser : Registry.LocalMachine;
+                rk.CreateSubKey("SOFTWARE" + "\\" + e + "\\" + x);
+                rk = rk.OpenSubKey("SOFTWARE" + "\\" + e + "\\" + x, true);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        private void createRegistryKey(Hive c, string e)
+        {
+            try
+            {
+                rk = c == Hive.User ? Registry.CurrentUser : Registry.LocalMachine;
+                if (c == Hive.User)
+                {
+                    rk.CreateSubKey(e);
+                    rk = rk.OpenSubKey(e, true);
+                }
+                else
+                {
+                    rk = rk.OpenSubKey(e, false);
+                    if (rk == null)
+                    {
+                        regKeyExists = false;
+                    }
+                    else
+                    {
+                        regKeyExists = true;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                WError.Show(Environment.StackTrace, ex, 1000);
+            }
+        }
+
+        /// <summary>Get data out of the registry</summary>
+        /// <param name="Value">Value in registry</param>
+        /// <returns>registry</returns>
+        public object GetData(string Value)
+        {
+            return rk.GetValue(Value);
+        }
+
+        /// <summary>Deletes the subkey and any child subkeys.</summary>
+        /// <param name="SubKey">Name of the subkey</param>
+        public void DeleteSubKeyTree(string SubKey)
+        {
+            try
+            {
+                rk.DeleteSubKeyTree(SubKey);
+            }
+            catch (Exception ex)
+            {
+                WError.Show(Environment.StackTrace, ex, 1000);
+            }
+        }
+
+        /// <summary>Write data to the Microsoft Windows registry</summary>
+        /// <param name="Value">Value in registry</param>
+        /// <param name="WriteData">Data to write to key</param>
+        /// <returns>rel</returns>
+        public int WriteData(string Value, object WriteData)
+        {
+            int rel = 0;
+            try
+            {
+                rk.SetValue(Value, WriteData);
+            }
+            catch
+            {
+                rel = -1;
+
+            }
+            return rel;
+        }
+
+        /// <summary>Write data to the Microsoft Windows registry</summary>
+        /// <param name="Value">Value in registry</param>
+        /// <param name="WriteData">Data to write to key</param>
+        /// <param name="valueKind">Kind of value in private data</param>
+        /// <returns>rel</returns>
+        public int WriteData(string Value, object WriteData, RegistryValueKind valueKind)
+        {
+            int rel = 0;
+            try
+            {
+                rk.SetValue(Value, WriteData, valueKind);
+            }
+            catch
+            {
+                rel = -1;
+
+            }
+            return rel;
+        }
+
+        /// <summary>Return a list of the subkeynames</summary>
+        /// <returns>strl</returns>
+        public List<string> GetSubKeyNames()
+        {
+            List<string> strl = new List<string>();
+            foreach (string str in rk.GetSubKeyNames())
+            {
+                strl.Add(str);
+            }
+            return strl;
+        }
+    }
+}

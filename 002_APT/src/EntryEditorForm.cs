@@ -1,0 +1,692 @@
+using System;
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.Data.SqlClient;
+using System.Data;
+using System.Drawing.Design;
+using System.Drawing;
+using AldaTor;
+
+public sealed class EntryEditorForm : Form
+{
+	
+	private Label laenderkennziffernLabel;
+	
+	private Label drahtlosLabel;
+	
+	private Label offsetLabel;
+	
+	private DateTimePicker referenzdatumDateTimePicker1;
+	
+	private Label dateiLabel2;
+	
+	private Label bemerkungLabel2;
+	
+	private Label waehrungLabel2;
+	
+	private Button uebernehmenButton;
+	
+	private WCancelButton abbrechenButton;
+	
+	private Button sucheButton;
+	
+	private Label referenzdatumLabel;
+	
+	private IContainer components;
+
+	private bool isNewEntry;
+	private string DSridSaver;
+	public string recordTitle;
+	public string headerText;
+	public string detailsText;
+	private Label fachLabel;
+	private TextBox dateiTextBox;
+	private TextBox bemerkungTextBox;
+	private NumericUpDown mengeNumericUpDown;
+	private Label mengeLabel;
+	private GroupBox groupBoxMasseinheit;
+	private Label staafsLabel;
+	private NumericUpDown staikaNumericUpDown;
+	private Label einheitLabel;
+	private GroupBox groupBoxGrundstoff;
+	private Label carusoLabel;
+	private Label laenge1Label;
+	private NumericUpDown barkClathrateNumericUpDown;
+	private NumericUpDown langModulationNumericUpDown;
+	private NumericUpDown hypognathusNumericUpDown;
+	private NumericUpDown bodarkNumericUpDown;
+	private NumericUpDown cascadiaNumericUpDown;
+	private Label bemerkungLabel;
+	public EntryEditorForm(bool pNewEntry, string pConnectionString, string pDatenummer)
+	{
+        InitializeComponent();
+		AldaTor.WDatabaseOptions.sqlConAldaTor.ConnectionString = pConnectionString;
+        isNewEntry = pNewEntry;
+        DSridSaver = pDatenummer;
+    }
+
+    protected override void Dispose(bool disposing)
+	{
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+	
+	private void InitializeComponent()
+	{
+		ComponentResourceManager resources = new ComponentResourceManager(typeof(EntryEditorForm));
+		this.laenderkennziffernLabel = new System.Windows.Forms.Label();
+		this.drahtlosLabel = new System.Windows.Forms.Label();
+		this.offsetLabel = new System.Windows.Forms.Label();
+		this.referenzdatumDateTimePicker1 = new System.Windows.Forms.DateTimePicker();
+		this.bemerkungTextBox = new System.Windows.Forms.TextBox();
+		this.bemerkungLabel = new System.Windows.Forms.Label();
+		this.dateiLabel2 = new System.Windows.Forms.Label();
+		this.waehrungLabel2 = new System.Windows.Forms.Label();
+		this.fachLabel = new System.Windows.Forms.Label();
+		this.uebernehmenButton = new System.Windows.Forms.Button();
+		this.dateiTextBox = new System.Windows.Forms.TextBox();
+		this.bemerkungLabel2 = new System.Windows.Forms.Label();
+		this.mengeNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.mengeLabel = new System.Windows.Forms.Label();
+		this.groupBoxMasseinheit = new System.Windows.Forms.GroupBox();
+		this.staafsLabel = new System.Windows.Forms.Label();
+		this.staikaNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.einheitLabel = new System.Windows.Forms.Label();
+		this.referenzdatumLabel = new System.Windows.Forms.Label();
+		this.groupBoxGrundstoff = new System.Windows.Forms.GroupBox();
+		this.cascadiaNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.bodarkNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.hypognathusNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.langModulationNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.barkClathrateNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.laenge1Label = new System.Windows.Forms.Label();
+		this.carusoLabel = new System.Windows.Forms.Label();
+		this.sucheButton = new System.Windows.Forms.Button();
+		this.abbrechenButton = new AldaTor.WCancelButton();
+		((System.ComponentModel.ISupportInitialize)(this.mengeNumericUpDown)).BeginInit();
+		this.groupBoxMasseinheit.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)(this.staikaNumericUpDown)).BeginInit();
+		this.groupBoxGrundstoff.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)(this.cascadiaNumericUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.bodarkNumericUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.hypognathusNumericUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.langModulationNumericUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.barkClathrateNumericUpDown)).BeginInit();
+		this.SuspendLayout();
+		// 
+		// laenderkennziffernLabel
+		// 
+		this.laenderkennziffernLabel.Location = new System.Drawing.Point(80, 8);
+		this.laenderkennziffernLabel.Name = "laenderkennziffernLabel";
+		this.laenderkennziffernLabel.Size = new System.Drawing.Size(432, 16);
+		this.laenderkennziffernLabel.TabIndex = 118;
+		this.laenderkennziffernLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// drahtlosLabel
+		// 
+		this.drahtlosLabel.Location = new System.Drawing.Point(80, 32);
+		this.drahtlosLabel.Name = "drahtlosLabel";
+		this.drahtlosLabel.Size = new System.Drawing.Size(432, 40);
+		this.drahtlosLabel.TabIndex = 117;
+		// 
+		// offsetLabel
+		// 
+		this.offsetLabel.Location = new System.Drawing.Point(280, 200);
+		this.offsetLabel.Name = "offsetLabel";
+		this.offsetLabel.Size = new System.Drawing.Size(32, 16);
+		this.offsetLabel.TabIndex = 116;
+		this.offsetLabel.Text = "Offset";
+		this.offsetLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// referenzdatumDateTimePicker1
+		// 
+		this.referenzdatumDateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+		this.referenzdatumDateTimePicker1.Location = new System.Drawing.Point(360, 200);
+		this.referenzdatumDateTimePicker1.Name = "referenzdatumDateTimePicker1";
+		this.referenzdatumDateTimePicker1.Size = new System.Drawing.Size(128, 20);
+		this.referenzdatumDateTimePicker1.TabIndex = 8;
+		this.referenzdatumDateTimePicker1.ValueChanged += new System.EventHandler(this.referenzdatumDateTimePicker1_ValueChanged);
+		// 
+		// bemerkungTextBox
+		// 
+		this.bemerkungTextBox.Location = new System.Drawing.Point(8, 248);
+		this.bemerkungTextBox.Multiline = true;
+		this.bemerkungTextBox.Name = "bemerkungTextBox";
+		this.bemerkungTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+		this.bemerkungTextBox.Size = new System.Drawing.Size(504, 40);
+		this.bemerkungTextBox.TabIndex = 9;
+		this.bemerkungTextBox.TextChanged += new System.EventHandler(this.bemerkungTextBox_TextChanged);
+		// 
+		// bemerkungLabel
+		// 
+		this.bemerkungLabel.Location = new System.Drawing.Point(8, 232);
+		this.bemerkungLabel.Name = "bemerkungLabel";
+		this.bemerkungLabel.Size = new System.Drawing.Size(320, 16);
+		this.bemerkungLabel.TabIndex = 113;
+		this.bemerkungLabel.Text = "Bemerkung (nur echte Umlaute)";
+		this.bemerkungLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// dateiLabel2
+		// 
+		this.dateiLabel2.Location = new System.Drawing.Point(8, 32);
+		this.dateiLabel2.Name = "dateiLabel2";
+		this.dateiLabel2.Size = new System.Drawing.Size(64, 16);
+		this.dateiLabel2.TabIndex = 112;
+		this.dateiLabel2.Text = "Waehrung";
+		this.dateiLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// waehrungLabel2
+		// 
+		this.waehrungLabel2.Location = new System.Drawing.Point(8, 8);
+		this.waehrungLabel2.Name = "waehrungLabel2";
+		this.waehrungLabel2.Size = new System.Drawing.Size(64, 16);
+		this.waehrungLabel2.TabIndex = 111;
+		this.waehrungLabel2.Text = "Land";
+		this.waehrungLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// fachLabel
+		// 
+		this.fachLabel.Location = new System.Drawing.Point(8, 296);
+		this.fachLabel.Name = "fachLabel";
+		this.fachLabel.Size = new System.Drawing.Size(320, 16);
+		this.fachLabel.TabIndex = 122;
+		this.fachLabel.Text = "Gebäudefach Nummer für PN (10 Ziffern, sonst nichts)";
+		this.fachLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// uebernehmenButton
+		// 
+		this.uebernehmenButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+		this.uebernehmenButton.Image = ((System.Drawing.Image)(ImageResources.aqu()));
+		this.uebernehmenButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		this.uebernehmenButton.Location = new System.Drawing.Point(440, 392);
+		this.uebernehmenButton.Name = "uebernehmenButton";
+		this.uebernehmenButton.Size = new System.Drawing.Size(75, 23);
+		this.uebernehmenButton.TabIndex = 13;
+		this.uebernehmenButton.Text = "       &OK";
+		this.uebernehmenButton.Click += new System.EventHandler(this.uebernehmenButton_Click);
+		// 
+		// dateiTextBox
+		// 
+		this.dateiTextBox.Location = new System.Drawing.Point(8, 312);
+		this.dateiTextBox.Multiline = true;
+		this.dateiTextBox.Name = "dateiTextBox";
+		this.dateiTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+		this.dateiTextBox.Size = new System.Drawing.Size(504, 72);
+		this.dateiTextBox.TabIndex = 10;
+		this.dateiTextBox.TextChanged += new System.EventHandler(this.dateiTextBox_TextChanged);
+		// 
+		// bemerkungLabel2
+		// 
+		this.bemerkungLabel2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.bemerkungLabel2.Location = new System.Drawing.Point(8, 80);
+		this.bemerkungLabel2.Name = "bemerkungLabel2";
+		this.bemerkungLabel2.Size = new System.Drawing.Size(56, 16);
+		this.bemerkungLabel2.TabIndex = 124;
+		this.bemerkungLabel2.Text = "Staffel";
+		this.bemerkungLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// mengeNumericUpDown
+		// 
+		this.mengeNumericUpDown.DecimalPlaces = 2;
+		this.mengeNumericUpDown.Increment = new decimal(new int[] {
+            25,
+            0,
+            0,
+            131072});
+		this.mengeNumericUpDown.Location = new System.Drawing.Point(96, 200);
+		this.mengeNumericUpDown.Maximum = new decimal(new int[] {
+            9999999,
+            0,
+            0,
+            0});
+		this.mengeNumericUpDown.Name = "mengeNumericUpDown";
+		this.mengeNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.mengeNumericUpDown.TabIndex = 7;
+		this.mengeNumericUpDown.ValueChanged += new System.EventHandler(this.mengeNumericUpDown_ValueChanged);
+		// 
+		// mengeLabel
+		// 
+		this.mengeLabel.Location = new System.Drawing.Point(16, 200);
+		this.mengeLabel.Name = "mengeLabel";
+		this.mengeLabel.Size = new System.Drawing.Size(64, 16);
+		this.mengeLabel.TabIndex = 136;
+		this.mengeLabel.Text = "Menge";
+		this.mengeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// groupBoxMasseinheit
+		// 
+		this.groupBoxMasseinheit.BackColor = System.Drawing.SystemColors.Control;
+		this.groupBoxMasseinheit.Controls.Add(this.cascadiaNumericUpDown);
+		this.groupBoxMasseinheit.Controls.Add(this.staafsLabel);
+		this.groupBoxMasseinheit.Controls.Add(this.staikaNumericUpDown);
+		this.groupBoxMasseinheit.Controls.Add(this.einheitLabel);
+		this.groupBoxMasseinheit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.groupBoxMasseinheit.Location = new System.Drawing.Point(264, 112);
+		this.groupBoxMasseinheit.Name = "groupBoxMasseinheit";
+		this.groupBoxMasseinheit.Size = new System.Drawing.Size(248, 80);
+		this.groupBoxMasseinheit.TabIndex = 135;
+		this.groupBoxMasseinheit.TabStop = false;
+		this.groupBoxMasseinheit.Text = "Maßeinheit";
+		// 
+		// staafsLabel
+		// 
+		this.staafsLabel.Location = new System.Drawing.Point(8, 48);
+		this.staafsLabel.Name = "staafsLabel";
+		this.staafsLabel.Size = new System.Drawing.Size(64, 16);
+		this.staafsLabel.TabIndex = 120;
+		this.staafsLabel.Text = "Staafs";
+		this.staafsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// staikaNumericUpDown
+		// 
+		this.staikaNumericUpDown.DecimalPlaces = 2;
+		this.staikaNumericUpDown.Increment = new decimal(new int[] {
+            25,
+            0,
+            0,
+            131072});
+		this.staikaNumericUpDown.Location = new System.Drawing.Point(96, 24);
+		this.staikaNumericUpDown.Maximum = new decimal(new int[] {
+            9999999,
+            0,
+            0,
+            0});
+		this.staikaNumericUpDown.Name = "staikaNumericUpDown";
+		this.staikaNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.staikaNumericUpDown.TabIndex = 4;
+		this.staikaNumericUpDown.ValueChanged += new System.EventHandler(this.staikaNumericUpDown_ValueChanged);
+		// 
+		// einheitLabel
+		// 
+		this.einheitLabel.Location = new System.Drawing.Point(8, 24);
+		this.einheitLabel.Name = "einheitLabel";
+		this.einheitLabel.Size = new System.Drawing.Size(72, 16);
+		this.einheitLabel.TabIndex = 118;
+		this.einheitLabel.Text = "Einheit";
+		this.einheitLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// referenzdatumLabel
+		// 
+		this.referenzdatumLabel.Location = new System.Drawing.Point(8, 24);
+		this.referenzdatumLabel.Name = "referenzdatumLabel";
+		this.referenzdatumLabel.Size = new System.Drawing.Size(64, 16);
+		this.referenzdatumLabel.TabIndex = 118;
+		this.referenzdatumLabel.Text = "Einheit";
+		this.referenzdatumLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// groupBoxGrundstoff
+		// 
+		this.groupBoxGrundstoff.BackColor = System.Drawing.SystemColors.Control;
+		this.groupBoxGrundstoff.Controls.Add(this.hypognathusNumericUpDown);
+		this.groupBoxGrundstoff.Controls.Add(this.langModulationNumericUpDown);
+		this.groupBoxGrundstoff.Controls.Add(this.carusoLabel);
+		this.groupBoxGrundstoff.Controls.Add(this.referenzdatumLabel);
+		this.groupBoxGrundstoff.Location = new System.Drawing.Point(8, 112);
+		this.groupBoxGrundstoff.Name = "groupBoxGrundstoff";
+		this.groupBoxGrundstoff.Size = new System.Drawing.Size(248, 80);
+		this.groupBoxGrundstoff.TabIndex = 134;
+		this.groupBoxGrundstoff.TabStop = false;
+		this.groupBoxGrundstoff.Text = "Grundbetrag/Gebühr";
+		// 
+		// cascadiaNumericUpDown
+		// 
+		this.cascadiaNumericUpDown.DecimalPlaces = 2;
+		this.cascadiaNumericUpDown.Increment = new decimal(new int[] {
+            25,
+            0,
+            0,
+            131072});
+		this.cascadiaNumericUpDown.Location = new System.Drawing.Point(96, 48);
+		this.cascadiaNumericUpDown.Maximum = new decimal(new int[] {
+            9999999,
+            0,
+            0,
+            0});
+		this.cascadiaNumericUpDown.Name = "cascadiaNumericUpDown";
+		this.cascadiaNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.cascadiaNumericUpDown.TabIndex = 6;
+		this.cascadiaNumericUpDown.ValueChanged += new System.EventHandler(this.cascadiaNumericUpDown_ValueChanged);
+		// 
+		// bodarkNumericUpDown
+		// 
+		this.bodarkNumericUpDown.DecimalPlaces = 2;
+		this.bodarkNumericUpDown.Increment = new decimal(new int[] {
+            25,
+            0,
+            0,
+            131072});
+		this.bodarkNumericUpDown.Location = new System.Drawing.Point(360, 80);
+		this.bodarkNumericUpDown.Maximum = new decimal(new int[] {
+            9999999,
+            0,
+            0,
+            0});
+		this.bodarkNumericUpDown.Name = "bodarkNumericUpDown";
+		this.bodarkNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.bodarkNumericUpDown.TabIndex = 2;
+		this.bodarkNumericUpDown.ValueChanged += new System.EventHandler(this.bodarkNumericUpDown_ValueChanged);
+		// 
+		// hypognathusNumericUpDown
+		// 
+		this.hypognathusNumericUpDown.DecimalPlaces = 2;
+		this.hypognathusNumericUpDown.Increment = new decimal(new int[] {
+            25,
+            0,
+            0,
+            131072});
+		this.hypognathusNumericUpDown.Location = new System.Drawing.Point(88, 24);
+		this.hypognathusNumericUpDown.Maximum = new decimal(new int[] {
+            9999999,
+            0,
+            0,
+            0});
+		this.hypognathusNumericUpDown.Name = "hypognathusNumericUpDown";
+		this.hypognathusNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.hypognathusNumericUpDown.TabIndex = 3;
+		this.hypognathusNumericUpDown.ValueChanged += new System.EventHandler(this.hypognathusNumericUpDown_ValueChanged);
+		// 
+		// langModulationNumericUpDown
+		// 
+		this.langModulationNumericUpDown.DecimalPlaces = 2;
+		this.langModulationNumericUpDown.Increment = new decimal(new int[] {
+            25,
+            0,
+            0,
+            131072});
+		this.langModulationNumericUpDown.Location = new System.Drawing.Point(88, 48);
+		this.langModulationNumericUpDown.Maximum = new decimal(new int[] {
+            9999999,
+            0,
+            0,
+            0});
+		this.langModulationNumericUpDown.Name = "langModulationNumericUpDown";
+		this.langModulationNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.langModulationNumericUpDown.TabIndex = 5;
+		this.langModulationNumericUpDown.ValueChanged += new System.EventHandler(this.langModulationNumericUpDown_ValueChanged);
+		// 
+		// barkClathrateNumericUpDown
+		// 
+		this.barkClathrateNumericUpDown.DecimalPlaces = 2;
+		this.barkClathrateNumericUpDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.barkClathrateNumericUpDown.Increment = new decimal(new int[] {
+            25,
+            0,
+            0,
+            131072});
+		this.barkClathrateNumericUpDown.Location = new System.Drawing.Point(96, 80);
+		this.barkClathrateNumericUpDown.Maximum = new decimal(new int[] {
+            9999999,
+            0,
+            0,
+            0});
+		this.barkClathrateNumericUpDown.Name = "barkClathrateNumericUpDown";
+		this.barkClathrateNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.barkClathrateNumericUpDown.TabIndex = 1;
+		this.barkClathrateNumericUpDown.ValueChanged += new System.EventHandler(this.barkClathrateNumericUpDown_ValueChanged);
+		// 
+		// laenge1Label
+		// 
+		this.laenge1Label.Location = new System.Drawing.Point(272, 80);
+		this.laenge1Label.Name = "laenge1Label";
+		this.laenge1Label.Size = new System.Drawing.Size(56, 16);
+		this.laenge1Label.TabIndex = 141;
+		this.laenge1Label.Text = "Gebühr";
+		this.laenge1Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// carusoLabel
+		// 
+		this.carusoLabel.Location = new System.Drawing.Point(8, 48);
+		this.carusoLabel.Name = "carusoLabel";
+		this.carusoLabel.Size = new System.Drawing.Size(64, 16);
+		this.carusoLabel.TabIndex = 120;
+		this.carusoLabel.Text = "Staafs";
+		this.carusoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// sucheButton
+		// 
+		this.sucheButton.Image = ((System.Drawing.Image)(ImageResources.aqk()));
+		this.sucheButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		this.sucheButton.Location = new System.Drawing.Point(352, 392);
+		this.sucheButton.Name = "sucheButton";
+		this.sucheButton.Size = new System.Drawing.Size(75, 23);
+		this.sucheButton.TabIndex = 12;
+		this.sucheButton.Text = "    &Find";
+		this.sucheButton.Visible = false;
+		// 
+		// abbrechenButton
+		// 
+		this.abbrechenButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+		this.abbrechenButton.Image = ((System.Drawing.Image)(ImageResources.arc()));
+		this.abbrechenButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		this.abbrechenButton.Location = new System.Drawing.Point(264, 392);
+		this.abbrechenButton.Name = "abbrechenButton";
+		this.abbrechenButton.Size = new System.Drawing.Size(75, 23);
+		this.abbrechenButton.TabIndex = 11;
+		this.abbrechenButton.Text = "    &Cancel";
+		this.abbrechenButton.WRequestConfirmation = true;
+		this.abbrechenButton.WUnsavedChangesExist = true;
+		// 
+		// EntryEditorForm
+		// 
+		this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+		this.ClientSize = new System.Drawing.Size(528, 421);
+		this.Controls.Add(this.bodarkNumericUpDown);
+		this.Controls.Add(this.laenge1Label);
+		this.Controls.Add(this.barkClathrateNumericUpDown);
+		this.Controls.Add(this.mengeNumericUpDown);
+		this.Controls.Add(this.mengeLabel);
+		this.Controls.Add(this.groupBoxMasseinheit);
+		this.Controls.Add(this.groupBoxGrundstoff);
+		this.Controls.Add(this.bemerkungLabel2);
+		this.Controls.Add(this.dateiTextBox);
+		this.Controls.Add(this.bemerkungTextBox);
+		this.Controls.Add(this.fachLabel);
+		this.Controls.Add(this.sucheButton);
+		this.Controls.Add(this.abbrechenButton);
+		this.Controls.Add(this.uebernehmenButton);
+		this.Controls.Add(this.laenderkennziffernLabel);
+		this.Controls.Add(this.drahtlosLabel);
+		this.Controls.Add(this.offsetLabel);
+		this.Controls.Add(this.referenzdatumDateTimePicker1);
+		this.Controls.Add(this.bemerkungLabel);
+		this.Controls.Add(this.dateiLabel2);
+		this.Controls.Add(this.waehrungLabel2);
+		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+		this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+		this.Name = "ao";
+		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+		this.Text = "Masse and Einheiten";
+		this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EntryEditorForm_FormClosing);
+		this.Load += new System.EventHandler(this.EntryEditorForm_Load);
+		((System.ComponentModel.ISupportInitialize)(this.mengeNumericUpDown)).EndInit();
+		this.groupBoxMasseinheit.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)(this.staikaNumericUpDown)).EndInit();
+		this.groupBoxGrundstoff.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)(this.cascadiaNumericUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.bodarkNumericUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.hypognathusNumericUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.langModulationNumericUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.barkClathrateNumericUpDown)).EndInit();
+		this.ResumeLayout(false);
+		this.PerformLayout();
+
+	}
+	
+	private void EntryEditorForm_Load(object sender, System.EventArgs e)
+	{
+		this.laenderkennziffernLabel.Text = this.headerText;
+        this.drahtlosLabel.Text = this.detailsText;
+        try
+        {
+            if (this.isNewEntry)
+            {
+                this.Text = "Buchung " + this.recordTitle;
+            }
+            else
+            {
+                this.Text = "Masse and Einheiten";
+                AldaTor.WDatabaseOptions.SqlConAldaTorOpen();
+                int convert = System.Convert.ToInt32(this.DSridSaver);
+                System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand("InhaltFuerMassEunitButtonClick", AldaTor.WDatabaseOptions.sqlConAldaTor);
+                sqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
+                sqlCommand.Parameters.Add("@ibuc_ID", System.Data.SqlDbType.Int).Value = convert;
+                sqlCommand.Parameters.Add("@oRetVal", System.Data.SqlDbType.Int);
+                sqlCommand.Parameters["@oRetVal"].Direction = System.Data.ParameterDirection.ReturnValue;
+                sqlCommand.Parameters.Add("@ibuc_referenzdatum", System.Data.SqlDbType.DateTime);
+                sqlCommand.Parameters["@ibuc_referenzdatum"].Direction = System.Data.ParameterDirection.Output;
+                sqlCommand.Parameters.Add("@ibuc_menge", System.Data.SqlDbType.Money);
+                sqlCommand.Parameters["@ibuc_menge"].Direction = System.Data.ParameterDirection.Output;
+                sqlCommand.Parameters.Add("@ibuc_staffel", System.Data.SqlDbType.Real);
+                sqlCommand.Parameters["@ibuc_staffel"].Direction = System.Data.ParameterDirection.Output;
+                sqlCommand.Parameters.Add("@ibuc_hypognathus", System.Data.SqlDbType.Real);
+                sqlCommand.Parameters["@ibuc_hypognathus"].Direction = System.Data.ParameterDirection.Output;
+                sqlCommand.Parameters.Add("@ibuc_bark", System.Data.SqlDbType.Real);
+                sqlCommand.Parameters["@ibuc_bark"].Direction = System.Data.ParameterDirection.Output;
+                sqlCommand.Parameters.Add("@ibuc_cascadia", System.Data.SqlDbType.Real);
+                sqlCommand.Parameters["@ibuc_cascadia"].Direction = System.Data.ParameterDirection.Output;
+                sqlCommand.Parameters.Add("@ibuc_barkClathrate", System.Data.SqlDbType.Money);
+                sqlCommand.Parameters["@ibuc_barkClathrate"].Direction = System.Data.ParameterDirection.Output;
+                sqlCommand.Parameters.Add("@ibuc_offset", System.Data.SqlDbType.Money);
+                sqlCommand.Parameters["@ibuc_offset"].Direction = System.Data.ParameterDirection.Output;
+                sqlCommand.Parameters.Add("@ibuc_notiz", System.Data.SqlDbType.VarChar, 1024);
+                sqlCommand.Parameters["@ibuc_notiz"].Direction = System.Data.ParameterDirection.Output;
+                sqlCommand.Parameters.Add("@ibuc_bauteilId", System.Data.SqlDbType.VarChar, 1024);
+                sqlCommand.Parameters["@ibuc_bauteilId"].Direction = System.Data.ParameterDirection.Output;
+                if (AldaTor.WDatabaseOptions.SqlConAldaTorOpen())
+                {
+                    sqlCommand.ExecuteNonQuery();
+                    int num = System.Convert.ToInt32(sqlCommand.Parameters["@oRetVal"].Value);
+                    if (num == 0)
+                    {
+                        this.referenzdatumDateTimePicker1.Value = System.Convert.ToDateTime(sqlCommand.Parameters["@ibuc_referenzdatum"].Value);
+                        this.barkClathrateNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_menge"].Value);
+                        this.hypognathusNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_staffel"].Value);
+                        this.langModulationNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_hypognathus"].Value);
+                        this.staikaNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_bark"].Value);
+                        this.cascadiaNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_cascadia"].Value);
+                        this.mengeNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_barkClathrate"].Value);
+                        this.bodarkNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_offset"].Value);
+                        this.bemerkungTextBox.Text = System.Convert.ToString(sqlCommand.Parameters["@ibuc_notiz"].Value);
+                        this.dateiTextBox.Text = System.Convert.ToString(sqlCommand.Parameters["@ibuc_bauteilId"].Value);
+                        AldaTor.WDatabaseOptions.SqlConAldaTorClose();
+                    }
+                }
+            }
+        }
+        catch (System.Exception ex)
+        {
+            AldaTor.WError.Show(System.Environment.StackTrace, ex, 1000);
+            this.Cursor = System.Windows.Forms.Cursors.Default;
+        }
+        finally
+        {
+            AldaTor.WDatabaseOptions.SqlConAldaTorClose();
+        }
+        this.abbrechenButton.Initialise(this.Name);
+    }
+	
+	private void uebernehmenButton_Click(object sender, System.EventArgs e)
+	{
+		try
+		{
+			System.Data.SqlClient.SqlCommand sqlCommand;
+			if (this.isNewEntry)
+			{
+                int convert = System.Convert.ToInt32(this.DSridSaver);
+				sqlCommand = new System.Data.SqlClient.SqlCommand("InhaltFuerEinzelstuecksaetzeEinfuegen", AldaTor.WDatabaseOptions.sqlConAldaTor);
+				sqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
+                sqlCommand.Parameters.Add("@ibuc_datenummer", System.Data.SqlDbType.Int).Value = convert;
+			}
+			else
+			{
+				int convert2 = System.Convert.ToInt32(this.DSridSaver);
+                sqlCommand = new System.Data.SqlClient.SqlCommand("InhaltFuerKlammern√ºbernehmenButtonClick", AldaTor.WDatabaseOptions.sqlConAldaTor);
+				sqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
+				sqlCommand.Parameters.Add("@ibuc_ID", System.Data.SqlDbType.Int).Value = convert2;
+			}
+            sqlCommand.Parameters.Add("@ibuc_referenzdatum", System.Data.SqlDbType.DateTime).Value = this.referenzdatumDateTimePicker1.Value;
+			sqlCommand.Parameters.Add("@ibuc_menge", System.Data.SqlDbType.Money).Value = this.barkClathrateNumericUpDown.Value;
+            sqlCommand.Parameters.Add("@ibuc_staffel", System.Data.SqlDbType.Real).Value = this.hypognathusNumericUpDown.Value;
+            sqlCommand.Parameters.Add("@ibuc_hypognathus", System.Data.SqlDbType.Real).Value = this.langModulationNumericUpDown.Value;
+			sqlCommand.Parameters.Add("@ibuc_bark", System.Data.SqlDbType.Real).Value = this.staikaNumericUpDown.Value;
+            sqlCommand.Parameters.Add("@ibuc_cascadia", System.Data.SqlDbType.Real).Value = this.cascadiaNumericUpDown.Value;
+            sqlCommand.Parameters.Add("@ibuc_barkClathrate", System.Data.SqlDbType.Money).Value = this.mengeNumericUpDown.Value;
+			sqlCommand.Parameters.Add("@ibuc_offset", System.Data.SqlDbType.Money).Value = this.bodarkNumericUpDown.Value;
+			sqlCommand.Parameters.Add("@ibuc_notiz", System.Data.SqlDbType.Text).Value = this.bemerkungTextBox.Text;
+			sqlCommand.Parameters.Add("@ibuc_bauteilId", System.Data.SqlDbType.Text).Value = this.dateiTextBox.Text;
+			AldaTor.WDatabaseOptions.SqlConAldaTorOpen();
+			sqlCommand.ExecuteNonQuery();
+		}
+		catch (System.Exception ex)
+		{
+			AldaTor.WError.Show(System.Environment.StackTrace, ex, 1000);
+			this.Cursor = System.Windows.Forms.Cursors.Default;
+		}
+		finally
+		{
+			AldaTor.WDatabaseOptions.SqlConAldaTorClose();
+		}
+	}
+	
+	private void bodarkNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	{
+		this.abbrechenButton.WUnsavedChangesExist = true;
+	}
+	
+	private void hypognathusNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	{
+		this.abbrechenButton.WUnsavedChangesExist = true;
+	}
+	
+	private void langModulationNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	{
+		this.abbrechenButton.WUnsavedChangesExist = true;
+	}
+	
+	private void barkClathrateNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	{
+		this.abbrechenButton.WUnsavedChangesExist = true;
+	}
+	
+	private void staikaNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	{
+		this.abbrechenButton.WUnsavedChangesExist = true;
+	}
+	
+	private void cascadiaNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	{
+		this.abbrechenButton.WUnsavedChangesExist = true;
+	}
+	
+	private void referenzdatumDateTimePicker1_ValueChanged(object sender, System.EventArgs e)
+	{
+		this.abbrechenButton.WUnsavedChangesExist = true;
+	}
+
+	private void mengeNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	{
+		this.abbrechenButton.WUnsavedChangesExist = true;
+	}
+	
+	private void bemerkungTextBox_TextChanged(object sender, System.EventArgs e)
+	{
+		this.abbrechenButton.WUnsavedChangesExist = true;
+	}
+	
+	private void dateiTextBox_TextChanged(object sender, System.EventArgs e)
+	{
+		this.abbrechenButton.WUnsavedChangesExist = true;
+	}
+	
+	private void EntryEditorForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+	{
+		this.abbrechenButton.SaveOptions();
+		if (this.DialogResult == System.Windows.Forms.DialogResult.Cancel && !this.abbrechenButton.CancelOk())
+		{
+			e.Cancel = true;
+		}
+	}
+}
