@@ -15,4 +15,8 @@ internal sealed class ResourceStrings
     internal ResourceStrings()
     {
     }
+
+    // Blank placeholders: the button images are not part of the sources.
+    internal static System.Drawing.Bitmap gif16x_cancel_blue_001 { get { return new System.Drawing.Bitmap(16, 16); } }
+    internal static System.Drawing.Bitmap z_go2 { get { return new System.Drawing.Bitmap(16, 16); } }
 }

@@ -37,7 +37,8 @@ namespace AldaTor
 		public enum BackupRestoreResult
 		{
 			Success=0,
-			Error=1
+			Error=1,
+			OK=Success
 		}
 
 		#region UDF

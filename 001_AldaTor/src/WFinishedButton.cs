@@ -6,6 +6,7 @@ namespace AldaTor
     public class WFinishedButton : System.Windows.Forms.Button
     {
         private bool UnsavedChanges;
+        protected bool DoNotAskAgain;
         private bool AlreadyDisposed;
 
         public WFinishedButton()
@@ -58,6 +59,7 @@ namespace AldaTor
                 Mess += "\r" + "Are you sure you want to quit?";
                 MessageBoxOptional myMessageBox = new MessageBoxOptional(Mess, "", (UnsavedChanges ? MessageBoxOptional.AllowDoNotAskAgain.Yes : MessageBoxOptional.AllowDoNotAskAgain.No));
                 MessageBoxOptionalDialogResult myResultantData = myMessageBox.Show();
+                DoNotAskAgain = myResultantData.doNotAskAgain == MessageBoxOptionalDialogResult.DoNotAskAgain.True;
                 if (myResultantData.ReturnButtonTag == 1)
                 {
                     r = true;

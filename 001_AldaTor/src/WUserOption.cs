@@ -115,7 +115,8 @@ namespace AldaTor
         {
             Bool,
             Int,
-            String
+            String,
+            Boolean = Bool
         }
         #endregion
 

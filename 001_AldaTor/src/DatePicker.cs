@@ -1,0 +1,72 @@
+using System;
+using System.Windows.Forms;
+
+namespace AldaTor
+{
+    /// <summary>
+    /// A month calendar for choosing one day, which can remember the chosen day per user.
+    /// </summary>
+    public class DatePicker : UserControl
+    {
+        private MonthCalendar calendar = new MonthCalendar();
+        private bool rememberDate;
+        private WUserOption dateOption = new WUserOption();
+
+        public DatePicker()
+        {
+            calendar.MaxSelectionCount = 1;
+            calendar.Dock = DockStyle.Fill;
+            Controls.Add(calendar);
+        }
+
+        /// <summary>Whether the chosen day is remembered.</summary>
+        public void SetOption(bool remember)
+        {
+            rememberDate = remember;
+        }
+
+        public void InitialiseWithoutDate(bool remember)
+        {
+            SetOption(remember);
+        }
+
+        /// <summary>Shows the remembered day, when there is one.</summary>
+        public void Initialise(string ParentName)
+        {
+            if (rememberDate && WDatabaseOptions.OrganisationName != null && WDatabaseOptions.OrganisationName.Trim() != string.Empty)
+            {
+                dateOption = new WUserOption(ParentName + this.Name + "Date", string.Empty);
+                DateTime remembered;
+                if (DateTime.TryParse(dateOption.ValString, out remembered))
+                    calendar.SetDate(remembered);
+            }
+        }
+
+        public void InitialiseDate(string ParentName)
+        {
+            Initialise(ParentName);
+        }
+
+        /// <summary>Remembers the chosen day.</summary>
+        public void Release()
+        {
+            if (rememberDate)
+                dateOption.ValString = GetDate().ToString("s");
+        }
+
+        public void SaveDate()
+        {
+            Release();
+        }
+
+        public DateTime GetDate()
+        {
+            return calendar.SelectionStart.Date;
+        }
+
+        public DateTime GetSelectedDate()
+        {
+            return GetDate();
+        }
+    }
+}

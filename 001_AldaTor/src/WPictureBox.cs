@@ -1,0 +1,7 @@
+namespace AldaTor
+{
+    /// <summary>The library's picture box.</summary>
+    public class WPictureBox : System.Windows.Forms.PictureBox
+    {
+    }
+}
