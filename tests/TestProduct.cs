@@ -17,5 +17,11 @@ namespace Tests
             WDatabaseOptions.OrganisationName = "TestOrganisation";
             return product;
         }
+
+        /// <summary>A path in the repository, from the folder the tests are built into.</summary>
+        public static string RepoPath(string path)
+        {
+            return System.IO.Path.GetFullPath(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../..", path));
+        }
     }
 }
