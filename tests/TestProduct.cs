@@ -18,6 +18,27 @@ namespace Tests
             return product;
         }
 
+        /// <summary>
+        /// Starts the program as Main does and shows its main window. The error box that selecting a
+        /// single item shows (its history's start date is a hidden string) is answered.
+        /// </summary>
+        public static MainForm StartProgram()
+        {
+            using (new DialogAnswerer(System.Windows.Forms.DialogResult.OK))
+            {
+                MainForm form = Program.Start();
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                return form;
+            }
+        }
+
+        /// <summary>A control or value the form keeps to itself.</summary>
+        public static T Private<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+
         /// <summary>A path in the repository, from the folder the tests are built into.</summary>
         public static string RepoPath(string path)
         {

@@ -22,13 +22,13 @@ END //
 
 -- Main list MainList. Columns: 0 number (test_id), 1 status (interface), 2 type, 3 created (date), 4 class,
 -- 5 notes, 6 record id, 7 item name, 8 title, 9 start date (first detail entry, empty if none),
--- 10 completion date (date limit).
+-- 10 completion date (date limit), 11 item id.
 CREATE PROCEDURE apt_RecordList_Select()
 BEGIN
     SELECT r.test_id AS ID, r.interface AS Interface, r.type AS Type, r.created AS Created,
            r.class_name AS Class, r.notes AS Notes, r.record_id AS RecordID, i.name AS ItemName, r.title AS Title,
            (SELECT MIN(d.entry_date) FROM details d WHERE d.record_id = r.record_id) AS StartDate,
-           r.date_limit_for_active AS CompletedDate
+           r.date_limit_for_active AS CompletedDate, r.item_id AS ItemID
     FROM records r LEFT JOIN items i ON i.item_id = r.item_id
     ORDER BY r.test_id;
 END //

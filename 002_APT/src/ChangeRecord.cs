@@ -7,7 +7,7 @@
 using System;
 using System.Collections.Generic;
 
-using Defaults;
+using static Defaults;
 using AldaTor;
 using System.Data.SqlClient;
 
@@ -97,6 +97,14 @@ public sealed class ChangeRecord {
 	public void SetItemIds(List <string> value) {
 		this.itemNames = value;
 	}
+
+	// The names EntryViewer reads the settings by.
+	public SqlConnection ConnectionAldaTor() { return GetConnection(); }
+	public Defaults.ReportKind SystemDatabaseType() { return GetMode(); }
+	public DateTime SystemDatabaseDate() { return GetStartTime(); }
+	public Defaults.FilterOptions DataSetType() { return GetFilter(); }
+	public List <int> PersonnelNumbers() { return GetItemIds(); }
+	public List <string> SysDatabases() { return GetItemNames(); }
 
 	#endregion
 

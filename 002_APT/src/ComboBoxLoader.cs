@@ -15,6 +15,28 @@ public sealed partial class ComboBoxLoader
 		}
 	}
 
+	/// <summary>
+	/// Adds the loaded items the combo box does not hold yet.
+	/// </summary>
+	private void PopulateCmb(WComboBox Cmb)
+	{
+		foreach (ComboItem item in this.loadedItems)
+		{
+			if (!Cmb.Items.Contains(item))
+			{
+				Cmb.Items.Add(item);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Gives an empty combo box one blank entry, so a first selection is always possible.
+	/// </summary>
+	private void AddTempUsers(WComboBox Cmb)
+	{
+		this.loadedItems.Add(new ComboItem(string.Empty, 0));
+	}
+
 	// Fields
 	protected List<ComboItem> loadedItems = new List<ComboItem>();
 }

@@ -11,4 +11,6 @@ public static partial class Defaults
     public static int TwoIndex = 2;
     public static int ThreeIndex = 3;
     public static System.Drawing.Color HighlightColor = System.Drawing.Color.Red;
+    public enum ReportKind { None, Multiple, Report, Primary, Secondary, StartShiftUpdate, ExpiredUpdate, Asidie, FullAudit }
+    public enum FilterOptions { None, ClearExisting, SetExisting, Open, Closed, All }
 }

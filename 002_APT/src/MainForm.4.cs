@@ -8,6 +8,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using AldaTor;
+using APT;
 
 public sealed partial class MainForm : AldaTor.WForm
 {

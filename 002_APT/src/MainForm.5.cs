@@ -276,7 +276,7 @@ public sealed partial class MainForm : AldaTor.WForm
     private void OnLicensingClick(object sender, System.EventArgs e)
     {
         WLicensing Licensing = new WLicensing();
-        Licensing.gotoLicensingSite(WLicensing.IsDistributorSignupRequest.False);
+        Licensing.gotoLicensingSite(WLicensing.IsDistributorSignupRequest.No);
     }
     #endregion
 

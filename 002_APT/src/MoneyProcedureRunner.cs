@@ -31,6 +31,16 @@ public sealed class MoneyProcedureRunner
 		}
 	}
 
+	public decimal gr()
+	{
+		return this.resultAmount;
+	}
+
+	public decimal gs()
+	{
+		return this.resultBalance;
+	}
+
 	// Fields
 	protected decimal resultAmount;
 	protected decimal resultBalance;

@@ -17,7 +17,7 @@ using System.Threading;
 using System.Collections.Generic;
 
 using AldaTor;
-using Defaults;
+using static Defaults;
 
 
 public sealed class ResultWindow : System.Windows.Forms.Form {

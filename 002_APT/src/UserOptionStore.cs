@@ -6,6 +6,7 @@ public sealed class UserOptionStore
 {
 	// Fields
 	private static string roundingText = "&RoundValue";
+	private static string helpTextOption = "&ShowHelpTexts";
 	private static List<WUserOption> _userOptions = new List<WUserOption>();
 
 	// Methods
@@ -17,6 +18,29 @@ public sealed class UserOptionStore
 	public static void ConfigureUserRules()
 	{
 		_userOptions.Add(new WUserOption(RoundingText(), default(WUserOption.Type)));
+	}
+
+	public static string HelpTextOption()
+	{
+		return helpTextOption;
+	}
+
+	/// <summary>
+	/// The stored option object, so an Invert on it is seen by the next read.
+	/// </summary>
+	public static WUserOption HelpTextOption(string Name)
+	{
+		return UserOption(Name);
+	}
+
+	/// <summary>
+	/// Reloads the options of the current organisation from the registry; help texts show by default.
+	/// </summary>
+	public static void LoadDatabaseOptions()
+	{
+		_userOptions = new List<WUserOption>();
+		ConfigureUserRules();
+		_userOptions.Add(new WUserOption(HelpTextOption(), true));
 	}
 
 	public static List<WUserOption> GetUserOptions()

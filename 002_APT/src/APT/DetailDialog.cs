@@ -86,6 +86,11 @@ namespace APT
             this.headerText = text;
         }
 
+        public void SetCaption(string text)
+        {
+            this.SetHeaderText(text);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))

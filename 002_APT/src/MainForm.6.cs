@@ -1,0 +1,359 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Windows.Forms;
+using AldaTor;
+
+public sealed partial class MainForm : AldaTor.WForm
+{
+    #region List loading
+    /// <summary>
+    /// Fills ItemList (code, allocated, name, item id in column 3) with the items matching the
+    /// search text, then selects every row in show-all mode or the row selected before, and shows
+    /// that selection's details.
+    /// </summary>
+    void ReloadItemList()
+    {
+        this.Cursor = Cursors.WaitCursor;
+        string selectedId = ItemList.SelectedItems.Count > 0 ? ItemList.SelectedItems[0].SubItems[3].Text : null;
+        isRefreshing = true;
+        ItemList.BeginUpdate();
+        ItemList.Items.Clear();
+        try
+        {
+            SqlCommand command = new SqlCommand("apt_ItemList_Select", WDatabaseOptions.sqlConAldaTor);
+            command.CommandType = CommandType.StoredProcedure;
+            if (WDatabaseOptions.SqlConAldaTorOpen())
+            {
+                SqlDataReader reader = command.ExecuteReader();
+                while (reader.Read())
+                {
+                    ListViewItem item = ReadRow(reader);
+                    if (ContainsText(item, searchTextBox.Text))
+                    {
+                        ItemList.Items.Add(item);
+                    }
+                }
+                reader.Close();
+            }
+            WListView.AlternateRowColors(ItemList, SystemColors.Window, Color.Beige);
+        }
+        catch (Exception ex)
+        {
+            WError.Show(Environment.StackTrace, ex, 1000);
+        }
+        finally
+        {
+            WDatabaseOptions.SqlConAldaTorClose();
+            ItemList.EndUpdate();
+        }
+        foreach (ListViewItem item in ItemList.Items)
+        {
+            item.Selected = ShowAllRadio.Checked || item.SubItems[3].Text == selectedId;
+        }
+        isRefreshing = false;
+        ShowItemDetails();
+        EnableListMenus();
+        this.Cursor = Cursors.Default;
+    }
+
+    /// <summary>
+    /// Fills MainList (record id in column 6, status in 1, start date in 9, item id in 11) with the
+    /// records of every item in show-all mode or of the selected items, whose status is ticked among
+    /// the four status filters (the fourth takes every status but 1 to 3), whose start date passes
+    /// the date filter and that match the search text; the selected record stays selected.
+    /// </summary>
+    void ReloadActivities()
+    {
+        this.Cursor = Cursors.WaitCursor;
+        string selectedId = MainList.SelectedItems.Count > 0 ? MainList.SelectedItems[0].SubItems[6].Text : null;
+        List<string> itemIds = new List<string>();
+        foreach (ListViewItem item in ItemList.SelectedItems)
+        {
+            itemIds.Add(item.SubItems[3].Text);
+        }
+        MainList.BeginUpdate();
+        MainList.Items.Clear();
+        try
+        {
+            SqlCommand command = new SqlCommand("apt_RecordList_Select", WDatabaseOptions.sqlConAldaTor);
+            command.CommandType = CommandType.StoredProcedure;
+            if (WDatabaseOptions.SqlConAldaTorOpen())
+            {
+                SqlDataReader reader = command.ExecuteReader();
+                while (reader.Read())
+                {
+                    ListViewItem record = ReadRow(reader);
+                    if ((ShowAllRadio.Checked || itemIds.Contains(record.SubItems[11].Text)) && IsStatusShown(record.SubItems[1].Text) && IsDateShown(record.SubItems[9].Text) && ContainsText(record, searchBox.Text))
+                    {
+                        MainList.Items.Add(record);
+                    }
+                }
+                reader.Close();
+            }
+            WListView.AlternateRowColors(MainList, SystemColors.Window, Color.Beige);
+        }
+        catch (Exception ex)
+        {
+            WError.Show(Environment.StackTrace, ex, 1000);
+        }
+        finally
+        {
+            WDatabaseOptions.SqlConAldaTorClose();
+            MainList.EndUpdate();
+        }
+        foreach (ListViewItem record in MainList.Items)
+        {
+            if (record.SubItems[6].Text == selectedId)
+            {
+                record.Selected = true;
+                record.EnsureVisible();
+            }
+        }
+        EnableRecordMenus();
+        UpdateHelpVisibility();
+        this.Cursor = Cursors.Default;
+    }
+
+    static ListViewItem ReadRow(SqlDataReader reader)
+    {
+        ListViewItem row = new ListViewItem(reader[0].ToString());
+        for (int i = 1; i < reader.FieldCount; i++)
+        {
+            row.SubItems.Add(reader[i].ToString().Replace('\r', ';').Replace('\n', ' '));
+        }
+        return row;
+    }
+
+    static bool ContainsText(ListViewItem row, string text)
+    {
+        if (text.Trim() == string.Empty)
+        {
+            return true;
+        }
+        foreach (ListViewItem.ListViewSubItem cell in row.SubItems)
+        {
+            if (cell.Text.IndexOf(text.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    bool IsStatusShown(string status)
+    {
+        switch (status)
+        {
+            case "1": return contextItem18.Checked;
+            case "2": return contextItem19.Checked;
+            case "3": return contextItem20.Checked;
+            default: return contextItem21.Checked;
+        }
+    }
+
+    /// <summary>
+    /// The date filter of the item list's menu: on, from or until the chosen date (startDate).
+    /// </summary>
+    bool IsDateShown(string date)
+    {
+        if (anyDateMenuItem.Checked)
+        {
+            return true;
+        }
+        if (date == string.Empty)
+        {
+            return false;
+        }
+        DateTime day = DateTime.Parse(date).Date;
+        return onDateMenuItem.Checked ? day == startDate.Date : fromDateMenuItem.Checked ? day >= startDate.Date : day <= startDate.Date;
+    }
+
+    void LoadItemList()
+    {
+        ReloadItemList();
+    }
+
+    void ReloadItems()
+    {
+        ReloadItemList();
+    }
+
+    void ApplyFilter()
+    {
+        ReloadItemList();
+    }
+
+    void RefreshDisplay()
+    {
+        ReloadItemList();
+    }
+
+    void ReloadRecords()
+    {
+        ReloadActivities();
+    }
+
+    void RefreshActivityList()
+    {
+        ReloadActivities();
+    }
+
+    void ApplyListFilter()
+    {
+        ReloadActivities();
+    }
+
+    void RefreshAll()
+    {
+        ReloadActivities();
+    }
+
+    void ApplyDateFilter(DateTime date)
+    {
+        startDate = date;
+        ReloadActivities();
+    }
+    #endregion
+
+    #region Details and status
+    void ShowItemDetails()
+    {
+        ReloadActivities();
+        ReloadEntryItems();
+        ReloadAdjustmentItems();
+    }
+
+    /// <summary>
+    /// The loaders empty their lists when nothing is selected.
+    /// </summary>
+    void ResetItemDetails()
+    {
+        ShowItemDetails();
+    }
+
+    void ClearActivityDetails()
+    {
+        detailTextBox.Text = string.Empty;
+        ReloadDetailItems();
+        LoadLines();
+        ReloadSecondaryItems();
+    }
+
+    void ReloadDetailList()
+    {
+        ReloadEntryItems();
+        ReloadAdjustmentItems();
+    }
+
+    void RefreshStatus()
+    {
+        RefreshSummary();
+    }
+
+    void UpdateMenus()
+    {
+        EnableListMenus();
+        EnableRecordMenus();
+        EnableDetailMenus();
+        EnableAuxMenus();
+        EnableSecondaryMenus();
+        EnableEntryMenus();
+    }
+
+    /// <summary>
+    /// The status bar's middle panel shows the organisation.
+    /// </summary>
+    void UpdateStatus()
+    {
+        statusTextPanel.Text = WDatabaseOptions.OrganisationName;
+        UpdateCreditCounter();
+    }
+
+    /// <summary>
+    /// Shows at the right of the main menu the credits left, or else the days of the trial left.
+    /// </summary>
+    void UpdateCreditCounter()
+    {
+        if (licenseHostControl == null)
+        {
+            licenseHostControl = new ToolStripControlHost(new Label());
+            licenseHostControl.Alignment = ToolStripItemAlignment.Right;
+            mainMenu.Items.Add(licenseHostControl);
+        }
+        LicenseManager.CheckLicenseLocal();
+        int creditsLeft = WProduct.ProductIDs[0].License.CreditsLeft;
+        licenseHostControl.Text = creditsLeft > 0 ? creditsLeft + " credits left" : LicenseManager.GraceDaysLeft + " trial days left";
+    }
+
+    Control infoLabel
+    {
+        get { return infoSplitter; }
+    }
+
+    void ExitApplication(bool silent, bool exitProgram)
+    {
+        CloseApplication(silent);
+        if (exitProgram)
+        {
+            Application.Exit();
+        }
+    }
+    #endregion
+
+    #region Handlers wired in the designer
+    void OnMainFormLoad(object sender, EventArgs e)
+    {
+        InitialiseForm();
+        UpdateStatus();
+        base.Opacity = 1d;
+    }
+
+    void OnMainFormClosing(object sender, FormClosingEventArgs e)
+    {
+        if (!isLoading)
+        {
+            CloseApplication(false);
+        }
+    }
+
+    void OnItemListDoubleClick(object sender, EventArgs e)
+    {
+        OnViewItemMenuClick(sender, e);
+    }
+
+    void OnContextItem1Click(object sender, EventArgs e)
+    {
+        ReloadItemList();
+    }
+
+    void OnViewItemMenuClick(object sender, EventArgs e)
+    {
+        ShowItemDetails();
+        WExtensionMethods.WSelectTabPage(detailTabs, nestedTab2);
+    }
+
+    void OnOpenItemMenuClick(object sender, EventArgs e)
+    {
+        ShowItemDetails();
+        WExtensionMethods.WSelectTabPage(detailTabs, attachmentsTab);
+    }
+
+    void OnToolMenuItem14Click(object sender, EventArgs e)
+    {
+        toolMenuItem15.Checked = displayOption.ValBool;
+    }
+
+    void OnRefreshTimerTick(object sender, EventArgs e)
+    {
+        RefreshDisplay();
+    }
+
+    void OnStatusBarResize(object sender, EventArgs e)
+    {
+        statusTextPanel.Width = Math.Max(statusTextPanel.MinWidth, statusBar.Width - statusTimePanel.Width - statusDetailPanel.Width);
+    }
+    #endregion
+}
