@@ -66,7 +66,7 @@ namespace Tests
         public void LicenceServerRefusalLeavesTheProductUnlicensed()
         {
             WProductID product = FreshProduct();
-            Process server = Process.Start(new ProcessStartInfo("python3", TestProduct.RepoPath("stubs/LicenceServer/licence_server.py") + " 18081") { UseShellExecute = false, RedirectStandardError = true });
+            Process server = Process.Start(new ProcessStartInfo("python3", TestProduct.RepoPath("stubs/LicenceServer/licence_server.py") + " " + new Uri(System.Configuration.ConfigurationManager.AppSettings["LicenseServiceUrl"]).Port) { UseShellExecute = false, RedirectStandardError = true });
             try
             {
                 Thread.Sleep(1000);
