@@ -286,6 +286,7 @@ public sealed partial class MainForm : AldaTor.WForm
         LicenseManager.CheckLicenseLocal();
         int creditsLeft = WProduct.ProductIDs[0].License.CreditsLeft;
         licenseHostControl.Text = creditsLeft > 0 ? creditsLeft + " credits left" : LicenseManager.GraceDaysLeft + " trial days left";
+        licenseHostControl.Control.Size = licenseHostControl.Control.PreferredSize;
     }
 
     Control infoLabel
