@@ -41,7 +41,7 @@ namespace Tests
 
             using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.No))
             {
-                form.GetType().GetMethod("AddLicensedItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                TestProduct.Call(form, "AddLicensedItem", form, EventArgs.Empty);
                 Assert.Equal(new[] { "MessageBoxForm: 1740139324" }, answerer.Seen);
             }
             Assert.Equal(records, TestProduct.Private<ListView>(form, "MainList").Items.Count);

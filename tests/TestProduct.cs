@@ -39,6 +39,12 @@ namespace Tests
             return (T)owner.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
         }
 
+        /// <summary>Runs a handler or method the form keeps to itself.</summary>
+        public static object Call(object owner, string method, params object[] arguments)
+        {
+            return owner.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(owner, arguments);
+        }
+
         /// <summary>A path in the repository, from the folder the tests are built into.</summary>
         public static string RepoPath(string path)
         {

@@ -273,20 +273,13 @@ public sealed partial class MainForm : AldaTor.WForm
     }
 
     /// <summary>
-    /// Shows at the right of the main menu the credits left, or else the days of the trial left.
+    /// The status bar's right panel shows the credits left, or else the days of the trial left.
     /// </summary>
     void UpdateCreditCounter()
     {
-        if (licenseHostControl == null)
-        {
-            licenseHostControl = new ToolStripControlHost(new Label());
-            licenseHostControl.Alignment = ToolStripItemAlignment.Right;
-            mainMenu.Items.Add(licenseHostControl);
-        }
         LicenseManager.CheckLicenseLocal();
         int creditsLeft = WProduct.ProductIDs[0].License.CreditsLeft;
-        licenseHostControl.Text = creditsLeft > 0 ? creditsLeft + " credits left" : LicenseManager.GraceDaysLeft + " trial days left";
-        licenseHostControl.Control.Size = licenseHostControl.Control.PreferredSize;
+        statusDetailPanel.Text = creditsLeft > 0 ? creditsLeft + " credits left" : LicenseManager.GraceDaysLeft + " trial days left";
     }
 
     Control infoLabel
@@ -305,10 +298,18 @@ public sealed partial class MainForm : AldaTor.WForm
     #endregion
 
     #region Handlers wired in the designer
+    /// <summary>
+    /// The day of the date filter is chosen on the calendar that opens beside its menu item; the
+    /// record list is refreshed every minute.
+    /// </summary>
     void OnMainFormLoad(object sender, EventArgs e)
     {
+        licenseHostControl = new ToolStripControlHost(datePicker);
+        onDateMenuItem.DropDownItems.Add(licenseHostControl);
         InitialiseForm();
         UpdateStatus();
+        refreshTimer.Interval = 60000;
+        refreshTimer.Start();
         base.Opacity = 1d;
     }
 
@@ -349,7 +350,7 @@ public sealed partial class MainForm : AldaTor.WForm
 
     void OnRefreshTimerTick(object sender, EventArgs e)
     {
-        RefreshDisplay();
+        RefreshActivityList();
     }
 
     void OnStatusBarResize(object sender, EventArgs e)

@@ -34,10 +34,12 @@ public sealed class UserOptionStore
 	}
 
 	/// <summary>
-	/// Reloads the options of the current organisation from the registry; help texts show by default.
+	/// Reloads the options of the current organisation from the registry, after writing back the
+	/// ones held so far (an Invert is written only then); help texts show by default.
 	/// </summary>
 	public static void LoadDatabaseOptions()
 	{
+		_userOptions.ForEach(option => option.Dispose());
 		_userOptions = new List<WUserOption>();
 		ConfigureUserRules();
 		_userOptions.Add(new WUserOption(HelpTextOption(), true));
