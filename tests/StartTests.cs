@@ -1,5 +1,6 @@
 using System.Configuration;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using AldaTor;
 using Xunit;
@@ -18,10 +19,12 @@ namespace Tests
             TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
             ListView records = TestProduct.Private<ListView>(form, "MainList");
             Assert.NotEmpty(records.Items);
-            records.Items[0].Selected = true;
+            // Record 1 of the starting rows has detail entries.
+            ListViewItem record = records.Items.Cast<ListViewItem>().First(item => item.SubItems[6].Text == "1");
+            record.Selected = true;
             Application.DoEvents();
             Assert.NotEmpty(TestProduct.Private<ListView>(form, "DetailList").Items);
-            Assert.Equal(records.Items[0].SubItems[8].Text, TestProduct.Private<TextBox>(form, "detailTextBox").Text);
+            Assert.Equal(record.SubItems[8].Text, TestProduct.Private<TextBox>(form, "detailTextBox").Text);
 
             int session = WDatabaseOptions.SessionID;
             Assert.True(session > 0);
