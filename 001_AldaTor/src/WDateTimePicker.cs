@@ -53,7 +53,7 @@ namespace AldaTor
 		// reference other objects. Only unmanaged
 		// resources can be disposed.
 
-		protected virtual void Dispose(Boolean disposedStatus)
+		protected override void Dispose(Boolean disposedStatus)
 		{
 			// The first dispose pass saves the options, whether it comes from Dispose() or from
 			// the finalizer; later passes only call the base.
@@ -81,7 +81,7 @@ namespace AldaTor
             // WRememberDateTime must be set before this call.
             if (WDatabaseOptions.OrganisationName != null && WDatabaseOptions.OrganisationName.Trim() != string.Empty && dtpWRememberDateTime == true)
             {
-                UserOptionWDateTimePicker = new WUserOption(ParentName + this.Name + "DateTime", WUserOption.Type.Int);
+                UserOptionWDateTimePicker = new WUserOption(ParentName + this.Name + "DateTime", WUserOption.Type.String);
                 try
                 {
                     // A stored string that does not parse as a date is ignored, and the picker

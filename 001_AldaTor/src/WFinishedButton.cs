@@ -49,7 +49,7 @@ namespace AldaTor
         public bool CancelOk()
         {
             bool r = false;
-            if (! UnsavedChanges)
+            if (! UnsavedChanges || DoNotAskAgain)
             {
                 r = true;
             }

@@ -41,6 +41,7 @@ namespace AldaTor
 
         public frmCreateEmptyDB()
         {
+            InitializeComponent();
         }
 
         protected override void Dispose(bool disposing)
@@ -105,6 +106,7 @@ namespace AldaTor
             this.cmdCancel.TabIndex = 1;
             this.cmdCancel.Text = StringTable.bm(-933300727);
             this.cmdCancel.UseVisualStyleBackColor = true;
+            this.cmdCancel.DialogResult = DialogResult.Cancel;
             // 
             // textBoxServerName
             // 

@@ -137,6 +137,7 @@ namespace AldaTor
             this.buttonCancel.TabIndex = 4;
             this.buttonCancel.Text = StringTable.bm(-933353591);
             this.buttonCancel.UseVisualStyleBackColor = true;
+            this.buttonCancel.DialogResult = DialogResult.Cancel;
             // 
             // cmdOK
             // 
@@ -146,6 +147,7 @@ namespace AldaTor
             this.cmdOK.TabIndex = 5;
             this.cmdOK.Text = StringTable.bm(-933353596);
             this.cmdOK.UseVisualStyleBackColor = true;
+            this.cmdOK.DialogResult = DialogResult.OK;
             // 
             // groupDatabaseDetails
             // 
