@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AldaTor;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The library's jobs the program never reaches, used the way a caller would.
+    /// </summary>
+    public class LibraryJobTests
+    {
+        [Fact]
+        public void EulaOffersAcceptAndRejectOrJustOk()
+        {
+            string before = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "eula" + Guid.NewGuid())).FullName;
+            Directory.CreateDirectory("TheTemporary");
+            File.WriteAllText(Path.Combine("TheTemporary", "WEULA.htm"), "<p>terms</p>");
+            try
+            {
+                Assert.Equal(DialogResult.No, Answered(() => new WEULA(true).ShowDialog(), f => Click(f, "Reject")));
+                WEULA informOnly = new WEULA(false);
+                Assert.Equal(DialogResult.Yes, Answered(() => informOnly.ShowDialog(), f => Click(f, "OK")));
+                Assert.False(TestProduct.Private<Button>(informOnly, "btnReject").Visible);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = before;
+            }
+        }
+
+        [Fact]
+        public void BackupRestoreChooserFitsItsOperationAndItsButtonsClose()
+        {
+            frmWDatabaseBackupRestore restore = new frmWDatabaseBackupRestore(new SqlConnection(), frmWDatabaseBackupRestore.Operation.Restore);
+            Assert.Equal(DialogResult.OK, Answered(() => restore.ShowDialog(), f => TestProduct.Private<Button>(f, "cmdOK").PerformClick()));
+            frmWDatabaseBackupRestore backup = new frmWDatabaseBackupRestore(new SqlConnection(), frmWDatabaseBackupRestore.Operation.Backup);
+            Assert.Equal(DialogResult.Cancel, Answered(() => backup.ShowDialog(), f => TestProduct.Private<Button>(f, "buttonCancel").PerformClick()));
+
+            // Restore shows the second group, so its buttons sit under it.
+            Assert.Equal(TestProduct.Private<GroupBox>(restore, "groupWhichBackup").Bottom + 10, TestProduct.Private<Button>(restore, "cmdOK").Top);
+            Assert.Equal(TestProduct.Private<GroupBox>(backup, "groupLogSource").Bottom + 10, TestProduct.Private<Button>(backup, "cmdOK").Top);
+        }
+
+        [Fact]
+        public void CreateEmptyDatabaseDialogShowsItsFieldsAndCancelCloses()
+        {
+            frmCreateEmptyDB dialog = new frmCreateEmptyDB();
+            Assert.Equal(8, dialog.Controls.Count);
+            Assert.Equal(DialogResult.Cancel, Answered(() => dialog.ShowDialog(), f => TestProduct.Private<Button>(f, "cmdCancel").PerformClick()));
+        }
+
+        [Fact]
+        public void OptionalMessageBoxReturnsTheButtonAndTheDoNotAskAgainChoice()
+        {
+            MessageBoxOptional box = new MessageBoxOptional("Keep the changes?", "Changes", "Keep", MessageBoxOptional.AllowDoNotAskAgain.Yes);
+            box.AddButton("Discard");
+            MessageBoxOptionalDialogResult result = Answered(() => box.Show(), f => { Tick(f); Click(f, "Discard"); });
+
+            Assert.Equal(2, result.ReturnButtonTag);
+            Assert.Equal("Discard", result.ReturnButtonText);
+            Assert.Equal(MessageBoxOptionalDialogResult.DoNotAskAgain.True, result.doNotAskAgain);
+        }
+
+        [Fact]
+        public void VariableTimerTicksAtEachIntervalOfItsListThenStops()
+        {
+            WVarTimer timer = new WVarTimer(WVarTimer.VarTimItervalUnit.Miliseconds, new List<int> { 50, 150 });
+            List<DateTime> ticks = new List<DateTime>();
+            timer.Tick += delegate { ticks.Add(DateTime.Now); };
+            timer.Start();
+            DateTime start = DateTime.Now;
+            while (DateTime.Now - start < TimeSpan.FromSeconds(1))
+                Application.DoEvents();
+
+            Assert.Equal(2, ticks.Count);
+            Assert.InRange((ticks[1] - ticks[0]).TotalMilliseconds, 140, 400);
+            Assert.False(timer.Enabled);
+        }
+
+        [Fact]
+        public void CloseButtonAsksOnlyAboutUnsavedChangesAndHonoursDoNotAskAgain()
+        {
+            WFinishedButton close = new WFinishedButton();
+            int asked = 0;
+            Assert.True(Answered(() => close.CancelOk(), f => asked++));
+
+            close.WUnsavedChangesExist = true;
+            Assert.False(Answered(() => close.CancelOk(), f => { asked++; Click(f, "Cancel"); }));
+            Assert.True(Answered(() => close.CancelOk(), f => { asked++; Tick(f); Click(f, "Ok"); }));
+            Assert.True(Answered(() => close.CancelOk(), f => { asked++; Click(f, "Cancel"); }));
+            Assert.Equal(2, asked);
+        }
+
+        [Fact]
+        public void ListItemShowsItsCaptionAndKeepsItsValues()
+        {
+            ComboBox combo = new ComboBox();
+            combo.Items.Add(new wListItem("Red", 3, 7));
+            combo.SelectedIndex = 0;
+
+            Assert.Equal("Red", combo.Text);
+            wListItem item = (wListItem)combo.SelectedItem;
+            Assert.Equal(new[] { 3, 7, 0 }, new[] { item.ItemValue, item.ItemValue2, item.ItemValue3 });
+        }
+
+        [Fact]
+        public void DatePickerRemembersItsDateWhenItsFormCloses()
+        {
+            TestProduct.Register("LibraryJobTests");
+            DateTime leapDay = new DateTime(2024, 2, 29, 10, 30, 0);
+            using (Form form = new Form())
+            {
+                WDateTimePicker picker = new WDateTimePicker { Name = "picker", WRememberDateTime = true };
+                form.Controls.Add(picker);
+                picker.InitialiseUserOptions("Dates");
+                picker.Value = leapDay;
+            }
+
+            WDateTimePicker again = new WDateTimePicker { Name = "picker", WRememberDateTime = true };
+            again.InitialiseUserOptions("Dates");
+            Assert.Equal(leapDay, again.Value);
+        }
+
+        [Fact]
+        public void SqlClrSwitchIsNotRequiredOrFailsOnItsHiddenSql()
+        {
+            WProductID product = TestProduct.Register("LibraryJobTests");
+            SqlConnection connection = new SqlConnection(ConfigurationManager.ConnectionStrings["APT"].ConnectionString);
+            Assert.Equal(WDatabaseOptions.EnableSQLExpressInstanceForCLR_Result.IsNotRequired, WDatabaseOptions.EnableSQLExpressInstanceForCLR(connection, WDatabaseOptions.EnableSQLCLRAskConfirmation.Ask));
+
+            product.UsesSQLCLR = true;
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                Assert.Equal(WDatabaseOptions.EnableSQLExpressInstanceForCLR_Result.Failed, WDatabaseOptions.EnableSQLExpressInstanceForCLR(connection, WDatabaseOptions.EnableSQLCLRAskConfirmation.DonTAsk_JustDo));
+                Assert.Single(answerer.Seen, seen => seen.EndsWith(": Error 1000"));
+            }
+            Assert.Equal(System.Data.ConnectionState.Closed, connection.State);
+        }
+
+        [Fact]
+        public void ConnectionStringValuesAreFoundByKeyword()
+        {
+            GetCredentialsFromConnectionString credentials = new GetCredentialsFromConnectionString("Data Source=HOST\\SQLEXPRESS;Initial Catalog=apt; User ID=sa;Password=secret");
+
+            Assert.Equal("HOST\\SQLEXPRESS", credentials.Section("data source"));
+            Assert.Equal("apt", credentials.Section("Initial Catalog"));
+            Assert.Equal("sa", credentials.Section("User ID"));
+            Assert.Equal("", credentials.Section("Pooling"));
+        }
+
+        [Fact]
+        public void SqlExpressExitCodesAreDescribed()
+        {
+            Assert.Equal("Setup completed successfully", new SQLExpressInstallationExitCodes(0).Description);
+            Assert.Equal("Reboot required", new SQLExpressInstallationExitCodes(3010).Description);
+            Assert.Equal("InvokingProcessElevationNotHonored", new SQLExpressInstallationExitCodes(0x84BE024B).Rule);
+            Assert.Equal("Unknow Exit Code", new SQLExpressInstallationExitCodes(1).Description);
+        }
+
+        /// <summary>
+        /// Opens a dialog and, once it shows, does to it what a user would; a dialog that the answer
+        /// leaves open is closed on the next tick.
+        /// </summary>
+        private static T Answered<T>(Func<T> open, Action<Form> answer)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                Form answered = null;
+                timer.Tick += delegate
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (dialog != null && dialog == answered)
+                    {
+                        dialog.Close();
+                    }
+                    else if (dialog != null)
+                    {
+                        answered = dialog;
+                        answer(dialog);
+                    }
+                };
+                timer.Start();
+                return open();
+            }
+        }
+
+        private static void Click(Form form, string text)
+        {
+            form.Controls.OfType<Button>().First(b => b.Text == text).PerformClick();
+        }
+
+        private static void Tick(Form form)
+        {
+            form.Controls.OfType<CheckBox>().First().Checked = true;
+        }
+    }
+}
