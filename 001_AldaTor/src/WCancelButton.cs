@@ -37,7 +37,7 @@ namespace AldaTor
 
         public new bool CancelOk()
         {
-            return !WRequestConfirmation || DoNotAskAgain || base.CancelOk();
+            return !WRequestConfirmation || base.CancelOk();
         }
     }
 }
