@@ -66,25 +66,18 @@ namespace AldaTor
 
 			//Define SQL Command object
 			SqlCommand insSqlCommand;
-			// The next if-section is meant to restore one operation with database back up
-			// and another operation for database restore (links with stored procedures)
-			if(this.m_BackupRestoreMode == WDatabaseBackupRestoreOperation.Operation.BackupLocal)
+			// Both operations run the stored procedure: parFlag 1 backs up, 2 restores
 			{
 				insSqlCommand = new SqlCommand("stpBackupOrRestoreTheDatabase", insSqlConnection);
 				insSqlCommand.CommandType = CommandType.StoredProcedure;
 				insSqlCommand.CommandTimeout = 300;
 
 				insSqlCommand.Parameters.Add("parFileToBackupOrRestore",SqlDbType.VarChar).Value = (m_bToLocalPC==true ? string.Empty : m_strFileName) ;
-				insSqlCommand.Parameters.Add("parFlag",SqlDbType.Int).Value = 1;
+				insSqlCommand.Parameters.Add("parFlag",SqlDbType.Int).Value = (m_BackupRestoreMode == WDatabaseBackupRestoreOperation.Operation.Backup ? 1 : 2);
 				insSqlCommand.Parameters.Add("parReturnValue",SqlDbType.Int);
 				insSqlCommand.Parameters["parReturnValue"].Direction = ParameterDirection.ReturnValue;		
 
 			}			
-			else
-			{
-				TopMostMessageBox.Show("TODO: backup locally!");
-				insSqlCommand = new SqlCommand("stpBackupOrRestoreTheDatabase", WDatabaseOptions.sqlConAldaTor);			
-			}				
 			
 				try	
 					{							

@@ -6,6 +6,6 @@ namespace AldaTor
   public static class WDatabaseBackupRestoreOperation
   {
     public const string BackupFileExtension = ".bak";
-    public enum Operation { Backup, Restore, BackupLocal = Backup }
+    public enum Operation { Backup, Restore }
   }
 }

@@ -30,10 +30,11 @@ END //
 
 -- Backup (parFlag = 1) or restore (any other flag).
 -- Backup: writes every table's rows (but the backups') as SQL statements separated by NUL bytes into a new row
--- of `backups` named parFileToBackupOrRestore, and returns that one row's data as a single column, which the
--- library streams into the local .bak file.
--- Restore: runs the statements of the latest backup of that name (or the latest backup when the name is empty).
--- Returns 0, or 1 when there is no backup to restore.
+-- of `backups` named parFileToBackupOrRestore, then into the server-side file of that name, or, when the name is
+-- empty, returns that one row's data as a single column, which the library streams into the local .bak file.
+-- Restore: runs the statements of the file parFileToBackupOrRestore (or of the latest backup when the name is empty).
+-- Returns 0; an error when the file exists already (backup) or can't be read (restore).
+-- The server reads and writes the files itself, with the FILE right of the procedure's definer.
 CREATE PROCEDURE stpBackupOrRestoreTheDatabase(IN parFileToBackupOrRestore VARCHAR(1024), IN parFlag INT,
                                                OUT RETURN_VALUE INT)
 proc: BEGIN
@@ -68,14 +69,21 @@ proc: BEGIN
         END LOOP;
         CLOSE cur;
         INSERT INTO backups (file_name, data) VALUES (parFileToBackupOrRestore, v_dump);
-        SELECT b.data FROM backups b WHERE b.backup_id = LAST_INSERT_ID();
+        IF parFileToBackupOrRestore = '' THEN
+            SELECT b.data FROM backups b WHERE b.backup_id = LAST_INSERT_ID();
+        ELSE
+            -- The file name can't be a parameter of INTO DUMPFILE: it goes in quoted.
+            SET @apt_sql = CONCAT('SELECT ? INTO DUMPFILE ', QUOTE(parFileToBackupOrRestore));
+            PREPARE stmt FROM @apt_sql;
+            EXECUTE stmt USING v_dump;
+            DEALLOCATE PREPARE stmt;
+        END IF;
     ELSE
-        SET v_dump = (SELECT b.data FROM backups b
-                      WHERE parFileToBackupOrRestore = '' OR b.file_name = parFileToBackupOrRestore
-                      ORDER BY b.backup_id DESC LIMIT 1);
+        SET v_dump = IF(parFileToBackupOrRestore = '',
+                        (SELECT b.data FROM backups b ORDER BY b.backup_id DESC LIMIT 1),
+                        LOAD_FILE(parFileToBackupOrRestore));
         IF v_dump IS NULL THEN
-            SET RETURN_VALUE = 1;
-            LEAVE proc;
+            SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The backup file can not be read.';
         END IF;
         START TRANSACTION;
         SET v_pos = 1;

@@ -450,7 +450,7 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem28.Name = StringResolver.ResolveString(1740115596);
 		this.toolMenuItem28.Size = new System.Drawing.Size(156, 22);
 		this.toolMenuItem28.Text = StringResolver.ResolveString(1740115605);
-		this.toolMenuItem28.Visible = false;
+		this.toolMenuItem28.Click += new System.EventHandler(this.OnBackupClicked);
 		this.toolMenuItem11.Image = (System.Drawing.Image)ImageResources.aqz();
 		this.toolMenuItem11.Name = StringResolver.ResolveString(1740115690);
 		this.toolMenuItem11.Size = new System.Drawing.Size(156, 22);

@@ -740,7 +740,7 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnRestoreClicked(object sender, EventArgs e)
     {
-        frmWDatabaseBackupRestore_Simple backupRestore = new frmWDatabaseBackupRestore_Simple(WProduct.ProductIDs[0].Name, WDatabaseBackupRestoreOperation.Operation.Backup, WDatabaseOptions.sqlConAldaTor.ConnectionString, base.Icon);
+        frmWDatabaseBackupRestore_Simple backupRestore = new frmWDatabaseBackupRestore_Simple(WProduct.ProductIDs[0].Name, WDatabaseBackupRestoreOperation.Operation.Restore, WDatabaseOptions.sqlConAldaTor.ConnectionString, base.Icon);
         backupRestore.ShowDialog();
     }
     void OnSettingChanged(object sender, EventArgs e)
