@@ -24,6 +24,7 @@ namespace AldaTor
             AddLabel("Organisation: " + organisation, 35);
             AddLabel("Program version: " + versions.CurrentAppFriendlyVersion, 60);
             AddLabel("Database version: " + versions.DBVersion.ToString("d") + ", latest program: " + versions.DBLatestAppFriendlyVersion, 85);
+            AddLabel("Oldest program the database accepts: " + versions.DBMinimumAppFriendlyVersion, 105);
             Button ok = AddButton("OK", 330, DialogResult.OK);
             AddButton("Retry", 240, DialogResult.Retry);
             Button upgrade = AddButton("Upgrade", 150, DialogResult.None);

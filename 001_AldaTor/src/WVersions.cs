@@ -293,8 +293,8 @@ namespace AldaTor
           verSql.Parameters.Add("@client_user_name", SqlDbType.VarChar).Value = System.Environment.UserName;
           verSql.Parameters.Add("@db_version", SqlDbType.DateTime);
           verSql.Parameters["@db_version"].Direction = ParameterDirection.Output;
-          verSql.Parameters.Add("@app_minimum_db_version", SqlDbType.DateTime);
-          verSql.Parameters["@app_minimum_db_version"].Direction = ParameterDirection.Output;
+          verSql.Parameters.Add("@db_minimum_app_version", SqlDbType.DateTime);
+          verSql.Parameters["@db_minimum_app_version"].Direction = ParameterDirection.Output;
           verSql.Parameters.Add("@db_minimum_app_friendly_version", SqlDbType.VarChar, 50);
           verSql.Parameters["@db_minimum_app_friendly_version"].Direction = ParameterDirection.Output;
           verSql.Parameters.Add("@db_latest_app_version", SqlDbType.DateTime);
@@ -313,7 +313,7 @@ namespace AldaTor
             try
             {
               dbVersion = Convert.ToDateTime(verSql.Parameters["@db_version"].Value);
-              dbMinimumAppVersion = Convert.ToDateTime(verSql.Parameters["@app_minimum_db_version"].Value);
+              dbMinimumAppVersion = Convert.ToDateTime(verSql.Parameters["@db_minimum_app_version"].Value);
               dbMinimumAppFriendlyVersion = Convert.ToString(verSql.Parameters["@db_minimum_app_friendly_version"].Value);
               dbLatestAppVersion = Convert.ToDateTime(verSql.Parameters["@db_latest_app_version"].Value);
               dbLatestAppFriendlyVersion = Convert.ToString(verSql.Parameters["@db_latest_app_friendly_version"].Value);

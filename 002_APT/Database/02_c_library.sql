@@ -2,20 +2,22 @@
 SET NAMES utf8mb4;
 DELIMITER //
 
--- Version check. The caller takes @app_minimum_db_version as the database's minimum application version,
--- so that is what it carries. Returns -1 when the client is older than that, else 0.
+-- Version check: the versions stored in version_info. Returns what WVersions.VersionsOK means: 1 when the client
+-- is the latest program version the database knows (within a minute), 0 when the client is newer (the database
+-- is the one to upgrade), else -1.
 CREATE PROCEDURE msp_aldator_get_version(IN client_current_version DATETIME(3),
     IN client_current_friendly_version VARCHAR(50), IN client_machine_name VARCHAR(250),
-    IN client_user_name VARCHAR(250), OUT db_version DATETIME(3), OUT app_minimum_db_version DATETIME(3),
+    IN client_user_name VARCHAR(250), OUT db_version DATETIME(3), OUT db_minimum_app_version DATETIME(3),
     OUT db_minimum_app_friendly_version VARCHAR(50), OUT db_latest_app_version DATETIME(3),
     OUT db_latest_app_friendly_version VARCHAR(50), OUT RETURN_VALUE INT)
 BEGIN
     SELECT v.db_version, v.db_minimum_app_version, v.db_minimum_app_friendly_version,
            v.db_latest_app_version, v.db_latest_app_friendly_version
-      INTO db_version, app_minimum_db_version, db_minimum_app_friendly_version,
+      INTO db_version, db_minimum_app_version, db_minimum_app_friendly_version,
            db_latest_app_version, db_latest_app_friendly_version
       FROM version_info v LIMIT 1;
-    SET RETURN_VALUE = IF(client_current_version < app_minimum_db_version, -1, 0);
+    SET RETURN_VALUE = CASE WHEN ABS(TIMESTAMPDIFF(SECOND, db_latest_app_version, client_current_version)) <= 60 THEN 1
+                            WHEN client_current_version > db_latest_app_version THEN 0 ELSE -1 END;
 END //
 
 -- Start a session (library DoDBConnectionOK): machine, user, product version, OS, .NET version.

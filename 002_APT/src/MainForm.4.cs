@@ -216,6 +216,7 @@ public sealed partial class MainForm : AldaTor.WForm
                             if (!isLoading)
                             {
                                 ExitApplication(true, true);
+                                return;
                             }
                             versions.GetVersionsAndCompareToDB(WDatabaseManagement.VersionFileName);
                             if (versions.VersionsOK == 2)
