@@ -2,20 +2,22 @@
 SET NAMES utf8mb4;
 DELIMITER //
 
--- Version check. The caller takes @app_minimum_db_version as the database's minimum application version,
--- so that is what it carries. Returns -1 when the client is older than that, else 0.
+-- Version check: the versions stored in version_info. Returns what WVersions.VersionsOK means: 1 when the client
+-- is the latest program version the database knows (within a minute), 0 when the client is newer (the database
+-- is the one to upgrade), else -1.
 CREATE PROCEDURE msp_aldator_get_version(IN client_current_version DATETIME(3),
     IN client_current_friendly_version VARCHAR(50), IN client_machine_name VARCHAR(250),
-    IN client_user_name VARCHAR(250), OUT db_version DATETIME(3), OUT app_minimum_db_version DATETIME(3),
+    IN client_user_name VARCHAR(250), OUT db_version DATETIME(3), OUT db_minimum_app_version DATETIME(3),
     OUT db_minimum_app_friendly_version VARCHAR(50), OUT db_latest_app_version DATETIME(3),
     OUT db_latest_app_friendly_version VARCHAR(50), OUT RETURN_VALUE INT)
 BEGIN
     SELECT v.db_version, v.db_minimum_app_version, v.db_minimum_app_friendly_version,
            v.db_latest_app_version, v.db_latest_app_friendly_version
-      INTO db_version, app_minimum_db_version, db_minimum_app_friendly_version,
+      INTO db_version, db_minimum_app_version, db_minimum_app_friendly_version,
            db_latest_app_version, db_latest_app_friendly_version
       FROM version_info v LIMIT 1;
-    SET RETURN_VALUE = IF(client_current_version < app_minimum_db_version, -1, 0);
+    SET RETURN_VALUE = CASE WHEN ABS(TIMESTAMPDIFF(SECOND, db_latest_app_version, client_current_version)) <= 60 THEN 1
+                            WHEN client_current_version > db_latest_app_version THEN 0 ELSE -1 END;
 END //
 
 -- Start a session (library DoDBConnectionOK): machine, user, product version, OS, .NET version.
@@ -30,10 +32,11 @@ END //
 
 -- Backup (parFlag = 1) or restore (any other flag).
 -- Backup: writes every table's rows (but the backups') as SQL statements separated by NUL bytes into a new row
--- of `backups` named parFileToBackupOrRestore, and returns that one row's data as a single column, which the
--- library streams into the local .bak file.
--- Restore: runs the statements of the latest backup of that name (or the latest backup when the name is empty).
--- Returns 0, or 1 when there is no backup to restore.
+-- of `backups` named parFileToBackupOrRestore, then into the server-side file of that name, or, when the name is
+-- empty, returns that one row's data as a single column, which the library streams into the local .bak file.
+-- Restore: runs the statements of the file parFileToBackupOrRestore (or of the latest backup when the name is empty).
+-- Returns 0; an error when the file exists already (backup) or can't be read (restore).
+-- The server reads and writes the files itself, with the FILE right of the procedure's definer.
 CREATE PROCEDURE stpBackupOrRestoreTheDatabase(IN parFileToBackupOrRestore VARCHAR(1024), IN parFlag INT,
                                                OUT RETURN_VALUE INT)
 proc: BEGIN
@@ -68,14 +71,21 @@ proc: BEGIN
         END LOOP;
         CLOSE cur;
         INSERT INTO backups (file_name, data) VALUES (parFileToBackupOrRestore, v_dump);
-        SELECT b.data FROM backups b WHERE b.backup_id = LAST_INSERT_ID();
+        IF parFileToBackupOrRestore = '' THEN
+            SELECT b.data FROM backups b WHERE b.backup_id = LAST_INSERT_ID();
+        ELSE
+            -- The file name can't be a parameter of INTO DUMPFILE: it goes in quoted.
+            SET @apt_sql = CONCAT('SELECT ? INTO DUMPFILE ', QUOTE(parFileToBackupOrRestore));
+            PREPARE stmt FROM @apt_sql;
+            EXECUTE stmt USING v_dump;
+            DEALLOCATE PREPARE stmt;
+        END IF;
     ELSE
-        SET v_dump = (SELECT b.data FROM backups b
-                      WHERE parFileToBackupOrRestore = '' OR b.file_name = parFileToBackupOrRestore
-                      ORDER BY b.backup_id DESC LIMIT 1);
+        SET v_dump = IF(parFileToBackupOrRestore = '',
+                        (SELECT b.data FROM backups b ORDER BY b.backup_id DESC LIMIT 1),
+                        LOAD_FILE(parFileToBackupOrRestore));
         IF v_dump IS NULL THEN
-            SET RETURN_VALUE = 1;
-            LEAVE proc;
+            SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The backup file can not be read.';
         END IF;
         START TRANSACTION;
         SET v_pos = 1;

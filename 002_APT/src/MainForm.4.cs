@@ -216,6 +216,7 @@ public sealed partial class MainForm : AldaTor.WForm
                             if (!isLoading)
                             {
                                 ExitApplication(true, true);
+                                return;
                             }
                             versions.GetVersionsAndCompareToDB(WDatabaseManagement.VersionFileName);
                             if (versions.VersionsOK == 2)
@@ -740,7 +741,7 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnRestoreClicked(object sender, EventArgs e)
     {
-        frmWDatabaseBackupRestore_Simple backupRestore = new frmWDatabaseBackupRestore_Simple(WProduct.ProductIDs[0].Name, WDatabaseBackupRestoreOperation.Operation.Backup, WDatabaseOptions.sqlConAldaTor.ConnectionString, base.Icon);
+        frmWDatabaseBackupRestore_Simple backupRestore = new frmWDatabaseBackupRestore_Simple(WProduct.ProductIDs[0].Name, WDatabaseBackupRestoreOperation.Operation.Restore, WDatabaseOptions.sqlConAldaTor.ConnectionString, base.Icon);
         backupRestore.ShowDialog();
     }
     void OnSettingChanged(object sender, EventArgs e)
