@@ -461,8 +461,11 @@ public sealed partial class MainForm : AldaTor.WForm
                 }
                 break;
         }
-        EntryViewer entryViewer = new EntryViewer(WDatabaseOptions.sqlConAldaTor, reportKind, date, filterOptions, ids, names);
-        entryViewer.ShowAll();
+        if (ids.Count > 0)
+        {
+            EntryViewer entryViewer = new EntryViewer(WDatabaseOptions.sqlConAldaTor, reportKind, date, filterOptions, ids, names);
+            entryViewer.ShowAll();
+        }
     }
     void OnProcessModeOneClicked(object sender, EventArgs e)
     {

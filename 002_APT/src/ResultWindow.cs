@@ -342,6 +342,9 @@ public sealed class ResultWindow : System.Windows.Forms.Form {
 			case ReportKind.FullAudit : 
 				this.lblRunning.Text = "Site : ";
 				break;
+			default :
+				this.lblRunning.Text = "";
+				break;
 			}
 			this.lblRunning.Text = this.lblRunning.Text + this.itemNames[prProgressPercentage];
 		}

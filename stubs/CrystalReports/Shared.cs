@@ -15,6 +15,11 @@ namespace CrystalDecisions.Shared
     public class ExportOptions
     {
     }
+
+    public enum ExportFormatType
+    {
+        PortableDocFormat
+    }
 }
 
 namespace CrystalDecisions.ReportSource

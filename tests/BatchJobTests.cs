@@ -1,0 +1,182 @@
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.IO;
+using System.Windows.Forms;
+using AldaTor;
+using Xunit;
+
+namespace Tests
+{
+    public class BatchJobTests
+    {
+        static object Query(string sql)
+        {
+            using (SqlConnection connection = new SqlConnection(ConfigurationManager.ConnectionStrings["APT"].ConnectionString))
+            {
+                connection.Open();
+                return new SqlCommand(sql, connection).ExecuteScalar();
+            }
+        }
+
+        /// <summary>Runs act on the first shown form of type T, once, from a timer.</summary>
+        static Timer WhenShown<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is T && form.Visible)
+                    {
+                        timer.Stop();
+                        act((T)form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Clicks the item, waits while a run's window is open; returns the last text of its running label.</summary>
+        static string ClickAndWatchRun(ToolStripMenuItem item)
+        {
+            string running = null;
+            bool open;
+            using (Timer timer = new Timer { Interval = 10 })
+            {
+                timer.Tick += delegate
+                {
+                    open = false;
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form is ResultWindow)
+                        {
+                            open = true;
+                            running = TestProduct.Private<Label>(form, "lblRunning").Text;
+                        }
+                    }
+                };
+                timer.Start();
+                item.PerformClick();
+                open = true;
+                for (DateTime end = DateTime.Now.AddSeconds(30); open && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                }
+            }
+            return running;
+        }
+
+        [Fact]
+        public void BatchRunOverTwoSelectedRecordsStoresADocumentForEach()
+        {
+            string template = Path.GetTempFileName();
+            MainForm form = TestProduct.StartProgram();
+            ConceptData.SetComment(template);
+            TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
+            ListView records = TestProduct.Private<ListView>(form, "MainList");
+            records.Items[0].Selected = records.Items[1].Selected = true;
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                // The running label shows the current record's number, not every number so far.
+                Assert.Equal("2", ClickAndWatchRun(TestProduct.Private<ToolStripMenuItem>(form, "contextItem26")));
+                Assert.Contains("MessageBoxForm: Warning Message", answerer.Seen);
+            }
+            foreach (int id in new[] { 1, 2 })
+            {
+                string where = " FROM documents WHERE kind = 'Primary' AND filter = 'Open' AND ref_id = " + id;
+                Assert.Equal(template, Query("SELECT template" + where));
+                Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString((byte[])Query("SELECT data" + where)));
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void BatchRunWithoutATemplateRunsNothing()
+        {
+            MainForm form = TestProduct.StartProgram();
+            ConceptData.SetComment("");
+            TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
+            TestProduct.Private<ListView>(form, "MainList").Items[0].Selected = true;
+            using (new DialogAnswerer(DialogResult.OK))
+            {
+                // The file dialog's filter is a hidden string, so asking for the template fails.
+                Assert.Null(ClickAndWatchRun(TestProduct.Private<ToolStripMenuItem>(form, "contextItem28")));
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void ReportOfARecordWritesItsLatestDocumentToTheFileItOpens()
+        {
+            string template = Path.GetTempFileName();
+            MainForm form = TestProduct.StartProgram();
+            ConceptData.SetComment(template);
+            new ItemUpdater(WDatabaseOptions.sqlConAldaTor.ConnectionString, Defaults.ReportKind.Primary, DateTime.Today, 3, Defaults.FilterOptions.All).Execute();
+            TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
+            ListView records = TestProduct.Private<ListView>(form, "MainList");
+            foreach (ListViewItem record in records.Items)
+            {
+                record.Selected = record.SubItems[6].Text == "3";
+            }
+            string file = WTemporaryFileLocation.Location + @"\temporary.pdf";
+            try
+            {
+                TestProduct.Private<ToolStripMenuItem>(form, "contextItem29").PerformClick();
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Process.Start(file) has nothing to open a file with under Mono.
+            }
+            Assert.Equal((byte[])Query("SELECT data FROM documents WHERE kind = 'Primary' AND ref_id = 3 ORDER BY document_id DESC LIMIT 1"), File.ReadAllBytes(file));
+            form.Close();
+        }
+
+        [Fact]
+        public void WorkcentreIsAddedEditedFilteredAndDeleted()
+        {
+            MainForm form = TestProduct.StartProgram();
+            RecordListForm list = new RecordListForm(WDatabaseOptions.sqlConAldaTor.ConnectionString);
+            list.Show();
+            Application.DoEvents();
+            ListView view = TestProduct.Private<ListView>(list, "workcentreListView");
+            int count = view.Items.Count;
+
+            WhenShown<RecordEditForm2>(edit =>
+            {
+                TestProduct.Private<TextBox>(edit, "mtxtCode").Text = "40";
+                TestProduct.Private<TextBox>(edit, "mtxtDescription").Text = "Lathe";
+                TestProduct.Private<NumericUpDown>(edit, "mnudPosition").Value = 50;
+                TestProduct.Private<NumericUpDown>(edit, "mnudSellPrice").Value = 7;
+                TestProduct.Private<Button>(edit, "mcmdOk").PerformClick();
+            });
+            TestProduct.Private<MenuItem>(list, "addMenuItem").PerformClick();
+            Assert.Equal(count + 1, view.Items.Count);
+            Assert.Equal("40", view.SelectedItems[0].Text);
+            Assert.Equal("Lathe|50.0000|7.0000", Query("SELECT CONCAT_WS('|', description, unit_price, position) FROM workcentres WHERE workcentre_id = 40"));
+
+            WhenShown<RecordEditForm2>(edit =>
+            {
+                TestProduct.Private<TextBox>(edit, "mtxtDescription").Text = "Lathe 2";
+                TestProduct.Private<Button>(edit, "mcmdOk").PerformClick();
+            });
+            TestProduct.Private<MenuItem>(list, "editMenuItem").PerformClick();
+            Assert.Equal("Lathe 2|50.0000|7.0000", Query("SELECT CONCAT_WS('|', description, unit_price, position) FROM workcentres WHERE workcentre_id = 40"));
+
+            TestProduct.Private<TextBox>(list, "filterTextBox").Text = "lathe";
+            Assert.Single(view.Items);
+            view.Items[0].Selected = true;
+            using (new DialogAnswerer(DialogResult.Yes))
+            {
+                TestProduct.Private<MenuItem>(list, "deleteMenuItem").PerformClick();
+            }
+            Assert.Equal(0L, Convert.ToInt64(Query("SELECT COUNT(*) FROM workcentres WHERE workcentre_id = 40")));
+            TestProduct.Private<TextBox>(list, "filterTextBox").Text = "";
+            Assert.Equal(count, view.Items.Count);
+            list.Close();
+            form.Close();
+        }
+    }
+}
