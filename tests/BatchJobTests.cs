@@ -178,5 +178,25 @@ namespace Tests
             list.Close();
             form.Close();
         }
+
+        [Fact]
+        public void EditingAWorkcentreKeepsItsGroup()
+        {
+            MainForm form = TestProduct.StartProgram();
+            RecordListForm list = new RecordListForm(WDatabaseOptions.sqlConAldaTor.ConnectionString);
+            list.Show();
+            Application.DoEvents();
+            string row = "SELECT CONCAT_WS('|', description, unit_price, sell_price, position) FROM workcentres WHERE workcentre_id = 20";
+            object before = Query(row);
+            foreach (ListViewItem item in TestProduct.Private<ListView>(list, "workcentreListView").Items)
+            {
+                item.Selected = item.Text == "20";
+            }
+            WhenShown<RecordEditForm2>(edit => TestProduct.Private<Button>(edit, "mcmdOk").PerformClick());
+            TestProduct.Private<MenuItem>(list, "editMenuItem").PerformClick();
+            Assert.Equal(before, Query(row));
+            list.Close();
+            form.Close();
+        }
     }
 }

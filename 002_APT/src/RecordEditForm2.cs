@@ -316,7 +316,7 @@ public sealed class  RecordEditForm2 : System.Windows.Forms.Form
 				mtxtCode.Text = drStoresType[drStoresType.GetOrdinal("Code")].ToString();
 				mtxtDescription.Text = drStoresType[drStoresType.GetOrdinal("Description")].ToString();
 				mnudPosition.Text = drStoresType[drStoresType.GetOrdinal("UnitPrice")].ToString();
-				mnudReserved1.Text = drStoresType[drStoresType.GetOrdinal("SellPrice")].ToString();
+				mnudReserved1.Value = System.Convert.ToDecimal(drStoresType[drStoresType.GetOrdinal("SellPrice")]);
 				mnudSellPrice.Text = drStoresType[drStoresType.GetOrdinal("Position")].ToString();
 			}
 			else
