@@ -20,7 +20,7 @@ namespace Tests
         }
 
         /// <summary>Runs act on the first shown form of type T, once, from a timer.</summary>
-        static Timer WhenShown<T>(Action<T> act) where T : Form
+        static void WhenShown<T>(Action<T> act) where T : Form
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
@@ -36,7 +36,6 @@ namespace Tests
                 }
             };
             timer.Start();
-            return timer;
         }
 
         /// <summary>Clicks the item, waits while a run's window is open; returns the last text of its running label.</summary>
