@@ -76,11 +76,12 @@ namespace Tests
             ConceptData.SetComment(template);
             TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
             ListView records = TestProduct.Private<ListView>(form, "MainList");
-            records.Items[0].Selected = records.Items[1].Selected = true;
+            foreach (ListViewItem record in records.Items)
+                record.Selected = record.SubItems[6].Text == "1" || record.SubItems[6].Text == "2";
             using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
             {
                 // The running label shows the current record's number, not every number so far.
-                Assert.Equal("2", ClickAndWatchRun(TestProduct.Private<ToolStripMenuItem>(form, "contextItem26")));
+                Assert.Contains(ClickAndWatchRun(TestProduct.Private<ToolStripMenuItem>(form, "contextItem26")), new[] { "1", "2" });
                 Assert.Contains("MessageBoxForm: Warning Message", answerer.Seen);
             }
             foreach (int id in new[] { 1, 2 })

@@ -51,23 +51,25 @@ namespace AldaTor
             optionPrefix = ParentName + this.Name;
             if (WRememberSort)
             {
-                WSortColumn = new WUserOption(optionPrefix + ".SortColumn", WSortColumn).ValInt;
-                WSorting = (SortOrder)new WUserOption(optionPrefix + ".Sorting", (int)WSorting).ValInt;
+                WSortColumn = Remembered(".SortColumn", WSortColumn);
+                WSorting = (SortOrder)Remembered(".Sorting", (int)WSorting);
             }
             foreach (ColumnHeader column in Columns)
             {
                 if (WRememberColumnWidth)
-                    column.Width = new WUserOption(optionPrefix + ".ColumnWidth" + column.Index, column.Width).ValInt;
+                    column.Width = Remembered(".ColumnWidth" + column.Index, column.Width);
                 if (WRememberColumnOrder)
                 {
-                    int displayIndex = new WUserOption(optionPrefix + ".ColumnOrder" + column.Index, column.DisplayIndex).ValInt;
+                    int displayIndex = Remembered(".ColumnOrder" + column.Index, column.DisplayIndex);
                     if (displayIndex >= 0 && displayIndex < Columns.Count)
                         column.DisplayIndex = displayIndex;
                 }
             }
             if (WIDColumnForRememberingRow >= 0)
             {
-                string id = new WUserOption(optionPrefix + ".SelectedRow", string.Empty).ValString;
+                WUserOption selectedRow = new WUserOption(optionPrefix + ".SelectedRow", string.Empty);
+                selectedRow.Dispose();
+                string id = selectedRow.ValString;
                 foreach (ListViewItem item in Items)
                 {
                     if (item.SubItems.Count > WIDColumnForRememberingRow && item.SubItems[WIDColumnForRememberingRow].Text == id)
@@ -86,18 +88,38 @@ namespace AldaTor
                 return;
             if (WRememberSort)
             {
-                new WUserOption(optionPrefix + ".SortColumn", WUserOption.Type.Int).ValInt = WSortColumn;
-                new WUserOption(optionPrefix + ".Sorting", WUserOption.Type.Int).ValInt = (int)WSorting;
+                Remember(".SortColumn", WSortColumn);
+                Remember(".Sorting", (int)WSorting);
             }
             foreach (ColumnHeader column in Columns)
             {
                 if (WRememberColumnWidth)
-                    new WUserOption(optionPrefix + ".ColumnWidth" + column.Index, WUserOption.Type.Int).ValInt = column.Width;
+                    Remember(".ColumnWidth" + column.Index, column.Width);
                 if (WRememberColumnOrder)
-                    new WUserOption(optionPrefix + ".ColumnOrder" + column.Index, WUserOption.Type.Int).ValInt = column.DisplayIndex;
+                    Remember(".ColumnOrder" + column.Index, column.DisplayIndex);
             }
             if (WIDColumnForRememberingRow >= 0 && SelectedItems.Count > 0 && SelectedItems[0].SubItems.Count > WIDColumnForRememberingRow)
-                new WUserOption(optionPrefix + ".SelectedRow", WUserOption.Type.String).ValString = SelectedItems[0].SubItems[WIDColumnForRememberingRow].Text;
+            {
+                WUserOption selectedRow = new WUserOption(optionPrefix + ".SelectedRow", WUserOption.Type.String);
+                selectedRow.ValString = SelectedItems[0].SubItems[WIDColumnForRememberingRow].Text;
+                selectedRow.Dispose();
+            }
+        }
+
+        // Each option is disposed at once: left to the finaliser, it would write its value again
+        // at some later time, over a newer one.
+        private int Remembered(string option, int value)
+        {
+            WUserOption remembered = new WUserOption(optionPrefix + option, value);
+            remembered.Dispose();
+            return remembered.ValInt;
+        }
+
+        private void Remember(string option, int value)
+        {
+            WUserOption remembered = new WUserOption(optionPrefix + option, WUserOption.Type.Int);
+            remembered.ValInt = value;
+            remembered.Dispose();
         }
 
         protected override void Dispose(bool disposing)
