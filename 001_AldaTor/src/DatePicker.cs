@@ -4,18 +4,18 @@ using System.Windows.Forms;
 namespace AldaTor
 {
     /// <summary>
-    /// A month calendar for choosing one day, which can remember the chosen day per user.
+    /// A date picker for choosing one day, which can remember the chosen day per user.
     /// </summary>
     public class DatePicker : UserControl
     {
-        private MonthCalendar calendar = new MonthCalendar();
+        private DateTimePicker calendar = new DateTimePicker();
         private bool rememberDate;
         private WUserOption dateOption = new WUserOption();
 
         public DatePicker()
         {
-            calendar.MaxSelectionCount = 1;
-            calendar.Dock = DockStyle.Fill;
+            calendar.Format = DateTimePickerFormat.Short;
+            calendar.Dock = DockStyle.Top;
             Controls.Add(calendar);
         }
 
@@ -38,7 +38,7 @@ namespace AldaTor
                 dateOption = new WUserOption(ParentName + this.Name + "Date", string.Empty);
                 DateTime remembered;
                 if (DateTime.TryParse(dateOption.ValString, out remembered))
-                    calendar.SetDate(remembered);
+                    calendar.Value = remembered;
             }
         }
 
@@ -61,7 +61,7 @@ namespace AldaTor
 
         public DateTime GetDate()
         {
-            return calendar.SelectionStart.Date;
+            return calendar.Value.Date;
         }
 
         public DateTime GetSelectedDate()
