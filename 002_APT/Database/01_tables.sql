@@ -17,7 +17,7 @@ CREATE TABLE amount_entries (
     item_id INT NOT NULL,
     entry_date DATETIME(3) NOT NULL,
     amount DECIMAL(19,4) NOT NULL DEFAULT 0,
-    markup_rate DECIMAL(19,4) NOT NULL DEFAULT 0,
+    markup_rate DECIMAL(19,4) NOT NULL DEFAULT 0,    -- percent; a non-net item's amount is stored net of it
     priority INT NOT NULL DEFAULT 0,                -- index in the dialog's priority combo
     notes VARCHAR(1024) NOT NULL DEFAULT '',
     KEY (item_id)

@@ -211,8 +211,8 @@ BEGIN
     FROM details d WHERE d.detail_id = `1740143547`;
 END //
 
--- #33 Called on the form's "add" path with the record id: adds a detail entry to that record.
-CREATE PROCEDURE ExpenseRemittance_Update(IN ExpenseRemittanceID INT, IN `Date` DATETIME(3),
+-- Add a detail entry to record ExpenseRemittanceID (the form's add path).
+CREATE PROCEDURE ExpenseRemittance_Insert(IN ExpenseRemittanceID INT, IN `Date` DATETIME(3),
     IN CashVAT FLOAT, IN Cash DECIMAL(19,4), IN CashTDS FLOAT, IN ChequeVAT DECIMAL(19,4), IN ChequeAmount FLOAT,
     IN ChequeTDS DECIMAL(19,4), IN ChequeReceived FLOAT, IN AdvanceReceived DECIMAL(19,4), IN Payment FLOAT,
     IN CashBalance DECIMAL(19,4), IN ExpensesNarration LONGTEXT, IN Remarks LONGTEXT)
@@ -223,8 +223,8 @@ BEGIN
             ChequeReceived, AdvanceReceived, Payment, CashBalance, ExpensesNarration, Remarks);
 END //
 
--- #34 Called on the form's "edit" path with the detail id: saves that detail entry.
-CREATE PROCEDURE ExpenseRemittance_Insert(IN `1740143547` INT, IN `Date` DATETIME(3),
+-- Save a detail entry (the form's edit path).
+CREATE PROCEDURE ExpenseRemittance_Update(IN `1740143547` INT, IN `Date` DATETIME(3),
     IN CashVAT FLOAT, IN Cash DECIMAL(19,4), IN CashTDS FLOAT, IN ChequeVAT DECIMAL(19,4), IN ChequeAmount FLOAT,
     IN ChequeTDS DECIMAL(19,4), IN ChequeReceived FLOAT, IN AdvanceReceived DECIMAL(19,4), IN Payment FLOAT,
     IN CashBalance DECIMAL(19,4), IN ExpensesNarration LONGTEXT, IN Remarks LONGTEXT)

@@ -19,8 +19,8 @@ INSERT INTO items (item_id, code, name, is_net) VALUES
     (3, 'C-300', 'Hill Office', 0);
 
 INSERT INTO amount_entries (item_id, entry_date, amount, markup_rate, priority, notes) VALUES
-    (1, '2024-01-15', 5000, 0.19, 0, 'Initial allocation'),
-    (1, '2024-03-01', 1500, 0.19, 1, 'Extra allocation'),
+    (1, '2024-01-15', 5000, 19, 0, 'Initial allocation'),
+    (1, '2024-03-01', 1500, 19, 1, 'Extra allocation'),
     (2, '2024-02-01', 3000, 0, 0, 'Yearly allocation');
 
 INSERT INTO workcentres (workcentre_id, description, unit_price, sell_price, position) VALUES

@@ -51,6 +51,7 @@ public sealed partial class MainForm : AldaTor.WForm
                             lviTemp.SubItems.Add(drViewLines[fld].ToString().Replace('\r', ';').Replace('\n', ' '));
                         }
                     }
+                    lviTemp.Tag = monthlyAmounts.Count - 1;
                     AuxList.Items.Add(lviTemp);
                 }
                 drViewLines.Close();
@@ -74,7 +75,7 @@ public sealed partial class MainForm : AldaTor.WForm
     void EditSelectedLine()
     {
         int index = AuxList.SelectedItems[0].Index;
-        RecordListForm recordListForm = new RecordListForm(false, WDatabaseOptions.sqlConAldaTor.ConnectionString, Convert.ToInt32(AuxList.Items[index].SubItems[6].Text), AuxList.Items[index].SubItems[0].Text, Convert.ToInt32(AuxList.Items[index].SubItems[1].Text), monthlyAmounts[index], yearlyAmounts[index], Convert.ToInt32(AuxList.Items[index].SubItems[5].Text));
+        RecordListForm recordListForm = new RecordListForm(false, WDatabaseOptions.sqlConAldaTor.ConnectionString, Convert.ToInt32(AuxList.Items[index].SubItems[6].Text), AuxList.Items[index].SubItems[0].Text, Convert.ToInt32(AuxList.Items[index].SubItems[1].Text), monthlyAmounts[(int)AuxList.Items[index].Tag], yearlyAmounts[(int)AuxList.Items[index].Tag], Convert.ToInt32(AuxList.Items[index].SubItems[5].Text));
         DialogResult d = recordListForm.ShowDialog();
         if (d == DialogResult.OK)
         {

@@ -513,7 +513,7 @@ public sealed class RecordEditForm : Form
 
     void SelectInactivityOption()
     {
-        if (numericUpDownNDaysBeforeActive.Text != "Timeout ")
+        if (numericUpDownNDaysBeforeActive.Value != 0)
         {
             radioButtonInactiveNDaysAfterLastInvocation.Checked = numericUpDownNDaysBeforeActive.Enabled = true;
             radioButtonDateLimitForActive.Checked = numericUpDownNDaysInactive.Enabled = false;
@@ -600,12 +600,12 @@ public sealed class RecordEditForm : Form
 
                 dataReader.Read();
                 textBoxNotes.Text = dataReader[dataReader.GetOrdinal("Class")].ToString();
-                textBoxTitle.Text = dataReader[dataReader.GetOrdinal("Notes")].ToString();
+                textBoxTitle.Text = dataReader[dataReader.GetOrdinal("Title")].ToString();
                 numericUpDownID.Value = System.Convert.ToInt32(dataReader[dataReader.GetOrdinal("ID")].ToString());
                 dateTimePickerDateLimitForActive.Value = System.Convert.ToDateTime(dataReader[dataReader.GetOrdinal("DateLimitForActive")].ToString());
                 comboBoxNewObjectWorkflowState.SelectedIndex = System.Convert.ToInt32(dataReader[dataReader.GetOrdinal("Type")].ToString()) - 1;
-                textBoxClass.Text = dataReader[dataReader.GetOrdinal("ClaimMessage")].ToString();
-                textBoxClaimMessage.Text = dataReader[dataReader.GetOrdinal("Title")].ToString();
+                textBoxClass.Text = dataReader[dataReader.GetOrdinal("Notes")].ToString();
+                textBoxClaimMessage.Text = dataReader[dataReader.GetOrdinal("ClaimMessage")].ToString();
                 checkBoxClaim.Checked = textBoxClaimMessage.Text.Length > 0;
                 numericUpDownNDaysBeforeActive.Text = dataReader[dataReader.GetOrdinal("MinDaysInactive")].ToString();
                 numericUpDownNDaysInactive.Text = dataReader[dataReader.GetOrdinal("MaxDaysInactive")].ToString();
@@ -621,7 +621,7 @@ public sealed class RecordEditForm : Form
                 }
                 else
                 {
-                    comboBoxCompletedStepWorkflowState.SelectedIndex = interfaceType - (comboBoxType.Items.Count - 1);
+                    comboBoxCompletedStepWorkflowState.SelectedIndex = interfaceType - comboBoxType.Items.Count;
                     comboBoxType.Visible = false;
                 }
 
@@ -692,7 +692,7 @@ public sealed class RecordEditForm : Form
                 sqlCommand.ExecuteNonQuery();
             }
 
-            SavedStatusId = (comboBoxType.SelectedIndex + 1);
+            SavedStatusId = savedInterfaceType;
         }
         catch (Exception error)
         {
@@ -757,7 +757,7 @@ public sealed class RecordEditForm : Form
             textBoxClaimMessage.Text = string.Empty;
         }
 
-        savedInterfaceType = (interfaceType <= Defaults.TwoCode) ? comboBoxType.SelectedIndex + 1 : comboBoxType.Items.Count + comboBoxType.SelectedIndex + 1;
+        savedInterfaceType = (interfaceType <= Defaults.TwoCode) ? comboBoxType.SelectedIndex + 1 : comboBoxType.Items.Count + comboBoxCompletedStepWorkflowState.SelectedIndex + 1;
 
         if ((interfaceType == Defaults.ThreeCode) || (interfaceType == Defaults.FiveCode))
         {

@@ -707,12 +707,12 @@ public sealed class RecordEditForm3 : System.Windows.Forms.Form
 
 				dtpDate.Value	=Convert.ToDateTime(result_reader[result_reader.GetOrdinal("Date")].ToString());
 
-				nudChargesRate1.Text	=result_reader[result_reader.GetOrdinal("Cash")].ToString();
-				nudChargesAmount1.Text	=result_reader[result_reader.GetOrdinal("CashVAT")].ToString();
+				nudChargesRate1.Text	=result_reader[result_reader.GetOrdinal("CashVAT")].ToString();
+				nudChargesAmount1.Text	=result_reader[result_reader.GetOrdinal("Cash")].ToString();
 				nudChargesRate2.Text	=result_reader[result_reader.GetOrdinal("CashTDS")].ToString();
 
-				nudChargesAmount2.Text	=result_reader[result_reader.GetOrdinal("ChequeAmount")].ToString();
-				nudAdvicesRate1.Text	=result_reader[result_reader.GetOrdinal("ChequeVAT")].ToString();
+				nudChargesAmount2.Text	=result_reader[result_reader.GetOrdinal("ChequeVAT")].ToString();
+				nudAdvicesRate1.Text	=result_reader[result_reader.GetOrdinal("ChequeAmount")].ToString();
 				nudAdvicesAmount1.Text	=result_reader[result_reader.GetOrdinal("ChequeTDS")].ToString();
 
 				nudAdvicesRate2.Text	=result_reader[result_reader.GetOrdinal("ChequeReceived")].ToString();
@@ -744,7 +744,7 @@ public sealed class RecordEditForm3 : System.Windows.Forms.Form
 		{
 			if(passExpenses)
 			{
-				SqlCommand sql_command=new SqlCommand("ExpenseRemittance_Update",AldaTor.WDatabaseOptions.sqlConAldaTor);
+				SqlCommand sql_command=new SqlCommand("ExpenseRemittance_Insert",AldaTor.WDatabaseOptions.sqlConAldaTor);
 				sql_command.CommandType=CommandType.StoredProcedure;
 				sql_command.Parameters.Add("@ExpenseRemittanceID",SqlDbType.Int).Value=Convert.ToInt32(partyId);
 				sql_command.Parameters.Add("@Date",SqlDbType.DateTime).Value=dtpDate.Value;
@@ -765,7 +765,7 @@ public sealed class RecordEditForm3 : System.Windows.Forms.Form
 			}
 			else
 			{
-				SqlCommand sql_command=new SqlCommand("ExpenseRemittance_Insert",AldaTor.WDatabaseOptions.sqlConAldaTor);
+				SqlCommand sql_command=new SqlCommand("ExpenseRemittance_Update",AldaTor.WDatabaseOptions.sqlConAldaTor);
 				sql_command.CommandType=CommandType.StoredProcedure;
 				sql_command.Parameters.Add(StringResolver.ResolveString(1740143547),SqlDbType.Int).Value=Convert.ToInt32(partyId);
 				sql_command.Parameters.Add("@Date",SqlDbType.DateTime).Value=dtpDate.Value;

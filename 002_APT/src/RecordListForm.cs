@@ -158,7 +158,6 @@ public sealed class RecordListForm : System.Windows.Forms.Form
 		// 
 		// selectButton
 		// 
-		this.selectButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 		this.selectButton.Enabled = false;
 		this.selectButton.Location = new System.Drawing.Point(455, 392);
 		this.selectButton.Name = "selectButton";
@@ -798,7 +797,7 @@ public sealed class RecordListForm : System.Windows.Forms.Form
 	{
 		SaveSelection();
 
-		Close();
+		DialogResult = DialogResult.OK;
 	}
 
 	private void viewButton_Click(object sender, System.EventArgs e)

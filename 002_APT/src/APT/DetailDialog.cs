@@ -319,13 +319,12 @@ namespace APT
         }
 
         /// <summary>
-        /// In net mode the value comes back unchanged; otherwise it is multiplied by markupRate
-        /// plus one. Only DetailDialog_Load calls it, on the amount read back for an existing
-        /// entry.
+        /// In net mode the value comes back unchanged; otherwise markupRate percent is added.
+        /// Only DetailDialog_Load calls it, on the amount read back for an existing entry.
         /// </summary>
         private decimal ToGross(decimal value)
         {
-            decimal num = this.netMode ? value : (value * (this.markupRate + 1M));
+            decimal num = this.netMode ? value : (value * ((this.markupRate / new decimal(100)) + 1M));
             return num;
         }
 
@@ -359,7 +358,7 @@ namespace APT
                     command.Parameters.Add(StringResolver.ResolveString(1740138131), SqlDbType.Int).Value = num2;
                 }
                 command.Parameters.Add(StringResolver.ResolveString(1740128360), SqlDbType.DateTime).Value = this.dateTimePickerDate.Value;
-                command.Parameters.Add(StringResolver.ResolveString(1740128372), SqlDbType.Money).Value = this.numericUpDownAmount.Value;
+                command.Parameters.Add(StringResolver.ResolveString(1740128372), SqlDbType.Money).Value = this.ToNet(this.numericUpDownAmount.Value);
                 command.Parameters.Add(StringResolver.ResolveString(1740118109), SqlDbType.Money).Value = this.markupRate;
                 // The selected position itself is stored, so the order of the combo's items is
                 // part of the saved data.
@@ -460,15 +459,13 @@ namespace APT
                         int num = Convert.ToInt32(command.Parameters[StringResolver.ResolveString(1740126819)].Value);
                         if (num == 0)
                         {
-                            // Setting the date fires UpdateTotals. The amount passes through
-                            // ToGross before markupRate is overwritten below, so it uses the rate
-                            // already held, which is zero on a fresh dialog. With a stored 100,
-                            // for example, 100 × (0 + 1) shows 100.
+                            // Setting the date fires UpdateTotals. The stored (net) amount is
+                            // shown gross at the entry's own rate.
                             this.dateTimePickerDate.Value = Convert.ToDateTime(command.Parameters[StringResolver.ResolveString(1740128360)].Value);
+                            this.markupRate = Convert.ToDecimal(command.Parameters[StringResolver.ResolveString(1740118109)].Value);
                             this.numericUpDownAmount.Value = this.ToGross(Convert.ToDecimal(command.Parameters[StringResolver.ResolveString(1740128372)].Value));
                             int index = Convert.ToInt32(command.Parameters[StringResolver.ResolveString(1740128330)].Value);
                             this.textBoxNotes.Text = Convert.ToString(command.Parameters[StringResolver.ResolveString(1740128680)].Value);
-                            this.markupRate = Convert.ToDecimal(command.Parameters[StringResolver.ResolveString(1740118109)].Value);
                             // Only the upper bound is checked. A stored index past the end of the
                             // list leaves the first item selected.
                             if (index <= (this.comboBoxPriority.Items.Count - 1))
