@@ -114,13 +114,11 @@ namespace Tests
             string template = Path.GetTempFileName();
             MainForm form = TestProduct.StartProgram();
             ConceptData.SetComment(template);
-            new ItemUpdater(WDatabaseOptions.sqlConAldaTor.ConnectionString, Defaults.ReportKind.Primary, DateTime.Today, 3, Defaults.FilterOptions.All).Execute();
             TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
-            ListView records = TestProduct.Private<ListView>(form, "MainList");
-            foreach (ListViewItem record in records.Items)
-            {
-                record.Selected = record.SubItems[6].Text == "3";
-            }
+            ListViewItem record = TestProduct.Private<ListView>(form, "MainList").Items[0];
+            int id = Convert.ToInt32(record.SubItems[6].Text);
+            new ItemUpdater(WDatabaseOptions.sqlConAldaTor.ConnectionString, Defaults.ReportKind.Primary, DateTime.Today, id, Defaults.FilterOptions.All).Execute();
+            record.Selected = true;
             string file = WTemporaryFileLocation.Location + @"\temporary.pdf";
             try
             {
@@ -130,7 +128,7 @@ namespace Tests
             {
                 // Process.Start(file) has nothing to open a file with under Mono.
             }
-            Assert.Equal((byte[])Query("SELECT data FROM documents WHERE kind = 'Primary' AND ref_id = 3 ORDER BY document_id DESC LIMIT 1"), File.ReadAllBytes(file));
+            Assert.Equal((byte[])Query("SELECT data FROM documents WHERE kind = 'Primary' AND ref_id = " + id + " ORDER BY document_id DESC LIMIT 1"), File.ReadAllBytes(file));
             form.Close();
         }
 

@@ -19,6 +19,7 @@ namespace Tests
             MainForm form = TestProduct.StartProgram();
             ListView records = TestProduct.Private<ListView>(form, "MainList");
             TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
+            TestProduct.Call(form, "OnSelectAllFilters", form, EventArgs.Empty);
             int all = records.Items.Count;
             Assert.Contains("2", Column(records, 1));
             Assert.True(all > 1);

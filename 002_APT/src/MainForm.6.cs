@@ -112,6 +112,11 @@ public sealed partial class MainForm : AldaTor.WForm
                 record.EnsureVisible();
             }
         }
+        // Mono raises no selection change when the selected row goes with the reload.
+        if (MainList.SelectedItems.Count == 0)
+        {
+            ClearActivityDetails();
+        }
         EnableRecordMenus();
         UpdateHelpVisibility();
         this.Cursor = Cursors.Default;

@@ -38,7 +38,7 @@ public sealed partial class RoundedProgressForm
 		this.ShowInTaskbar = false;
 		this.StartPosition = FormStartPosition.CenterScreen;
 		this.TopMost = true;
-		this.Load += new EventHandler(this.RoundedProgressForm_Load);
+		this.Shown += new EventHandler(this.RoundedProgressForm_Load);
 		this.ResumeLayout(false);
 		this.PerformLayout();
 	}
