@@ -19,36 +19,7 @@ public sealed partial class MainForm : AldaTor.WForm
         this.Cursor = Cursors.WaitCursor;
         string selectedId = ItemList.SelectedItems.Count > 0 ? ItemList.SelectedItems[0].SubItems[3].Text : null;
         isRefreshing = true;
-        ItemList.BeginUpdate();
-        ItemList.Items.Clear();
-        try
-        {
-            SqlCommand command = new SqlCommand("apt_ItemList_Select", WDatabaseOptions.sqlConAldaTor);
-            command.CommandType = CommandType.StoredProcedure;
-            if (WDatabaseOptions.SqlConAldaTorOpen())
-            {
-                SqlDataReader reader = command.ExecuteReader();
-                while (reader.Read())
-                {
-                    ListViewItem item = ReadRow(reader);
-                    if (ContainsText(item, searchTextBox.Text))
-                    {
-                        ItemList.Items.Add(item);
-                    }
-                }
-                reader.Close();
-            }
-            WListView.AlternateRowColors(ItemList, SystemColors.Window, Color.Beige);
-        }
-        catch (Exception ex)
-        {
-            WError.Show(Environment.StackTrace, ex, 1000);
-        }
-        finally
-        {
-            WDatabaseOptions.SqlConAldaTorClose();
-            ItemList.EndUpdate();
-        }
+        FillList(ItemList, "apt_ItemList_Select", item => ContainsText(item, searchTextBox.Text));
         foreach (ListViewItem item in ItemList.Items)
         {
             item.Selected = ShowAllRadio.Checked || item.SubItems[3].Text == selectedId;
@@ -74,36 +45,7 @@ public sealed partial class MainForm : AldaTor.WForm
         {
             itemIds.Add(item.SubItems[3].Text);
         }
-        MainList.BeginUpdate();
-        MainList.Items.Clear();
-        try
-        {
-            SqlCommand command = new SqlCommand("apt_RecordList_Select", WDatabaseOptions.sqlConAldaTor);
-            command.CommandType = CommandType.StoredProcedure;
-            if (WDatabaseOptions.SqlConAldaTorOpen())
-            {
-                SqlDataReader reader = command.ExecuteReader();
-                while (reader.Read())
-                {
-                    ListViewItem record = ReadRow(reader);
-                    if ((ShowAllRadio.Checked || itemIds.Contains(record.SubItems[11].Text)) && IsStatusShown(record.SubItems[1].Text) && IsDateShown(record.SubItems[9].Text) && ContainsText(record, searchBox.Text))
-                    {
-                        MainList.Items.Add(record);
-                    }
-                }
-                reader.Close();
-            }
-            WListView.AlternateRowColors(MainList, SystemColors.Window, Color.Beige);
-        }
-        catch (Exception ex)
-        {
-            WError.Show(Environment.StackTrace, ex, 1000);
-        }
-        finally
-        {
-            WDatabaseOptions.SqlConAldaTorClose();
-            MainList.EndUpdate();
-        }
+        FillList(MainList, "apt_RecordList_Select", record => (ShowAllRadio.Checked || itemIds.Contains(record.SubItems[11].Text)) && IsStatusShown(record.SubItems[1].Text) && IsDateShown(record.SubItems[9].Text) && ContainsText(record, searchBox.Text));
         foreach (ListViewItem record in MainList.Items)
         {
             if (record.SubItems[6].Text == selectedId)
@@ -120,6 +62,43 @@ public sealed partial class MainForm : AldaTor.WForm
         EnableRecordMenus();
         UpdateHelpVisibility();
         this.Cursor = Cursors.Default;
+    }
+
+    /// <summary>
+    /// Fills the list with the procedure's rows that pass keep, in alternating colours.
+    /// </summary>
+    static void FillList(WListView list, string procedure, Predicate<ListViewItem> keep)
+    {
+        list.BeginUpdate();
+        list.Items.Clear();
+        try
+        {
+            SqlCommand command = new SqlCommand(procedure, WDatabaseOptions.sqlConAldaTor);
+            command.CommandType = CommandType.StoredProcedure;
+            if (WDatabaseOptions.SqlConAldaTorOpen())
+            {
+                SqlDataReader reader = command.ExecuteReader();
+                while (reader.Read())
+                {
+                    ListViewItem row = ReadRow(reader);
+                    if (keep(row))
+                    {
+                        list.Items.Add(row);
+                    }
+                }
+                reader.Close();
+            }
+            WListView.AlternateRowColors(list, SystemColors.Window, Color.Beige);
+        }
+        catch (Exception ex)
+        {
+            WError.Show(Environment.StackTrace, ex, 1000);
+        }
+        finally
+        {
+            WDatabaseOptions.SqlConAldaTorClose();
+            list.EndUpdate();
+        }
     }
 
     static ListViewItem ReadRow(SqlDataReader reader)
