@@ -22,10 +22,10 @@ namespace Tests
                 Drive(form, "toolMenuItem28", path);
                 Assert.True(new FileInfo(path + ".bak").Length > 0);
 
-                object id = Sql("SELECT MAX(item_id) FROM items", null);
-                Sql("DELETE FROM items WHERE item_id = @id", id);
+                object id = TestProduct.Scalar("SELECT MAX(item_id) FROM items");
+                TestProduct.Scalar("DELETE FROM items WHERE item_id = @p0", id);
                 Drive(form, "toolMenuItem10", path);
-                Assert.Equal(1L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM items WHERE item_id = @id", id)));
+                Assert.Equal(1L, Convert.ToInt64(TestProduct.Scalar("SELECT COUNT(*) FROM items WHERE item_id = @p0", id)));
             }
             finally
             {
@@ -110,18 +110,6 @@ namespace Tests
                 update.Parameters.AddWithValue("@minimum", DateTime.Parse(minimumApp));
                 update.Parameters.AddWithValue("@latest", DateTime.Parse(latestApp));
                 update.ExecuteNonQuery();
-            }
-        }
-
-        private static object Sql(string text, object id)
-        {
-            using (SqlConnection connection = new SqlConnection(ConfigurationManager.ConnectionStrings["APT"].ConnectionString))
-            {
-                connection.Open();
-                SqlCommand command = new SqlCommand(text, connection);
-                if (id != null)
-                    command.Parameters.AddWithValue("@id", id);
-                return command.ExecuteScalar();
             }
         }
 

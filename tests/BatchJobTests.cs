@@ -1,6 +1,4 @@
 using System;
-using System.Configuration;
-using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
 using AldaTor;
@@ -10,15 +8,6 @@ namespace Tests
 {
     public class BatchJobTests
     {
-        static object Query(string sql)
-        {
-            using (SqlConnection connection = new SqlConnection(ConfigurationManager.ConnectionStrings["APT"].ConnectionString))
-            {
-                connection.Open();
-                return new SqlCommand(sql, connection).ExecuteScalar();
-            }
-        }
-
         /// <summary>Runs act on the first shown form of type T, once, from a timer.</summary>
         static void WhenShown<T>(Action<T> act) where T : Form
         {
@@ -86,9 +75,9 @@ namespace Tests
             }
             foreach (int id in new[] { 1, 2 })
             {
-                string where = " FROM documents WHERE kind = 'Primary' AND filter = 'Open' AND ref_id = " + id;
-                Assert.Equal(template, Query("SELECT template" + where));
-                Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString((byte[])Query("SELECT data" + where)));
+                const string where = " FROM documents WHERE kind = 'Primary' AND filter = 'Open' AND ref_id = @p0";
+                Assert.Equal(template, TestProduct.Scalar("SELECT template" + where, id));
+                Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString((byte[])TestProduct.Scalar("SELECT data" + where, id)));
             }
             form.Close();
         }
@@ -128,7 +117,7 @@ namespace Tests
             {
                 // Process.Start(file) has nothing to open a file with under Mono.
             }
-            Assert.Equal((byte[])Query("SELECT data FROM documents WHERE kind = 'Primary' AND ref_id = " + id + " ORDER BY document_id DESC LIMIT 1"), File.ReadAllBytes(file));
+            Assert.Equal((byte[])TestProduct.Scalar("SELECT data FROM documents WHERE kind = 'Primary' AND ref_id = @p0 ORDER BY document_id DESC LIMIT 1", id), File.ReadAllBytes(file));
             form.Close();
         }
 
@@ -153,7 +142,7 @@ namespace Tests
             TestProduct.Private<MenuItem>(list, "addMenuItem").PerformClick();
             Assert.Equal(count + 1, view.Items.Count);
             Assert.Equal("40", view.SelectedItems[0].Text);
-            Assert.Equal("Lathe|50.0000|7.0000", Query("SELECT CONCAT_WS('|', description, unit_price, position) FROM workcentres WHERE workcentre_id = 40"));
+            Assert.Equal("Lathe|50.0000|7.0000", TestProduct.Scalar("SELECT CONCAT_WS('|', description, unit_price, position) FROM workcentres WHERE workcentre_id = 40"));
 
             WhenShown<RecordEditForm2>(edit =>
             {
@@ -161,7 +150,7 @@ namespace Tests
                 TestProduct.Private<Button>(edit, "mcmdOk").PerformClick();
             });
             TestProduct.Private<MenuItem>(list, "editMenuItem").PerformClick();
-            Assert.Equal("Lathe 2|50.0000|7.0000", Query("SELECT CONCAT_WS('|', description, unit_price, position) FROM workcentres WHERE workcentre_id = 40"));
+            Assert.Equal("Lathe 2|50.0000|7.0000", TestProduct.Scalar("SELECT CONCAT_WS('|', description, unit_price, position) FROM workcentres WHERE workcentre_id = 40"));
 
             TestProduct.Private<TextBox>(list, "filterTextBox").Text = "lathe";
             Assert.Single(view.Items);
@@ -170,7 +159,7 @@ namespace Tests
             {
                 TestProduct.Private<MenuItem>(list, "deleteMenuItem").PerformClick();
             }
-            Assert.Equal(0L, Convert.ToInt64(Query("SELECT COUNT(*) FROM workcentres WHERE workcentre_id = 40")));
+            Assert.Equal(0L, Convert.ToInt64(TestProduct.Scalar("SELECT COUNT(*) FROM workcentres WHERE workcentre_id = 40")));
             TestProduct.Private<TextBox>(list, "filterTextBox").Text = "";
             Assert.Equal(count, view.Items.Count);
             list.Close();
@@ -185,14 +174,14 @@ namespace Tests
             list.Show();
             Application.DoEvents();
             string row = "SELECT CONCAT_WS('|', description, unit_price, sell_price, position) FROM workcentres WHERE workcentre_id = 20";
-            object before = Query(row);
+            object before = TestProduct.Scalar(row);
             foreach (ListViewItem item in TestProduct.Private<ListView>(list, "workcentreListView").Items)
             {
                 item.Selected = item.Text == "20";
             }
             WhenShown<RecordEditForm2>(edit => TestProduct.Private<Button>(edit, "mcmdOk").PerformClick());
             TestProduct.Private<MenuItem>(list, "editMenuItem").PerformClick();
-            Assert.Equal(before, Query(row));
+            Assert.Equal(before, TestProduct.Scalar(row));
             list.Close();
             form.Close();
         }

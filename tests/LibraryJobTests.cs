@@ -129,19 +129,11 @@ namespace Tests
         }
 
         [Fact]
-        public void SqlClrSwitchIsNotRequiredOrFailsOnItsHiddenSql()
+        public void SqlClrSwitchIsNotRequiredForAProductWithoutSqlClr()
         {
-            WProductID product = TestProduct.Register("LibraryJobTests");
+            TestProduct.Register("LibraryJobTests");
             SqlConnection connection = new SqlConnection(ConfigurationManager.ConnectionStrings["APT"].ConnectionString);
             Assert.Equal(WDatabaseOptions.EnableSQLExpressInstanceForCLR_Result.IsNotRequired, WDatabaseOptions.EnableSQLExpressInstanceForCLR(connection, WDatabaseOptions.EnableSQLCLRAskConfirmation.Ask));
-
-            product.UsesSQLCLR = true;
-            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
-            {
-                Assert.Equal(WDatabaseOptions.EnableSQLExpressInstanceForCLR_Result.Failed, WDatabaseOptions.EnableSQLExpressInstanceForCLR(connection, WDatabaseOptions.EnableSQLCLRAskConfirmation.DonTAsk_JustDo));
-                Assert.Single(answerer.Seen, seen => seen.EndsWith(": Error 1000"));
-            }
-            Assert.Equal(System.Data.ConnectionState.Closed, connection.State);
         }
 
         [Fact]

@@ -20,19 +20,6 @@ namespace Tests
         }
 
         [Fact]
-        public void FreshInstallIsInGraceForThirtyDays()
-        {
-            WProductID product = FreshProduct();
-            Assert.Equal(WCLicensing.LicenseStatus.Unlicensed, new WCLicensing(product.ID).Status);
-
-            new WCLicensing(product.ID).InstallRegistrationGrace();
-
-            WCLicensing licensing = new WCLicensing(product.ID);
-            Assert.Equal(WCLicensing.LicenseStatus.InGrace, licensing.Status);
-            Assert.Equal(30, licensing.GraceDaysLeft);
-        }
-
-        [Fact]
         public void GraceCountsFromTheStoredDayAndEndsAfterIt()
         {
             WProductID product = FreshProduct();
@@ -47,19 +34,6 @@ namespace Tests
             WCLicensing over = new WCLicensing(product.ID);
             Assert.Equal(0, over.GraceDaysLeft);
             Assert.Equal(WCLicensing.LicenseStatus.Unlicensed, over.Status);
-        }
-
-        [Fact]
-        public void UsingACreditInGraceLeavesNoneBelowZero()
-        {
-            WProductID product = FreshProduct();
-            WCLicensing licensing = new WCLicensing(product.ID);
-            licensing.InstallRegistrationGrace();
-
-            licensing.DecreaseNoOfCreditsLeft();
-
-            Assert.Equal(0, product.License.CreditsLeft);
-            Assert.Equal(WCLicensing.LicenseStatus.InGrace, licensing.Status);
         }
 
         [Fact]

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Configuration;
-using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using AldaTor;
@@ -29,23 +27,9 @@ namespace Tests
             info.Invoke(owner, info.GetParameters().Length == 2 ? new object[] { owner, EventArgs.Empty } : new object[0]);
         }
 
-        private static object Scalar(string sql, params object[] values)
-        {
-            using (SqlConnection connection = new SqlConnection(ConfigurationManager.ConnectionStrings["APT"].ConnectionString))
-            {
-                connection.Open();
-                SqlCommand command = new SqlCommand(sql, connection);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                return command.ExecuteScalar();
-            }
-        }
-
         private static decimal Number(string sql, params object[] values)
         {
-            return Convert.ToDecimal(Scalar(sql, values));
+            return Convert.ToDecimal(TestProduct.Scalar(sql, values));
         }
 
         /// <summary>Shows the tab a list lies on, as a user clicks it before using the list.</summary>
@@ -151,7 +135,7 @@ namespace Tests
 
         private static int InsertRecord(string title, int status)
         {
-            return Convert.ToInt32(Scalar("INSERT INTO records (item_id, test_id, class_name, title, notes, claim_message, interface) VALUES (3, @p0, 'Check', @p1, 'n', 'c', @p2); SELECT LAST_INSERT_ID();", 900 + status, title, status));
+            return Convert.ToInt32(TestProduct.Scalar("INSERT INTO records (item_id, test_id, class_name, title, notes, claim_message, interface) VALUES (3, @p0, 'Check', @p1, 'n', 'c', @p2); SELECT LAST_INSERT_ID();", 900 + status, title, status));
         }
 
         [Fact]
@@ -178,8 +162,8 @@ namespace Tests
                 return Get<Button>(dialog, "buttonAboveSaveCancel");
             });
             Assert.Empty(seen);
-            int id = Convert.ToInt32(Scalar("SELECT record_id FROM records WHERE item_id = 3 AND title = 'Calibrate test rig'"));
-            Assert.Equal("Calibration|Rig drifts|Claimed by QA|1", Scalar("SELECT CONCAT_WS('|', class_name, notes, claim_message, interface) FROM records WHERE record_id = @p0", id));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT record_id FROM records WHERE item_id = 3 AND title = 'Calibrate test rig'"));
+            Assert.Equal("Calibration|Rig drifts|Claimed by QA|1", TestProduct.Scalar("SELECT CONCAT_WS('|', class_name, notes, claim_message, interface) FROM records WHERE record_id = @p0", id));
             Assert.True(Shows(form, "MainList", 8, "Calibrate test rig"));
 
             string shown = null;
@@ -190,7 +174,7 @@ namespace Tests
                 return Get<Button>(dialog, "buttonAboveSaveCancel");
             });
             Assert.Equal("Calibration|Calibrate test rig|Rig drifts|Claimed by QA|True|1|False", shown);
-            Assert.Equal("Calibration|Calibrate test rig|Rig drifts|Claimed by QA|0|1|0", Scalar(StoredRecord, id));
+            Assert.Equal("Calibration|Calibrate test rig|Rig drifts|Claimed by QA|0|1|0", TestProduct.Scalar(StoredRecord, id));
             form.Close();
         }
 
@@ -221,7 +205,7 @@ namespace Tests
                 return Get<Button>(dialog, "buttonAboveSaveCancel");
             }));
             Assert.Equal("Repair|Fix paint booth fan|Fan noisy||True|1|False", shown);
-            Assert.Equal("Repair|Replace paint booth fan|Fan noisy||0|20|1", Scalar(StoredRecord, 2));
+            Assert.Equal("Repair|Replace paint booth fan|Fan noisy||0|20|1", TestProduct.Scalar(StoredRecord, 2));
             Assert.Equal("Replace paint booth fan", Get<TextBox>(form, "detailTextBox").Text);
 
             Drive<RecordEditForm>(() => Call(form, "EditSelectedRecord"), dialog =>
@@ -230,7 +214,7 @@ namespace Tests
                 return Get<Button>(dialog, "buttonAboveSaveCancel");
             });
             Assert.Equal("Repair|Replace paint booth fan|Fan noisy||True|20|True", shown);
-            Assert.Equal("Repair|Replace paint booth fan|Fan noisy||0|20|1", Scalar(StoredRecord, 2));
+            Assert.Equal("Repair|Replace paint booth fan|Fan noisy||0|20|1", TestProduct.Scalar(StoredRecord, 2));
             form.Close();
         }
 
@@ -262,7 +246,7 @@ namespace Tests
             }));
             Assert.False(titleEnabled);
             Assert.Equal(7m, Number("SELECT interface FROM records WHERE record_id = @p0", seven));
-            Assert.Equal("Status seven", Scalar("SELECT title FROM records WHERE record_id = @p0", seven));
+            Assert.Equal("Status seven", TestProduct.Scalar("SELECT title FROM records WHERE record_id = @p0", seven));
             form.Close();
         }
 
@@ -326,8 +310,8 @@ namespace Tests
                 Get<TextBox>(dialog, "txtNarration").Text = "Rollers";
                 return Get<Button>(dialog, "btnOk");
             }));
-            int id = Convert.ToInt32(Scalar("SELECT detail_id FROM details WHERE record_id = 1 AND expenses_narration = 'Rollers'"));
-            Assert.Equal("2024-05-02|200.00|19.00|10.00|7.00|238.00|Rollers", Scalar(StoredDetail, id));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT detail_id FROM details WHERE record_id = 1 AND expenses_narration = 'Rollers'"));
+            Assert.Equal("2024-05-02|200.00|19.00|10.00|7.00|238.00|Rollers", TestProduct.Scalar(StoredDetail, id));
             Assert.True(Shows(form, "DetailList", 5, id));
 
             string shown = null;
@@ -338,7 +322,7 @@ namespace Tests
                 return Get<Button>(dialog, "btnOk");
             });
             Assert.Equal("2024-05-02|200.00|19.00|10.00|7.00|238.00|Rollers", shown);
-            Assert.Equal("2024-05-02|200.00|19.00|10.00|7.00|238.00|Rollers", Scalar(StoredDetail, id));
+            Assert.Equal("2024-05-02|200.00|19.00|10.00|7.00|238.00|Rollers", TestProduct.Scalar(StoredDetail, id));
             form.Close();
         }
 
@@ -346,7 +330,7 @@ namespace Tests
         public void EditDetailEntry()
         {
             MainForm form = StartShowingRecord(2);
-            int id = Convert.ToInt32(Scalar("SELECT detail_id FROM details WHERE expenses_narration = 'Fan bearing'"));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT detail_id FROM details WHERE expenses_narration = 'Fan bearing'"));
             Select(form, "DetailList", 5, id);
             string shown = null;
             Assert.Empty(Drive<RecordEditForm3>(() => Call(form, "EditDetailClick"), dialog =>
@@ -357,7 +341,7 @@ namespace Tests
                 return Get<Button>(dialog, "btnOk");
             }));
             Assert.Equal("2024-03-12|80.00|19.00|0.00|0.00|95.20|Fan bearing", shown);
-            Assert.Equal("2024-03-12|90.00|19.00|0.00|0.00|107.10|Fan bearing", Scalar(StoredDetail, id));
+            Assert.Equal("2024-03-12|90.00|19.00|0.00|0.00|107.10|Fan bearing", TestProduct.Scalar(StoredDetail, id));
             Assert.Equal(1m, Number("SELECT COUNT(*) FROM details WHERE record_id = 2"));
             form.Close();
         }
@@ -366,7 +350,7 @@ namespace Tests
         public void DeleteDetailEntry()
         {
             MainForm form = StartShowingRecord(1);
-            int id = Convert.ToInt32(Scalar("SELECT detail_id FROM details WHERE expenses_narration = 'Fasteners'"));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT detail_id FROM details WHERE expenses_narration = 'Fasteners'"));
             Select(form, "DetailList", 5, id);
             using (new DialogAnswerer(DialogResult.Yes))
             {
@@ -400,8 +384,8 @@ namespace Tests
                 Get<NumericUpDown>(dialog, "idleUpDown").Value = 11m;
                 return Get<Button>(dialog, "selectButton");
             }));
-            int id = Convert.ToInt32(Scalar("SELECT line_id FROM task_lines WHERE record_id = 2 AND workcentre_id = 30"));
-            Assert.Equal("30|3|82.50|11.00", Scalar(StoredLine, id));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT line_id FROM task_lines WHERE record_id = 2 AND workcentre_id = 30"));
+            Assert.Equal("30|3|82.50|11.00", TestProduct.Scalar(StoredLine, id));
             Assert.True(Shows(form, "AuxList", 6, id));
 
             string shown = null;
@@ -412,7 +396,7 @@ namespace Tests
                 return Get<Button>(dialog, "selectButton");
             });
             Assert.Equal("30|3|82.50|11.00", shown);
-            Assert.Equal("30|3|82.50|11.00", Scalar(StoredLine, id));
+            Assert.Equal("30|3|82.50|11.00", TestProduct.Scalar(StoredLine, id));
             form.Close();
         }
 
@@ -422,7 +406,7 @@ namespace Tests
         {
             MainForm form = StartShowingRecord(1);
             Get<ListViewSortManager>(form, "secondListSorter").Sort(0, System.Windows.Forms.SortOrder.Descending);
-            int id = Convert.ToInt32(Scalar("SELECT line_id FROM task_lines WHERE record_id = 1 AND workcentre_id = 30"));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT line_id FROM task_lines WHERE record_id = 1 AND workcentre_id = 30"));
             Assert.Equal(id.ToString(), Get<ListView>(form, "AuxList").Items[0].SubItems[6].Text);
             Select(form, "AuxList", 6, id);
             string shown = null;
@@ -434,7 +418,7 @@ namespace Tests
                 return Get<Button>(dialog, "selectButton");
             }));
             Assert.Equal("30|2|80.00|12.00", shown);
-            Assert.Equal("30|5|85.00|12.00", Scalar(StoredLine, id));
+            Assert.Equal("30|5|85.00|12.00", TestProduct.Scalar(StoredLine, id));
             form.Close();
         }
 
@@ -442,7 +426,7 @@ namespace Tests
         public void DeleteLine()
         {
             MainForm form = StartShowingRecord(2);
-            int id = Convert.ToInt32(Scalar("SELECT line_id FROM task_lines WHERE record_id = 2 AND workcentre_id = 20"));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT line_id FROM task_lines WHERE record_id = 2 AND workcentre_id = 20"));
             Select(form, "AuxList", 6, id);
             using (new DialogAnswerer(DialogResult.Yes))
             {
@@ -474,8 +458,8 @@ namespace Tests
                 Get<TextBox>(dialog, "dateiTextBox").Text = "R-5";
                 return Get<Button>(dialog, "uebernehmenButton");
             }));
-            int id = Convert.ToInt32(Scalar("SELECT entry_id FROM secondary_entries WHERE record_id = 1 AND notiz = 'Rollers delivered'"));
-            Assert.Equal("2024-05-03|40.00|2.50|Rollers delivered|R-5", Scalar(StoredSecondary, id));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT entry_id FROM secondary_entries WHERE record_id = 1 AND notiz = 'Rollers delivered'"));
+            Assert.Equal("2024-05-03|40.00|2.50|Rollers delivered|R-5", TestProduct.Scalar(StoredSecondary, id));
             Assert.True(Shows(form, "SecondaryList", 3, id));
 
             string shown = null;
@@ -486,7 +470,7 @@ namespace Tests
                 return Get<Button>(dialog, "uebernehmenButton");
             });
             Assert.Equal("2024-05-03|40.00|2.50|Rollers delivered|R-5", shown);
-            Assert.Equal("2024-05-03|40.00|2.50|Rollers delivered|R-5", Scalar(StoredSecondary, id));
+            Assert.Equal("2024-05-03|40.00|2.50|Rollers delivered|R-5", TestProduct.Scalar(StoredSecondary, id));
             form.Close();
         }
 
@@ -494,7 +478,7 @@ namespace Tests
         public void EditSecondaryEntry()
         {
             MainForm form = StartShowingRecord(2);
-            int id = Convert.ToInt32(Scalar("SELECT entry_id FROM secondary_entries WHERE notiz = 'Bearing delivered'"));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT entry_id FROM secondary_entries WHERE notiz = 'Bearing delivered'"));
             Select(form, "SecondaryList", 3, id);
             string shown = null;
             Assert.Empty(Drive<EntryEditorForm>(() => Call(form, "OnAdjustmentEditClicked"), dialog =>
@@ -505,7 +489,7 @@ namespace Tests
                 return Get<Button>(dialog, "uebernehmenButton");
             }));
             Assert.Equal("2024-03-15|60.00|0.00|Bearing delivered|F-7", shown);
-            Assert.Equal("2024-03-15|65.00|0.00|Bearing replaced|F-7", Scalar(StoredSecondary, id));
+            Assert.Equal("2024-03-15|65.00|0.00|Bearing replaced|F-7", TestProduct.Scalar(StoredSecondary, id));
             Assert.True(Shows(form, "SecondaryList", 2, "Bearing replaced"));
             form.Close();
         }
@@ -514,7 +498,7 @@ namespace Tests
         public void DeleteSecondaryEntry()
         {
             MainForm form = StartShowingRecord(1);
-            int id = Convert.ToInt32(Scalar("SELECT entry_id FROM secondary_entries WHERE notiz = 'Belt delivered'"));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT entry_id FROM secondary_entries WHERE notiz = 'Belt delivered'"));
             Select(form, "SecondaryList", 3, id);
             using (new DialogAnswerer(DialogResult.Yes))
             {
@@ -542,8 +526,8 @@ namespace Tests
                 Get<TextBox>(dialog, "textBoxNotes").Text = "Spring allocation";
                 return Get<Button>(dialog, "buttonOk");
             }, DialogResult.OK);
-            int id = Convert.ToInt32(Scalar("SELECT entry_id FROM amount_entries WHERE item_id = 1 AND notes = 'Spring allocation'"));
-            Assert.Equal("2024-05-04|500.00|16.00|Spring allocation", Scalar(StoredAmount, id));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT entry_id FROM amount_entries WHERE item_id = 1 AND notes = 'Spring allocation'"));
+            Assert.Equal("2024-05-04|500.00|16.00|Spring allocation", TestProduct.Scalar(StoredAmount, id));
             Assert.True(Shows(form, "EntryList", 4, id));
 
             string shown = null;
@@ -554,7 +538,7 @@ namespace Tests
                 return Get<Button>(dialog, "buttonOk");
             }, DialogResult.OK);
             Assert.Equal("580.00|Spring allocation", shown);
-            Assert.Equal("2024-05-04|500.00|16.00|Spring allocation", Scalar(StoredAmount, id));
+            Assert.Equal("2024-05-04|500.00|16.00|Spring allocation", TestProduct.Scalar(StoredAmount, id));
             form.Close();
         }
 
@@ -563,7 +547,7 @@ namespace Tests
         public void EditAmountEntry()
         {
             MainForm form = StartShowingItem(1);
-            int id = Convert.ToInt32(Scalar("SELECT entry_id FROM amount_entries WHERE notes = 'Initial allocation'"));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT entry_id FROM amount_entries WHERE notes = 'Initial allocation'"));
             Select(form, "EntryList", 4, id);
             string shown = null;
             Drive<DetailDialog>(() => Call(form, "OnAttachmentOpenClicked"), dialog =>
@@ -574,7 +558,7 @@ namespace Tests
                 return Get<Button>(dialog, "buttonOk");
             }, DialogResult.OK);
             Assert.Equal("5950.00", shown);
-            Assert.Equal("2024-01-15|5500.00|19.00|Initial allocation, revised", Scalar(StoredAmount, id));
+            Assert.Equal("2024-01-15|5500.00|19.00|Initial allocation, revised", TestProduct.Scalar(StoredAmount, id));
             form.Close();
         }
 
@@ -582,7 +566,7 @@ namespace Tests
         public void DeleteAmountEntry()
         {
             MainForm form = StartShowingItem(2);
-            int id = Convert.ToInt32(Scalar("SELECT entry_id FROM amount_entries WHERE notes = 'Yearly allocation'"));
+            int id = Convert.ToInt32(TestProduct.Scalar("SELECT entry_id FROM amount_entries WHERE notes = 'Yearly allocation'"));
             Select(form, "EntryList", 4, id);
             using (new DialogAnswerer(DialogResult.Yes))
             {

@@ -45,6 +45,21 @@ namespace Tests
             return owner.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(owner, arguments);
         }
 
+        /// <summary>Reads one value from the program's database; values go in as @p0, @p1, ...</summary>
+        public static object Scalar(string sql, params object[] values)
+        {
+            using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["APT"].ConnectionString))
+            {
+                connection.Open();
+                System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(sql, connection);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                return command.ExecuteScalar();
+            }
+        }
+
         /// <summary>A path in the repository, from the folder the tests are built into.</summary>
         public static string RepoPath(string path)
         {

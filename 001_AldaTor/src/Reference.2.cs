@@ -47,37 +47,9 @@ namespace AldaTor.com.aldator.www {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getLicenseIssue_2", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string getLicenseIssue_2(string machineID, int productID, string version) {
-            object[] results = this.Invoke("getLicenseIssue_2", new object[] {machineID, productID, version});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getLicenseRequestInitiated", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool getLicenseRequestInitiated(string machineID, int productID, string version) {
             object[] results = this.Invoke("getLicenseRequestInitiated", new object[] {machineID, productID, version});
-            return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getLicenseRequestInitiated_2", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool getLicenseRequestInitiated_2(string machineID, int productID, string version) {
-            object[] results = this.Invoke("getLicenseRequestInitiated_2", new object[] {machineID, productID, version});
-            return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getPaymentConfirmation", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool getPaymentConfirmation(string machineID, int productID, string version) {
-            object[] results = this.Invoke("getPaymentConfirmation", new object[] {machineID, productID, version});
-            return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getPaymentConfirmation_2", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool getPaymentConfirmation_2(string machineID, int productID, string version) {
-            object[] results = this.Invoke("getPaymentConfirmation_2", new object[] {machineID, productID, version});
             return ((bool)(results[0]));
         }
     }

@@ -76,58 +76,9 @@ namespace AldaTor.localweb {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getLicenseIssue_2", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string getLicenseIssue_2(string machineID, int productID, string version) {
-            object[] results = this.Invoke("getLicenseIssue_2", new object[] {machineID, productID, version});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getLicenseIssue_3", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string getLicenseIssue_3(string machineID, int productID, string version, mySite site) {
-            object[] results = this.Invoke("getLicenseIssue_3", new object[] {machineID, productID, version, site});
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getLicenseRequestInitiated", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool getLicenseRequestInitiated(string machineID, int productID, string version) {
             object[] results = this.Invoke("getLicenseRequestInitiated", new object[] {machineID, productID, version});
-            return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getLicenseRequestInitiated_2", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool getLicenseRequestInitiated_2(string machineID, int productID, string version) {
-            object[] results = this.Invoke("getLicenseRequestInitiated_2", new object[] {machineID, productID, version});
-            return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getLicenseRequestInitiated_3", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool getLicenseRequestInitiated_3(string machineID, int productID, string version, mySite site) {
-            object[] results = this.Invoke("getLicenseRequestInitiated_3", new object[] {machineID, productID, version, site});
-            return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getPaymentConfirmation", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool getPaymentConfirmation(string machineID, int productID, string version) {
-            object[] results = this.Invoke("getPaymentConfirmation", new object[] {machineID, productID, version});
-            return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getPaymentConfirmation_2", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool getPaymentConfirmation_2(string machineID, int productID, string version) {
-            object[] results = this.Invoke("getPaymentConfirmation_2", new object[] {machineID, productID, version});
-            return ((bool)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.aldator.com/webservices/getPaymentConfirmation_3", RequestNamespace="http://www.aldator.com/webservices/", ResponseNamespace="http://www.aldator.com/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool getPaymentConfirmation_3(string machineID, int productID, string version, mySite site) {
-            object[] results = this.Invoke("getPaymentConfirmation_3", new object[] {machineID, productID, version, site});
             return ((bool)(results[0]));
         }
     }
