@@ -60,9 +60,8 @@ namespace Tests
         [Fact]
         public void BatchRunOverTwoSelectedRecordsStoresADocumentForEach()
         {
-            string template = Path.GetTempFileName();
+            // The template is the one the settings row names, beside the program.
             MainForm form = TestProduct.StartProgram();
-            ConceptData.SetComment(template);
             TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
             ListView records = TestProduct.Private<ListView>(form, "MainList");
             foreach (ListViewItem record in records.Items)
@@ -76,7 +75,7 @@ namespace Tests
             foreach (int id in new[] { 1, 2 })
             {
                 const string where = " FROM documents WHERE kind = 'Primary' AND filter = 'Open' AND ref_id = @p0";
-                Assert.Equal(template, TestProduct.Scalar("SELECT template" + where, id));
+                Assert.Equal("Reports/Records.rpt", TestProduct.Scalar("SELECT template" + where, id));
                 Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString((byte[])TestProduct.Scalar("SELECT data" + where, id)));
             }
             form.Close();
@@ -100,9 +99,7 @@ namespace Tests
         [Fact]
         public void ReportOfARecordWritesItsLatestDocumentToTheFileItOpens()
         {
-            string template = Path.GetTempFileName();
             MainForm form = TestProduct.StartProgram();
-            ConceptData.SetComment(template);
             TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
             ListViewItem record = TestProduct.Private<ListView>(form, "MainList").Items[0];
             int id = Convert.ToInt32(record.SubItems[6].Text);

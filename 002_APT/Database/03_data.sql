@@ -11,7 +11,7 @@ INSERT INTO company_settings (id, sDDS, dmSearCuR, dmPCuR, dmTaxR, dmSecR, dmTer
     sGIHMemo1, sGIHMemo2, sApprovalUserName, bNomPRTTradFig, sApprovalPassword, sJobPosition)
 VALUES (1, 'admin', 1, 1, 0.19, 0.07, 0, 'EUR', '€', 0.16, 'REG-1', '000 000', 0, 0, 15, 2, 7, 'apt',
     'Example Company', 'Example Company', '', '', 1, 1, '', '', 0, 0, '1.0.0.0', 'release',
-    0, 0, 0, 0, 0, 0, 0, '', '', '', 0, '', '');
+    0, 0, 0, 0, 0, 0, 0, '', '', '', 0, 'Reports/Records.rpt', 'Reports/Items.rpt');
 
 INSERT INTO items (item_id, code, name, is_net) VALUES
     (1, 'C-100', 'North Works', 0),
