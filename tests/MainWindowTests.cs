@@ -125,5 +125,64 @@ namespace Tests
             Assert.False(new wHelpContexts().ShowContextualHelp("/" + form.Name));
             form.Close();
         }
+
+        private static string[] SelectedRecords(ListView records)
+        {
+            return records.SelectedItems.Cast<ListViewItem>().Select(record => record.SubItems[6].Text).ToArray();
+        }
+
+        [Fact]
+        public void RefreshTickReloadsTheRecordsAndKeepsEverySelectedOne()
+        {
+            MainForm form = TestProduct.StartProgram();
+            TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
+            ListView records = TestProduct.Private<ListView>(form, "MainList");
+            records.Items[0].Selected = records.Items[1].Selected = true;
+            string[] selected = SelectedRecords(records);
+            ListViewItem before = records.Items[0];
+
+            TestProduct.Call(form, "OnRefreshTimerTick", form, EventArgs.Empty);
+
+            Assert.NotSame(before, records.Items[0]);
+            Assert.Equal(2, selected.Length);
+            Assert.Equal(selected, SelectedRecords(records));
+            form.Close();
+        }
+
+        [Fact]
+        public void RefreshTickWhileAMessageBoxOrAMenuIsOpenLeavesTheListsAlone()
+        {
+            MainForm form = TestProduct.StartProgram();
+            TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
+            ListView records = TestProduct.Private<ListView>(form, "MainList");
+            records.Items[0].Selected = true;
+            ListViewItem before = records.Items[0];
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form dialog in Application.OpenForms)
+                    {
+                        if (dialog.Modal && dialog.Visible && dialog.DialogResult == DialogResult.None)
+                        {
+                            TestProduct.Call(form, "OnRefreshTimerTick", form, EventArgs.Empty);
+                            dialog.DialogResult = DialogResult.Yes;
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                Assert.True((bool)TestProduct.Call(form, "ConfirmAction"));
+            }
+            Assert.Same(before, records.Items[0]);
+            Assert.True(before.Selected);
+
+            ContextMenuStrip menu = TestProduct.Private<ContextMenuStrip>(form, "contextMenuB");
+            menu.Show(records, 10, 10);
+            TestProduct.Call(form, "OnRefreshTimerTick", form, EventArgs.Empty);
+            Assert.Same(before, records.Items[0]);
+            menu.Close();
+            form.Close();
+        }
     }
 }

@@ -11,18 +11,18 @@ public sealed partial class MainForm : AldaTor.WForm
     #region List loading
     /// <summary>
     /// Fills ItemList (code, allocated, name, item id in column 3) with the items matching the
-    /// search text, then selects every row in show-all mode or the row selected before, and shows
+    /// search text, then selects every row in show-all mode or the rows selected before, and shows
     /// that selection's details.
     /// </summary>
     void ReloadItemList()
     {
         this.Cursor = Cursors.WaitCursor;
-        string selectedId = ItemList.SelectedItems.Count > 0 ? ItemList.SelectedItems[0].SubItems[3].Text : null;
+        List<string> selectedIds = SelectedIds(ItemList, 3);
         isRefreshing = true;
         FillList(ItemList, "apt_ItemList_Select", item => ContainsText(item, searchTextBox.Text));
         foreach (ListViewItem item in ItemList.Items)
         {
-            item.Selected = ShowAllRadio.Checked || item.SubItems[3].Text == selectedId;
+            item.Selected = ShowAllRadio.Checked || selectedIds.Contains(item.SubItems[3].Text);
         }
         isRefreshing = false;
         ShowItemDetails();
@@ -34,21 +34,17 @@ public sealed partial class MainForm : AldaTor.WForm
     /// Fills MainList (record id in column 6, status in 1, start date in 9, item id in 11) with the
     /// records of every item in show-all mode or of the selected items, whose status is ticked among
     /// the four status filters (the fourth takes every status but 1 to 3), whose start date passes
-    /// the date filter and that match the search text; the selected record stays selected.
+    /// the date filter and that match the search text; the selected records stay selected.
     /// </summary>
     void ReloadActivities()
     {
         this.Cursor = Cursors.WaitCursor;
-        string selectedId = MainList.SelectedItems.Count > 0 ? MainList.SelectedItems[0].SubItems[6].Text : null;
-        List<string> itemIds = new List<string>();
-        foreach (ListViewItem item in ItemList.SelectedItems)
-        {
-            itemIds.Add(item.SubItems[3].Text);
-        }
+        List<string> selectedIds = SelectedIds(MainList, 6);
+        List<string> itemIds = SelectedIds(ItemList, 3);
         FillList(MainList, "apt_RecordList_Select", record => (ShowAllRadio.Checked || itemIds.Contains(record.SubItems[11].Text)) && IsStatusShown(record.SubItems[1].Text) && IsDateShown(record.SubItems[9].Text) && ContainsText(record, searchBox.Text));
         foreach (ListViewItem record in MainList.Items)
         {
-            if (record.SubItems[6].Text == selectedId)
+            if (selectedIds.Contains(record.SubItems[6].Text))
             {
                 record.Selected = true;
                 record.EnsureVisible();
@@ -62,6 +58,19 @@ public sealed partial class MainForm : AldaTor.WForm
         EnableRecordMenus();
         UpdateHelpVisibility();
         this.Cursor = Cursors.Default;
+    }
+
+    /// <summary>
+    /// The ids (in the given column) of the list's selected rows.
+    /// </summary>
+    static List<string> SelectedIds(ListView list, int column)
+    {
+        List<string> ids = new List<string>();
+        foreach (ListViewItem item in list.SelectedItems)
+        {
+            ids.Add(item.SubItems[column].Text);
+        }
+        return ids;
     }
 
     /// <summary>
@@ -332,9 +341,36 @@ public sealed partial class MainForm : AldaTor.WForm
         toolMenuItem15.Checked = displayOption.ValBool;
     }
 
+    /// <summary>
+    /// No refresh while a dialog, a message box or a menu of the main window is open: it would
+    /// change the lists under it.
+    /// </summary>
     void OnRefreshTimerTick(object sender, EventArgs e)
     {
-        RefreshActivityList();
+        if (!IsDialogOrMenuOpen())
+        {
+            RefreshActivityList();
+        }
+    }
+
+    bool IsDialogOrMenuOpen()
+    {
+        foreach (Form form in Application.OpenForms)
+        {
+            if (form.Modal && form.Visible)
+                return true;
+        }
+        foreach (ToolStripDropDownItem item in mainMenu.Items)
+        {
+            if (item.DropDown.Visible)
+                return true;
+        }
+        foreach (ContextMenuStrip menu in new[] { contextMenuA, contextMenuB, contextMenuC, contextMenuD, contextMenuE, contextMenuF, contextMenuG })
+        {
+            if (menu.Visible)
+                return true;
+        }
+        return false;
     }
 
     void OnStatusBarResize(object sender, EventArgs e)
