@@ -111,21 +111,32 @@ namespace Tests
         }
 
         [Fact]
-        public void DatePickerRemembersItsDateWhenItsFormCloses()
+        public void RememberingFormAndControlsSaveWhenTheFormCloses()
         {
             TestProduct.Register("LibraryJobTests");
             DateTime leapDay = new DateTime(2024, 2, 29, 10, 30, 0);
-            using (Form form = new Form())
-            {
-                WDateTimePicker picker = new WDateTimePicker { Name = "picker", WRememberDateTime = true };
-                form.Controls.Add(picker);
-                picker.InitialiseUserOptions("Dates");
-                picker.Value = leapDay;
-            }
+            WForm form = new WForm { Name = "Dates", WRememberSize = true };
+            WDateTimePicker picker = new WDateTimePicker { Name = "picker", WRememberDateTime = true };
+            WRadioButton radio = new WRadioButton { Name = "radio", WRememberCheckState = true };
+            WComboBox combo = new WComboBox { Name = "combo", WRememberSelectedItem = true };
+            combo.Items.AddRange(new object[] { "first", "second" });
+            form.Controls.AddRange(new Control[] { picker, radio, combo });
+            form.Show();
+            picker.InitialiseUserOptions("Dates");
+            radio.InitialiseUserOptions("Dates");
+            combo.InitialiseUserOptions("Dates");
+            picker.Value = leapDay;
+            radio.Checked = true;
+            combo.SelectedIndex = 1;
+            form.Size = new System.Drawing.Size(420, 310);
+            form.Close();
 
             WDateTimePicker again = new WDateTimePicker { Name = "picker", WRememberDateTime = true };
             again.InitialiseUserOptions("Dates");
             Assert.Equal(leapDay, again.Value);
+            Assert.True(new WUserOption("Datesradio Checked", WUserOption.Type.Bool).ValBool);
+            Assert.Equal(1, new WUserOption("Datescombo-Selection", WUserOption.Type.Int).ValInt);
+            Assert.Equal(420, new WUserOption("Dates.Width", WUserOption.Type.Int).ValInt);
         }
 
         [Fact]

@@ -34,7 +34,7 @@ namespace AldaTor
 			Dispose(false);
 		}
 		
-		protected virtual void Dispose(bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (isDisposed == false)
 			{

@@ -36,7 +36,7 @@ namespace AldaTor
         {
             Dispose(false);
         }
-        protected new virtual void Dispose(bool disposedStatus)
+        protected override void Dispose(bool disposedStatus)
         {
             if (! AlreadyDisposed)
             {
@@ -45,7 +45,7 @@ namespace AldaTor
 
             }
 
-            //Let it fall through to the base class - no harm done as the base doesn't do anything with Dispose() called from outside.
+            //Let it fall through to the base class, which releases the form and its controls.
             base.Dispose(disposedStatus);
         }
         public void EnableWHelptexts(bool Enable)

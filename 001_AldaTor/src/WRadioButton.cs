@@ -40,7 +40,7 @@ namespace AldaTor
 
         /// <summary>Used by Dispose().</summary>
         /// <param name="disposedStatus">True when called from Dispose(); false when called from the finaliser.</param>
-        protected virtual new void Dispose(bool disposedStatus)
+        protected override void Dispose(bool disposedStatus)
         {
             if (!disposed)
             {
