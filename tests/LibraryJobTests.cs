@@ -140,6 +140,35 @@ namespace Tests
         }
 
         [Fact]
+        public void SimpleBackupDialogStaysSafeTakesANewFileAndCountsClosingAsCancel()
+        {
+            TestProduct.Register("LibraryJobTests");
+            // An earlier run left its file and the unsafe mode in the registry.
+            WRegistry earlier = new WRegistry(WRegistry.Hive.User, "LibraryJobTests", DBRegistryEntry.RegKeyOrganisations + @"\" + WDatabaseOptions.OrganisationName);
+            earlier.WriteData("DatabaseBackupFilename", "/tmp/earlier.bak");
+            earlier.WriteData("DatabaseBackupSafety", true);
+            frmWDatabaseBackupRestore_Simple backup = new frmWDatabaseBackupRestore_Simple("LibraryJobTests", WDatabaseBackupRestoreOperation.Operation.Backup, "Data Source=host;Initial Catalog=apt", null);
+            Assert.False(TestProduct.Private<RadioButton>(backup, "rdoBtnDestroyBackupWithoutWarning").Checked);
+
+            // Browsing names a backup file that does not exist yet.
+            string target = Path.Combine(Path.GetTempPath(), "new" + Guid.NewGuid() + ".bak");
+            bool typed = false;
+            Answered(() => TestProduct.Call(backup, "btnBrowse_Click", null, EventArgs.Empty), f =>
+            {
+                if (typed)
+                    return;
+                typed = true;
+                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
+                f.BeginInvoke((Action)delegate { Click(f, "Open"); });
+            });
+            Assert.Equal(target, TestProduct.Private<TextBox>(backup, "edtPath").Text);
+
+            // Closed by the window's close box, nothing was backed up.
+            Answered(() => backup.ShowDialog(), f => f.Close());
+            Assert.Equal(frmWDatabaseBackupRestore_Simple.BackupResultValue.Cancel, backup.BackupResult);
+        }
+
+        [Fact]
         public void SqlClrSwitchIsNotRequiredForAProductWithoutSqlClr()
         {
             TestProduct.Register("LibraryJobTests");

@@ -2,8 +2,8 @@
  * Runs one backup or restore of the database named in the given connection string, from a dialog
  * that shows the database and server, takes a file path and remembers that path in the per-user
  * registry. Both constructors store the product ID, operation and connection string, build the
- * controls and then call PreInitialize, which fills the labels and reloads the last path and mode.
- * OK runs btnOK_Click, which checks or asks for confirmation and then calls MakeBackupRestore.
+ * controls and then call PreInitialize, which fills the labels, reloads the last path and sets the
+ * safe mode. OK runs btnOK_Click, which checks or asks for confirmation and then calls MakeBackupRestore.
  * That method does the work through WDatabaseBackupRestore and records the outcome in backupResult
  * and backupFileName, which callers read through the properties after the dialog closes.
  */
@@ -19,10 +19,10 @@ namespace AldaTor
     public partial class frmWDatabaseBackupRestore_Simple : Form
     {
         /// <summary>
-        /// Holds the enum's first member, OK, until a handler assigns it; btnOK_Click and
-        /// MakeBackupRestore set Error before doing any work, and btnCancel_Click sets Cancel.
+        /// Holds Cancel until a handler assigns it, so closing the window is a cancel; btnOK_Click
+        /// and MakeBackupRestore set Error before doing any work, and btnCancel_Click sets Cancel.
         /// </summary>
-        protected BackupResultValue backupResult;
+        protected BackupResultValue backupResult = BackupResultValue.Cancel;
         /// <summary>
         /// Assigned by this form only after a successful run, to the path that was used.
         /// </summary>
@@ -145,8 +145,8 @@ namespace AldaTor
             // Same key that MakeBackupRestore writes after a success, one per organisation name
             // under the product's user hive.
             var myRegistry = new WRegistry(WRegistry.Hive.User, productID, DBRegistryEntry.RegKeyOrganisations + @"\" + WDatabaseOptions.OrganisationName);
-            // Any exception is swallowed. A value assigned before it stays, and the rest keeps the
-            // designer defaults: an empty path and the safe option checked.
+            // Any exception is swallowed. A path assigned before it stays; otherwise the path keeps
+            // the designer default, empty. A stored unsafe mode gives way to the safe one below.
             try
             {
                 edtPath.Text = myRegistry.GetData("DatabaseBackupFilename").ToString();
@@ -156,6 +156,7 @@ namespace AldaTor
             { }
             // Never allow actual backup without confirmation!
             rdoBtnSafety.Visible = rdoBtnDestroyBackupWithoutWarning.Visible = false;
+            rdoBtnSafety.Checked = true;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -206,19 +207,22 @@ namespace AldaTor
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            // Both operations use an open-file dialog. The chosen name replaces the path only when
-            // the user confirms, and RestoreDirectory puts the working directory back afterwards.
+            // Both operations use an open-file dialog; a backup may name a file that does not exist
+            // yet. The chosen name replaces the path only when the user confirms, and
+            // RestoreDirectory puts the working directory back afterwards.
             OpenFileDialog browseDlg = new OpenFileDialog();
             browseDlg.Title = "Where do you want to save the compressed backup file of the database?";
             browseDlg.InitialDirectory = string.Empty;
             browseDlg.Filter = "AldaTor backup (*.bak)|*.bak|All files (*.*)|*.*";
             browseDlg.FilterIndex = 0;
             browseDlg.RestoreDirectory = true;
+            browseDlg.CheckFileExists = this.Operation != WDatabaseBackupRestoreOperation.Operation.Backup;
 
             if (browseDlg.ShowDialog() == DialogResult.OK)
             {
                 edtPath.Text = browseDlg.FileName;
             }
+            browseDlg.Dispose();
         }
 
         /// <summary>
