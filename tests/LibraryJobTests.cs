@@ -169,6 +169,18 @@ namespace Tests
         }
 
         [Fact]
+        public void HelpContextsAreSavedAndReadBack()
+        {
+            WTemporaryFileLocation.CreateLocation();
+            wHelpContexts contexts = new wHelpContexts();
+            contexts.HelpContexts.Add(new wHelpContext { ID = "/LibraryJobTests", NamedDestination = "Start" });
+            Assert.True(contexts.SaveHelpContexts());
+            Assert.Contains(new wHelpContexts().HelpContexts, c => c.ID == "/LibraryJobTests" && c.NamedDestination == "Start");
+            contexts.HelpContexts.RemoveAll(c => c.ID == "/LibraryJobTests");
+            contexts.SaveHelpContexts();
+        }
+
+        [Fact]
         public void SqlClrSwitchIsNotRequiredForAProductWithoutSqlClr()
         {
             TestProduct.Register("LibraryJobTests");

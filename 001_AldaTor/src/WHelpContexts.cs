@@ -67,6 +67,7 @@ namespace AldaTor
                     byte[] bytesToWrite = new UTF8Encoding(true).GetBytes(PropData);
                     fs.Write(bytesToWrite, 0, bytesToWrite.Length);
                 }
+                r = true;
 
             }
             catch (Exception ex)
@@ -84,9 +85,8 @@ namespace AldaTor
             {
                 if (helpContext.ID == HelpID)
                 {
-                    string Start = "#file:/";
+                    string Start = "file://";
                     string strText = Start + @"/Temporary Folder/" + "" + WProduct.ProductIDs[0].Name + " Help.htm" + @"#" + WProduct.ProductIDs[0].Name + "_";
-                    strText += @"#";
                     strText = strText + "" + helpContext.NamedDestination;
                     WebBrowser w = new WebBrowser();
                     w.Navigate(strText, true);
