@@ -66,6 +66,13 @@ namespace Tests
             Assert.Equal(2, result.ReturnButtonTag);
             Assert.Equal("Discard", result.ReturnButtonText);
             Assert.Equal(MessageBoxOptionalDialogResult.DoNotAskAgain.True, result.doNotAskAgain);
+
+            // Buttons in a column: the check box sits clear of the message and the buttons.
+            MessageBoxOptional column = new MessageBoxOptional("Keep the changes?", "Changes", "Keep", MessageBoxOptional.AllowDoNotAskAgain.Yes) { butOrientation = MessageBoxOptional.ButtonOrientation.Vertical, butPositionX = MessageBoxOptional.ButtonPositionX.Right };
+            column.AddButton("Discard");
+            Answered(() => column.Show(), f => Click(f, "Keep"));
+            CheckBox ask = column.Controls.OfType<CheckBox>().First();
+            Assert.DoesNotContain(column.Controls.Cast<Control>(), c => c != ask && c.Bounds.IntersectsWith(ask.Bounds));
         }
 
         [Fact]

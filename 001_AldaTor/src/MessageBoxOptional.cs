@@ -59,7 +59,7 @@ namespace AldaTor
         public LabelPositionX labPositionX = LabelPositionX.Left;
         public AllowDoNotAskAgain CheckBoxDoNotAskAgain = AllowDoNotAskAgain.No;
 
-        private Button[] _Button = new Button[10];
+        private Button[] _Button = new Button[11];
 
         // Required designer variable.
         private IContainer components = null;
@@ -214,7 +214,7 @@ namespace AldaTor
                             case ButtonPositionY.Top:
                                 _Button[j].Top = ControlMargin;
                                 // Addjust Label position Y
-                                this.lblMessage.Top += ControlMargin + ControlMargin;
+                                this.lblMessage.Top = _Button[j].Bottom + ControlMargin;
                                 break;
 
                             case ButtonPositionY.Middle:
@@ -263,7 +263,7 @@ namespace AldaTor
             int W = 0;
             int H = 0;
 
-            for (int i = 0; i < this.Controls.Count - 1; i++)
+            for (int i = 0; i < this.Controls.Count; i++)
             {
                 W = ((this.Controls[i].Left + this.Controls[i].Width) <= W) ? W : (this.Controls[i].Left + this.Controls[i].Width);
                 H = ((this.Controls[i].Top + this.Controls[i].Height) <= H) ? H : (this.Controls[i].Top + this.Controls[i].Height);
@@ -355,6 +355,11 @@ namespace AldaTor
                     {
                         this.checkBoxDoNotAskAgain.Top += lblMessage.Height + ControlMargin;
                     }
+                }
+                else
+                {
+                    this.checkBoxDoNotAskAgain.Left = ControlMargin;
+                    this.checkBoxDoNotAskAgain.Top = Math.Max(lblMessage.Bottom, _Button[ButtonCount].Bottom) + ControlMargin;
                 }
             }
 
