@@ -151,6 +151,8 @@ namespace Tests
 
             TestProduct.Private<TextBox>(list, "filterTextBox").Text = "lathe";
             Assert.Single(view.Items);
+            // The filter left nothing selected, so Edit has nothing to open.
+            TestProduct.Private<MenuItem>(list, "editMenuItem").PerformClick();
             view.Items[0].Selected = true;
             using (new DialogAnswerer(DialogResult.Yes))
             {

@@ -184,5 +184,16 @@ namespace Tests
             menu.Close();
             form.Close();
         }
+
+        [Fact]
+        public void ClickOnTheHistoryWithNothingSelectedHidesItsItemMenus()
+        {
+            MainForm form = TestProduct.StartProgram();
+            Assert.Empty(TestProduct.Private<ListView>(form, "AdjustmentList").SelectedItems);
+            TestProduct.Call(form, "OnAttachmentSelectionChanged", form, EventArgs.Empty);
+            foreach (string item in new[] { "contextItem43", "contextItem44", "attachMenuItem" })
+                Assert.False(TestProduct.Private<ToolStripMenuItem>(form, item).Available);
+            form.Close();
+        }
     }
 }

@@ -413,6 +413,11 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void OnAttachmentSelectionChanged(object sender, System.EventArgs e)
     {
+        if (((ListView)AdjustmentList).SelectedItems.Count == 0)
+        {
+            contextItem43.Visible = contextItem44.Visible = attachMenuItem.Visible = false;
+            return;
+        }
         contextItem43.Visible = contextItem44.Visible = ((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text != string.Empty;
         attachMenuItem.Visible = ((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text == string.Empty;
     }

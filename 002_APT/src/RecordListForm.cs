@@ -709,6 +709,10 @@ public sealed class RecordListForm : System.Windows.Forms.Form
 
 	private void EditSelected()
 	{
+		if (workcentreListView.SelectedItems.Count == 0)
+		{
+			return;
+		}
 		int selectedIndex = workcentreListView.SelectedItems[0].Index;
 		RecordEditForm2 editForm = new RecordEditForm2(WDatabaseOptions.sqlConAldaTor.ConnectionString, workcentreListView.Items[workcentreListView.SelectedItems[0].Index].SubItems[5].Text);
 		DialogResult result = editForm.ShowDialog();
