@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using AldaTor;
+using APT;
 using Xunit;
 
 namespace Tests
@@ -193,6 +194,46 @@ namespace Tests
             TestProduct.Call(form, "OnAttachmentSelectionChanged", form, EventArgs.Empty);
             foreach (string item in new[] { "contextItem43", "contextItem44", "attachMenuItem" })
                 Assert.False(TestProduct.Private<ToolStripMenuItem>(form, item).Available);
+            form.Close();
+        }
+
+        [Fact]
+        public void AmountEntryThatFailsToSaveKeepsItsDialogOpen()
+        {
+            MainForm form = TestProduct.StartProgram();
+            using (new DialogAnswerer(DialogResult.OK))
+            {
+                TestProduct.Private<RadioButton>(form, "allFilterRadio").Checked = true;
+                foreach (ListViewItem item in TestProduct.Private<ListView>(form, "ItemList").Items)
+                    item.Selected = item.SubItems[3].Text == "1";
+                Application.DoEvents();
+            }
+            // A note longer than the column fails the save; the shortened note then saves.
+            string[] notes = { new string('n', 1100), "Short note" };
+            int presses = 0;
+            bool pressing = false;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(dialog => dialog.Modal && dialog.Visible);
+                    if (top is DetailDialog && !pressing && presses < notes.Length)
+                    {
+                        TestProduct.Private<NumericUpDown>(top, "numericUpDownAmount").Value = 580m;
+                        TestProduct.Private<TextBox>(top, "textBoxNotes").Text = notes[presses++];
+                        pressing = true;
+                        top.BeginInvoke((Action)delegate { TestProduct.Private<Button>(top, "buttonOk").PerformClick(); pressing = false; });
+                    }
+                    else if (top != null && !(top is DetailDialog) && top.DialogResult == DialogResult.None)
+                    {
+                        top.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                TestProduct.Call(form, "OnAddEntryClicked", form, EventArgs.Empty);
+            }
+            Assert.Equal(2, presses);
+            Assert.Equal(1L, Convert.ToInt64(TestProduct.Scalar("SELECT COUNT(*) FROM amount_entries WHERE item_id = 1 AND notes = @p0", notes[1])));
             form.Close();
         }
     }

@@ -198,7 +198,6 @@ public sealed class EntryEditorForm : Form
 		// 
 		// uebernehmenButton
 		// 
-		this.uebernehmenButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 		this.uebernehmenButton.Image = ((System.Drawing.Image)(ImageResources.aqu()));
 		this.uebernehmenButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.uebernehmenButton.Location = new System.Drawing.Point(440, 392);
@@ -619,6 +618,8 @@ public sealed class EntryEditorForm : Form
 			sqlCommand.Parameters.Add("@ibuc_bauteilId", System.Data.SqlDbType.Text).Value = this.dateiTextBox.Text;
 			AldaTor.WDatabaseOptions.SqlConAldaTorOpen();
 			sqlCommand.ExecuteNonQuery();
+			// Only a saved entry closes the form as OK; a failed save keeps it open.
+			this.DialogResult = System.Windows.Forms.DialogResult.OK;
 		}
 		catch (System.Exception ex)
 		{

@@ -4,8 +4,8 @@
  * controls, in edit mode from the output parameters of a stored procedure, and every date change
  * reruns UpdateTotals to refresh the period, allocated and balance labels. OK refuses a zero
  * amount; otherwise SaveData runs one of two stored procedures over the shared connection and the
- * form closes. The cancel button tracks unsaved changes through the change handlers, and
- * FormClosing asks it to confirm before a cancelled close goes through.
+ * form closes once it has saved. The cancel button tracks unsaved changes through the change
+ * handlers, and FormClosing asks it to confirm before a cancelled close goes through.
  */
 namespace APT
 {
@@ -188,7 +188,6 @@ namespace APT
             this.labelHeaderCaption.TabIndex = 0x8f;
             this.labelHeaderCaption.Text = StringResolver.ResolveString(1740144337);
             this.labelHeaderCaption.TextAlign = ContentAlignment.MiddleLeft;
-            this.buttonOk.DialogResult = DialogResult.OK;
             this.buttonOk.Image = ImageResources.aqu();
             this.buttonOk.ImageAlign = ContentAlignment.MiddleLeft;
             this.buttonOk.Location = new Point(0x210, 0xb3);
@@ -337,9 +336,11 @@ namespace APT
         /// <summary>
         /// Both procedures take the same date, amount, rate, priority index and notes parameters.
         /// They differ only in the key: the company id when adding, the job id when editing.
+        /// Returns true once the procedure has run.
         /// </summary>
-        private void SaveData()
+        private bool SaveData()
         {
+            bool saved = false;
             try
             {
                 SqlCommand command;
@@ -368,6 +369,7 @@ namespace APT
                 if (WDatabaseOptions.SqlConAldaTorOpen())
                 {
                     command.ExecuteNonQuery();
+                    saved = true;
                 }
             }
             catch (Exception exception)
@@ -382,6 +384,7 @@ namespace APT
                 // Runs on every path, so this method never leaves the connection open.
                 WDatabaseOptions.SqlConAldaTorClose();
             }
+            return saved;
         }
 
         private void buttonOk_Click(object sender, EventArgs e)
@@ -391,15 +394,14 @@ namespace APT
             if (this.numericUpDownAmount.Value == 0M)
             {
                 TopMostMessageBox.Show(StringResolver.ResolveString(1740128693), StringResolver.ResolveString(1740128751), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                // Resetting DialogResult keeps the form open, because the OK button's own
-                // DialogResult would otherwise close it.
+                // DialogResult stays None, so the form stays open.
                 this.DialogResult = DialogResult.None;
             }
-            else
+            else if (this.SaveData())
             {
-                this.SaveData();
-                // DialogResult is OK at this point, so FormClosing skips the cancel confirmation.
-                this.Close();
+                // Only a saved entry closes the form as OK, so FormClosing skips the cancel
+                // confirmation; a failed save keeps it open.
+                this.DialogResult = DialogResult.OK;
             }
         }
 
