@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using AldaTor;
@@ -182,6 +183,24 @@ namespace Tests
             TestProduct.Private<MenuItem>(list, "editMenuItem").PerformClick();
             Assert.Equal(before, TestProduct.Scalar(row));
             list.Close();
+            form.Close();
+        }
+
+        [Fact]
+        public void BatchRunOverNoRecordsEndsAsFinished()
+        {
+            MainForm form = TestProduct.StartProgram();
+            ResultWindow run = new ResultWindow(WDatabaseOptions.sqlConAldaTor.ConnectionString, Defaults.ReportKind.Primary, DateTime.Today, Defaults.FilterOptions.Open, new List<int>(), new List<string>());
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                run.Show();
+                for (DateTime end = DateTime.Now.AddSeconds(30); !run.IsDisposed && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                }
+                Assert.Equal(new[] { "MessageBoxForm: Warning Message" }, answerer.Seen);
+            }
+            Assert.True(run.IsDisposed);
             form.Close();
         }
     }

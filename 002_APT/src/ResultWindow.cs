@@ -319,8 +319,8 @@ public sealed class ResultWindow : System.Windows.Forms.Form {
 
 		this.lblTotal.Text = this.progressBar.Maximum.ToString();
 		// With position still at its initial 0, the bar starts at 1, counting the first item as
-		// under way.
-		this.progressBar.Value = this.position + 1;
+		// under way; an empty list leaves it at 0.
+		this.progressBar.Value = Math.Min(this.position + 1, this.progressBar.Maximum);
 
 		this.lblDurationCaption.Text = "00:00:00";
 		this.startTime = DateTime.Now;
@@ -481,6 +481,8 @@ public sealed class ResultWindow : System.Windows.Forms.Form {
 	}
 
 	private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
+		// DoWork stops the timer only when its loop ends; an error skips that.
+		this.applyTimer.Enabled = false;
 		//
 		// Shows the MIF File generation stopped with error or cancelled or generated successfully
 		//
