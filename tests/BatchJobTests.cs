@@ -203,5 +203,27 @@ namespace Tests
             Assert.True(run.IsDisposed);
             form.Close();
         }
+
+        [Fact]
+        public void ReportViewerClosesOnCancelAndTheDocumentWindowKeepsItsLabelInView()
+        {
+            MainForm form = TestProduct.StartProgram();
+            ReportViewerForm viewer = new ReportViewerForm(new CrystalDecisions.CrystalReports.Engine.ReportDocument(), Defaults.ReportKind.Report);
+            viewer.Show();
+            TestProduct.Private<Button>(viewer, "ButtonClose").PerformClick();
+            Assert.True(viewer.IsDisposed);
+
+            BlobExportForm document = new BlobExportForm(WDatabaseOptions.sqlConAldaTor.ConnectionString, "1", 1);
+            using (new DialogAnswerer(DialogResult.OK))
+            {
+                // Its query is a hidden string, so loading shows an error box.
+                document.Show();
+            }
+            document.Height -= 100;
+            Label label = TestProduct.Private<Label>(document, "FLabel");
+            Assert.InRange(label.Bottom, label.Height, document.ClientSize.Height);
+            document.Close();
+            form.Close();
+        }
     }
 }

@@ -182,11 +182,6 @@ public sealed class BlobExportForm : System.Windows.Forms.Form
 			AldaTor.WDatabaseOptions.SqlConAldaTorClose();
 		}
 
-		if (File.Exists(StringResolver.ResolveString(1740132625)))
-		{
-			File.Delete(StringResolver.ResolveString(1740132625));
-		}
-
 	}
 	#endregion
 
@@ -195,7 +190,7 @@ public sealed class BlobExportForm : System.Windows.Forms.Form
 
 	private void WorkFlowVersionsForm_SizeChanged(object sender, System.EventArgs e)
 	{
-		FLabel.Location =new Point(this.Width/2 - RightBorder - (FLabel.Width/2) , this.Height-BottomBorder);
+		FLabel.Location =new Point(this.Width/2 - RightBorder - (FLabel.Width/2) , this.ClientSize.Height-FLabel.Height-BottomBorder);
 
 
 	}

@@ -161,7 +161,7 @@ public sealed class ReportViewerForm : Form
 
     private void ButtonClose_Click(object sender, EventArgs e)
     {
-        crReportViewer.PrintReport();
+        Close();
     }
 
     private void Button2_Click(object sender, EventArgs e)
