@@ -133,27 +133,32 @@ public sealed partial class MainForm : WForm
 					SqlComm46.Parameters[StringResolver.ResolveString(1740139863)].Direction = ParameterDirection.Output;
 					WDatabaseOptions.SqlConAldaTorOpen();
 					SqlDataReader SqlDR46 = SqlComm46.ExecuteReader();
+					while (SqlDR46.Read())
+					{
+						ListViewItem LI = new ListViewItem(DateTime.Parse(SqlDR46[0].ToString()).ToShortDateString());
+						for (int i = 1; i <= SqlDR46.FieldCount-1; i++)
+						{
+							if (i == 1)
+							{
+								LI.SubItems.Add(String.Format(StringResolver.ResolveString(1740139661), SqlDR46[i]));
+							}
+							else
+							{
+								LI.SubItems.Add(SqlDR46[i].ToString().Replace('\r',';').Replace('\n',' '));
+							}
+						}
+						EntryList.Items.Add(LI);
+					}
+					SqlDR46.Close();
+					// The return value is there only once the reader is closed.
 					int IN_ReturnValue = Convert.ToInt32(SqlComm46.Parameters[StringResolver.ResolveString(1740126819)].Value);
 					if (IN_ReturnValue == 0)
 					{
-						while (SqlDR46.Read())
-						{
-							ListViewItem LI = new ListViewItem(DateTime.Parse(SqlDR46[0].ToString()).ToShortDateString());
-							for (int i = 1; i <= SqlDR46.FieldCount-1; i++)
-							{
-								if (i == 1)
-								{
-									LI.SubItems.Add(String.Format(StringResolver.ResolveString(1740139661), SqlDR46[i]));
-								}
-								else
-								{
-									LI.SubItems.Add(SqlDR46[i].ToString().Replace('\r',';').Replace('\n',' '));
-								}
-							}
-							EntryList.Items.Add(LI);
-						}
-						SqlDR46.Close();
 						this.IsLocked = Convert.ToBoolean(SqlComm46.Parameters[StringResolver.ResolveString(1740139863)].Value);
+					}
+					else
+					{
+						EntryList.Items.Clear();
 					}
 					WListView.AlternateRowColors(EntryList,SystemColors.Window, Color.Beige);
 				}
@@ -195,8 +200,7 @@ public sealed partial class MainForm : WForm
 				SqlComm47.Parameters[StringResolver.ResolveString(1740126819)].Direction = ParameterDirection.ReturnValue;
 				WDatabaseOptions.SqlConAldaTorOpen();
 				SqlDataReader SqlDR47 = SqlComm47.ExecuteReader();
-				int IN_ReturnValue = Convert.ToInt32(SqlComm47.Parameters[StringResolver.ResolveString(1740126819)].Value);
-				if (IN_ReturnValue == 0 && SqlDR47.HasRows)
+				if (SqlDR47.HasRows)
 				{
 					while (SqlDR47.Read())
 					{
@@ -234,7 +238,13 @@ public sealed partial class MainForm : WForm
 						}
 						AdjustmentList.Items.Add(LI);
 					}
-					SqlDR47.Close();
+				}
+				SqlDR47.Close();
+				// The return value is there only once the reader is closed.
+				int IN_ReturnValue = Convert.ToInt32(SqlComm47.Parameters[StringResolver.ResolveString(1740126819)].Value);
+				if (IN_ReturnValue != 0)
+				{
+					AdjustmentList.Items.Clear();
 				}
 				WListView.AlternateRowColors(AdjustmentList,SystemColors.Window, Color.Beige);
 			}
