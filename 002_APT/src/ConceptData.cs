@@ -694,17 +694,22 @@ sealed class ConceptData
         sqlCom.Parameters.Add("@ReturnValue", System.Data.SqlDbType.Int);
         sqlCom.Parameters["@ReturnValue"].Direction = System.Data.ParameterDirection.ReturnValue;
 
-        if (WDatabaseOptions.SqlConAldaTorOpen())
+        try
         {
-            sqlCom.ExecuteNonQuery();
-            int i = System.Convert.ToInt32(sqlCom.Parameters["@ReturnValue"].Value);
-            if (i == 0)
+            if (WDatabaseOptions.SqlConAldaTorOpen())
             {
-                bInitialiseErrorOccured = true;
+                sqlCom.ExecuteNonQuery();
+                int i = System.Convert.ToInt32(sqlCom.Parameters["@ReturnValue"].Value);
+                if (i == 0)
+                {
+                    bInitialiseErrorOccured = true;
+                }
             }
         }
-
-        WDatabaseOptions.SqlConAldaTorClose();
+        finally
+        {
+            WDatabaseOptions.SqlConAldaTorClose();
+        }
     }
 
 

@@ -82,6 +82,7 @@ public sealed partial class MainForm : AldaTor.WForm
             LoadLines();
             RefreshDisplay();
         }
+        recordListForm.Dispose();
     }
     void OnEditLineClicked(object sender, EventArgs e)
     {
@@ -287,6 +288,7 @@ public sealed partial class MainForm : AldaTor.WForm
         {
             ReloadSecondaryItems();
         }
+        entryEditor.Dispose();
     }
     void OnAdjustmentEditClicked(object sender, EventArgs e)
     {

@@ -128,13 +128,15 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         for (int index = 0; index < ((ListView)MainList).SelectedItems.Count; index++)
         {
-            SqlCommand sc1 = new SqlCommand(StringResolver.ResolveString(1740138448), AldaTor.WDatabaseOptions.sqlConAldaTor);
-            sc1.CommandType = CommandType.StoredProcedure;
-            sc1.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = ((ListView)MainList).SelectedItems[index].SubItems[6].Text;
-            sc1.Parameters.Add(StringResolver.ResolveString(1740138296), SqlDbType.TinyInt).Value = Defaults.TwoCode + 1;
-            if (AldaTor.WDatabaseOptions.SqlConAldaTorOpen())
+            using (SqlCommand sc1 = new SqlCommand(StringResolver.ResolveString(1740138448), AldaTor.WDatabaseOptions.sqlConAldaTor))
             {
-                sc1.ExecuteNonQuery();
+                sc1.CommandType = CommandType.StoredProcedure;
+                sc1.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = ((ListView)MainList).SelectedItems[index].SubItems[6].Text;
+                sc1.Parameters.Add(StringResolver.ResolveString(1740138296), SqlDbType.TinyInt).Value = Defaults.TwoCode + 1;
+                if (AldaTor.WDatabaseOptions.SqlConAldaTorOpen())
+                {
+                    sc1.ExecuteNonQuery();
+                }
             }
         }
         ReloadActivities();
