@@ -275,7 +275,8 @@ public sealed class OptionsForm : Form
         {
             this.replaceSqlViews.Checked = true;
         }
-        this.isSqlViewsExistSkip.Enabled = (this.replaceSqlViews.Enabled = (this.autoExpireCheckInterval.Enabled = this.automaticCheckUpdates.Checked));
+        this.isSqlViewsExistSkip.Enabled = (this.replaceSqlViews.Enabled = this.automaticCheckUpdates.Checked);
+        this.autoExpireCheckInterval.Enabled = (this.replaceSqlViews.Checked && this.automaticCheckUpdates.Checked);
     }
 
     private void exportSqlInstall_CheckedChanged(object sender, EventArgs e)

@@ -69,8 +69,10 @@ public sealed class ProductInstaller : System.Configuration.Install.Installer {
 	}
 
 	public override void Rollback(IDictionary savedState) {
+		base.Rollback(savedState);
 	}
 
 	public override void Uninstall(IDictionary savedState) {
+		base.Uninstall(savedState);
 	}
 }
