@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using AldaTor;
@@ -151,6 +152,8 @@ namespace Tests
 
             TestProduct.Private<TextBox>(list, "filterTextBox").Text = "lathe";
             Assert.Single(view.Items);
+            // The filter left nothing selected, so Edit has nothing to open.
+            TestProduct.Private<MenuItem>(list, "editMenuItem").PerformClick();
             view.Items[0].Selected = true;
             using (new DialogAnswerer(DialogResult.Yes))
             {
@@ -180,6 +183,46 @@ namespace Tests
             TestProduct.Private<MenuItem>(list, "editMenuItem").PerformClick();
             Assert.Equal(before, TestProduct.Scalar(row));
             list.Close();
+            form.Close();
+        }
+
+        [Fact]
+        public void BatchRunOverNoRecordsEndsAsFinished()
+        {
+            MainForm form = TestProduct.StartProgram();
+            ResultWindow run = new ResultWindow(WDatabaseOptions.sqlConAldaTor.ConnectionString, Defaults.ReportKind.Primary, DateTime.Today, Defaults.FilterOptions.Open, new List<int>(), new List<string>());
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                run.Show();
+                for (DateTime end = DateTime.Now.AddSeconds(30); !run.IsDisposed && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                }
+                Assert.Equal(new[] { "MessageBoxForm: Warning Message" }, answerer.Seen);
+            }
+            Assert.True(run.IsDisposed);
+            form.Close();
+        }
+
+        [Fact]
+        public void ReportViewerClosesOnCancelAndTheDocumentWindowKeepsItsLabelInView()
+        {
+            MainForm form = TestProduct.StartProgram();
+            ReportViewerForm viewer = new ReportViewerForm(new CrystalDecisions.CrystalReports.Engine.ReportDocument(), Defaults.ReportKind.Report);
+            viewer.Show();
+            TestProduct.Private<Button>(viewer, "ButtonClose").PerformClick();
+            Assert.True(viewer.IsDisposed);
+
+            BlobExportForm document = new BlobExportForm(WDatabaseOptions.sqlConAldaTor.ConnectionString, "1", 1);
+            using (new DialogAnswerer(DialogResult.OK))
+            {
+                // Its query is a hidden string, so loading shows an error box.
+                document.Show();
+            }
+            document.Height -= 100;
+            Label label = TestProduct.Private<Label>(document, "FLabel");
+            Assert.InRange(label.Bottom, label.Height, document.ClientSize.Height);
+            document.Close();
             form.Close();
         }
     }
