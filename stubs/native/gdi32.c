@@ -1,5 +1,6 @@
-/* Stand-in for gdi32's CreateRoundRectRgn under Mono (Linux): Mono's Region.FromHrgn takes a
-   libgdiplus region, so this builds the rounded rectangle as a libgdiplus path region. */
+/* Stand-in for gdi32's CreateRoundRectRgn and DeleteObject under Mono (Linux): Mono's Region.FromHrgn
+   takes a libgdiplus region, so this builds the rounded rectangle as a libgdiplus path region, and
+   DeleteObject frees such a region. */
 typedef struct GpPath GpPath;
 typedef struct GpRegion GpRegion;
 
@@ -8,6 +9,7 @@ int GdipAddPathArcI(GpPath *path, int x, int y, int width, int height, float sta
 int GdipClosePathFigure(GpPath *path);
 int GdipCreateRegionPath(GpPath *path, GpRegion **region);
 int GdipDeletePath(GpPath *path);
+int GdipDeleteRegion(GpRegion *region);
 
 void *CreateRoundRectRgn(int left, int top, int right, int bottom, int width, int height)
 {
@@ -24,4 +26,9 @@ void *CreateRoundRectRgn(int left, int top, int right, int bottom, int width, in
     GdipCreateRegionPath(path, &region);
     GdipDeletePath(path);
     return region;
+}
+
+int DeleteObject(void *object)
+{
+    return GdipDeleteRegion(object) == 0;
 }
