@@ -38,6 +38,25 @@ namespace Tests
             Assert.Equal(ascending, Column(list));
         }
 
+        [Fact]
+        public void SortEnabledSortsOnceAClickBeforeAnySortAndAfterASortWithNone()
+        {
+            WListView list = new WListView();
+            list.Columns.Add("Name");
+            list.CreateControl();
+            ListViewSortManager sorter = new ListViewSortManager(list, new[] { typeof(ListViewTextSort) });
+            sorter.SortEnabled = true;
+            TestProduct.Call(list, "OnColumnClick", new ColumnClickEventArgs(0));
+            Assert.Equal(SortOrder.Ascending, sorter.SortOrder);
+
+            sorter.Sort(0, SortOrder.None);
+            sorter.SortEnabled = true;
+            TestProduct.Call(list, "OnColumnClick", new ColumnClickEventArgs(0));
+            Assert.Equal(SortOrder.Ascending, sorter.SortOrder);
+            TestProduct.Call(list, "OnColumnClick", new ColumnClickEventArgs(0));
+            Assert.Equal(SortOrder.Descending, sorter.SortOrder);
+        }
+
         private static string[] Column(ListView list)
         {
             string[] texts = new string[list.Items.Count];

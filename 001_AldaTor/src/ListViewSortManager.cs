@@ -222,12 +222,15 @@ namespace AldaTor
             get { return list.ListViewItemSorter != null; }
             set
             {
-                // Enabling re-attaches the click handler and rebuilds the comparer from the stored
-                // column and order. Disabling detaches the handler, which works with a new
+                // Enabling re-attaches the click handler, once even when a sort with None left it
+                // attached, and rebuilds the comparer from the stored column and order, unless no
+                // column has been sorted yet. Disabling detaches the handler, which works with a new
                 // delegate because delegates compare by target and method, and clears the arrow.
                 if (value == true && !SortEnabled)
                 {
+                    list.ColumnClick -= new ColumnClickEventHandler(OnColumnClick);
                     list.ColumnClick += new ColumnClickEventHandler(OnColumnClick);
+                    if (column == -1) return;
                     Type comparerType = comparers[column];
                     list.ListViewItemSorter = (ListViewTextSort)Activator.CreateInstance(comparerType, new object[] { column, order == SortOrder.Ascending });
                     SetSortIcon(list, column, order);
