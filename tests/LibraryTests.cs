@@ -66,6 +66,37 @@ namespace Tests
         }
 
         [Fact]
+        public void OptionIsNotWrittenWithoutAProduct()
+        {
+            TestProduct.Register("LibraryTests");
+            WProduct.ProductIDs.Clear();
+            try
+            {
+                WUserOption option = new WUserOption("WithoutAProduct", 7);
+                Assert.Null(Record.Exception(() => { option.ValInt = 8; option.Dispose(); }));
+            }
+            finally
+            {
+                TestProduct.Register("LibraryTests");
+            }
+        }
+
+        [Fact]
+        public void AddedAndLoadedProfilesHandOutTheirConnection()
+        {
+            TestProduct.Register("LibraryTests");
+            DBRegistryEntry added = new DBRegistryEntry();
+            Assert.True(added.AddDBOrgToRegistry("TestOrganisation", "127.0.0.1", false, "sa", "apt", "apt"));
+            DBRegistryEntry loaded = new DBRegistryEntry("TestOrganisation");
+            Assert.Equal("apt", loaded.Database);
+            foreach (DBRegistryEntry entry in new[] { added, loaded })
+            {
+                Assert.NotNull(entry.ConnectionString);
+                Assert.Equal(entry.ConnectionString, entry.SqlConn.ConnectionString);
+            }
+        }
+
+        [Fact]
         public void EncryptionRoundTrip()
         {
             WCrypt crypt = new WCrypt();

@@ -142,8 +142,8 @@ namespace AldaTor
                     rdo.WriteData(Reg_Password(), encryptPassword(this.password));
                     rdo.WriteData(Reg_Database(), this.database);
 
-                    buildConnectionString();
-                    buildSqlConn();
+                    this.connectionString = buildConnectionString();
+                    this.sqlConn = buildSqlConn();
                     // Writes the organisation under the LastHomedOrganisation name of the
                     // organisations key, which OrganisationGet reads, so the default constructor
                     // reopens it next time.
@@ -192,10 +192,10 @@ namespace AldaTor
                     WRegistry mNewReg = new WRegistry(WRegistry.Hive.User, WProduct.ProductIDs[0].Name, RegKeyOrganisations, RegKeyOrganisations_LastHomed(), organisation);
 
                     //Connection string
-                    buildConnectionString();
+                    this.connectionString = buildConnectionString();
 
                     //SQLConnection
-                    buildSqlConn();
+                    this.sqlConn = buildSqlConn();
 
                     worked = true;
                 }

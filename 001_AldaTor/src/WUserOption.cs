@@ -234,9 +234,9 @@ namespace AldaTor
                     ob = this.varString;
                     break;
             }
-            // Nothing is written without both an organisation name and an option name, so an
-            // object built with the empty constructor never writes.
-            if (WDatabaseOptions.OrganisationName != null && WDatabaseOptions.OrganisationName != string.Empty && this.name != null && this.name != string.Empty)
+            // Nothing is written without a product id, an organisation name and an option name,
+            // so an object built with the empty constructor never writes.
+            if (WProduct.ProductIDs.Count > 0 && WDatabaseOptions.OrganisationName != null && WDatabaseOptions.OrganisationName != string.Empty && this.name != null && this.name != string.Empty)
             {
                 // lets write the Registry entry
                 WRegistry regUser = new WRegistry(
