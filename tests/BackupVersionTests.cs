@@ -54,6 +54,12 @@ namespace Tests
         }
 
         [Fact]
+        public void TwoMatchingVersionFilesNeedNoUpgrade()
+        {
+            Assert.Equal(1, new WVersions(WDatabaseManagement.VersionFileName, WDatabaseManagement.VersionFileName).VersionsOK);
+        }
+
+        [Fact]
         public void AboutShowsTheVersionFileAndTheDatabase()
         {
             MainForm form = TestProduct.StartProgram();

@@ -134,6 +134,7 @@ namespace AldaTor
           appUpgradeRecommended = (span.TotalSeconds > 60 && !(appUpgradeRequired)) ? true : false;  //app upgrade if db latest version is 1 minute or greater than runing app version and app upgrade is not reqired
 
           ret = true;
+          versionsOK = 1;   //match, unless an upgrade is required below
 
         }
         else //couldn't get minimum version from server version file
@@ -234,9 +235,9 @@ namespace AldaTor
       try
       {
         XmlSerializer xmlSer = new XmlSerializer(typeof(WVersions));
-        System.IO.TextReader txtReader = new System.IO.StreamReader(versionFile);
-        WVersions myVersions = (WVersions)xmlSer.Deserialize(txtReader);
-        txtReader.Close();
+        WVersions myVersions;
+        using (System.IO.TextReader txtReader = new System.IO.StreamReader(versionFile))
+          myVersions = (WVersions)xmlSer.Deserialize(txtReader);
         this.currentAppVersion = myVersions.currentAppVersion.ToUniversalTime();
         this.currentAppFriendlyVersion = myVersions.currentAppFriendlyVersion;
         this.appMinimumDBVersion = myVersions.appMinimumDBVersion.ToUniversalTime();
