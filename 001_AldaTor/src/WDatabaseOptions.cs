@@ -174,7 +174,8 @@ namespace AldaTor
 
         /// <summary>
         /// The values are joined in a fixed order: server, database, WindowsAuthentication, user,
-        /// password, pooling. The Booleans are written as "True" or "False".
+        /// password, pooling. The Booleans are written as "True" or "False"; the user and password
+        /// go through QuotedValue.
         /// </summary>
         public static String BuildConnectionString(String ServerName, String DatabaseName, Boolean WindowsAuthentication, String UserID, String Password, Boolean Pooling, BecomesMain parBecomesMain)
         {
@@ -184,8 +185,8 @@ namespace AldaTor
             // malformed result throws ArgumentException here, before the shared connection is
             // changed.
             tempConnect.ConnectionString = StringTable.bm(-933312182) + ServerName + StringTable.bm(-933312168) + DatabaseName +
-            StringTable.bm(-933312214) + WindowsAuthentication + StringTable.bm(-933312247) + UserID +
-            StringTable.bm(-933312252) + Password + StringTable.bm(-933312237) + Pooling + StringTable.bm(-933312056);
+            StringTable.bm(-933312214) + WindowsAuthentication + StringTable.bm(-933312247) + QuotedValue(UserID) +
+            StringTable.bm(-933312252) + QuotedValue(Password) + StringTable.bm(-933312237) + Pooling + StringTable.bm(-933312056);
 
             // SqlConnection refuses a new ConnectionString while it is open, so sqlConAldaTor
             // must be closed when this runs with Yes.
@@ -196,6 +197,18 @@ namespace AldaTor
             String ConnectionString = tempConnect.ConnectionString;
             tempConnect.Dispose();
             return ConnectionString;
+        }
+
+        /// <summary>
+        /// Quotes a value the way a connection string builder does, so that a semicolon, equals
+        /// sign, quote or outer space in it stays part of the value: "pa;ss" becomes "\"pa;ss\"" and a
+        /// double quote inside is doubled. Other values are returned as they are.
+        /// </summary>
+        private static String QuotedValue(String Value)
+        {
+            if (Value == null || (Value.IndexOfAny(new char[] { ';', '=', '"', '\'' }) < 0 && Value.Trim() == Value))
+                return Value;
+            return "\"" + Value.Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>
@@ -432,16 +445,16 @@ namespace AldaTor
 
                                 SQL = StringTable.bm(-933313555);
 
-                                // cmd now holds this second statement on the same connection,
-                                // replacing the earlier query.
-                                cmd = new System.Data.SqlClient.SqlCommand(SQL, conn);
+                                // The change gets its own command, so cmd keeps the query for
+                                // the read-back after the restart.
+                                System.Data.SqlClient.SqlCommand changeCmd = new System.Data.SqlClient.SqlCommand(SQL, conn);
 
                                 if (conn.State == System.Data.ConnectionState.Closed)
                                 {
                                     conn.Open();
                                 }
 
-                                cmd.ExecuteNonQuery();
+                                changeCmd.ExecuteNonQuery();
 
                                 if (conn.State == System.Data.ConnectionState.Open)
                                 {
@@ -466,10 +479,9 @@ namespace AldaTor
                                         // Just in case the SQL Server Database is hasn't quite started up yet
                                         System.Threading.Thread.Sleep(5000);
 
-                                        // cmd still holds the statement built above, so this runs
-                                        // it again. A SqlException here is swallowed, while a null
-                                        // or non-int scalar throws past that catch and ends as
-                                        // RequireReboot.
+                                        // Reads the setting back with the query. A SqlException
+                                        // here is swallowed, while a null or non-int scalar throws
+                                        // past that catch and ends as RequireReboot.
                                         ConfigRunningValue = (int)cmd.ExecuteScalar();
 
                                         if (conn.State == System.Data.ConnectionState.Open)
