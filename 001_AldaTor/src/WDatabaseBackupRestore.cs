@@ -92,10 +92,6 @@ namespace AldaTor
 						//bytes and not as a whole....so spare the memory!
 						SqlDataReader dataReader = insSqlCommand.ExecuteReader
 						(CommandBehavior.SequentialAccess);	
-						
-						//Read the Output Parameter -->> if Flag is not 0 (Zero) ERROR!
-						Convert.ToInt32(insSqlCommand.Parameters["parReturnValue"].Value);
-												
 
 						if(dataReader.HasRows)
 						{
@@ -105,11 +101,11 @@ namespace AldaTor
 							if(this.m_bToLocalPC == true)
 							{							
 							//Stream out the BLOb into a physical file.
-							FileStream pdfFile = new FileStream(
+							using (FileStream pdfFile = new FileStream(
 								this.m_strFileName,
-								FileMode.Create, FileAccess.Write);
-						
-							BinaryWriter writer = new BinaryWriter(pdfFile);
+								FileMode.Create, FileAccess.Write))
+							using (BinaryWriter writer = new BinaryWriter(pdfFile))
+							{
 							long startIndex = 0;
 
 							int bufferSize = 3;
@@ -132,9 +128,15 @@ namespace AldaTor
 										bytesReceived = dataReader.GetBytes(0, startIndex, outByte,0, bufferSize);
 									}
 								}
-								writer.Close();
-								pdfFile.Close();
+							}
 						} 
+						}
+
+						//Read the Return Value (set only once the reader is closed) -->> if Flag is not 0 (Zero) ERROR!
+						dataReader.Close();
+						if (Convert.ToInt32(insSqlCommand.Parameters["parReturnValue"].Value) != 0)
+						{
+							throw new DataException("stpBackupOrRestoreTheDatabase returned " + insSqlCommand.Parameters["parReturnValue"].Value);
 						}
 				
 						//Close connection...look it could give some errors...but blocking
