@@ -107,6 +107,7 @@ namespace AldaTor
                 {
                     rk.CreateSubKey(e);
                     rk = rk.OpenSubKey(e, true);
+                    regKeyExists = rk != null;
                 }
                 else
                 {
