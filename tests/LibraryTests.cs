@@ -38,12 +38,62 @@ namespace Tests
             Assert.Equal(ascending, Column(list));
         }
 
+        [Fact]
+        public void SortEnabledSortsOnceAClickBeforeAnySortAndAfterASortWithNone()
+        {
+            WListView list = new WListView();
+            list.Columns.Add("Name");
+            list.CreateControl();
+            ListViewSortManager sorter = new ListViewSortManager(list, new[] { typeof(ListViewTextSort) });
+            sorter.SortEnabled = true;
+            TestProduct.Call(list, "OnColumnClick", new ColumnClickEventArgs(0));
+            Assert.Equal(SortOrder.Ascending, sorter.SortOrder);
+
+            sorter.Sort(0, SortOrder.None);
+            sorter.SortEnabled = true;
+            TestProduct.Call(list, "OnColumnClick", new ColumnClickEventArgs(0));
+            Assert.Equal(SortOrder.Ascending, sorter.SortOrder);
+            TestProduct.Call(list, "OnColumnClick", new ColumnClickEventArgs(0));
+            Assert.Equal(SortOrder.Descending, sorter.SortOrder);
+        }
+
         private static string[] Column(ListView list)
         {
             string[] texts = new string[list.Items.Count];
             for (int i = 0; i < texts.Length; i++)
                 texts[i] = list.Items[i].SubItems[1].Text;
             return texts;
+        }
+
+        [Fact]
+        public void OptionIsNotWrittenWithoutAProduct()
+        {
+            TestProduct.Register("LibraryTests");
+            WProduct.ProductIDs.Clear();
+            try
+            {
+                WUserOption option = new WUserOption("WithoutAProduct", 7);
+                Assert.Null(Record.Exception(() => { option.ValInt = 8; option.Dispose(); }));
+            }
+            finally
+            {
+                TestProduct.Register("LibraryTests");
+            }
+        }
+
+        [Fact]
+        public void AddedAndLoadedProfilesHandOutTheirConnection()
+        {
+            TestProduct.Register("LibraryTests");
+            DBRegistryEntry added = new DBRegistryEntry();
+            Assert.True(added.AddDBOrgToRegistry("TestOrganisation", "127.0.0.1", false, "sa", "apt", "apt"));
+            DBRegistryEntry loaded = new DBRegistryEntry("TestOrganisation");
+            Assert.Equal("apt", loaded.Database);
+            foreach (DBRegistryEntry entry in new[] { added, loaded })
+            {
+                Assert.NotNull(entry.ConnectionString);
+                Assert.Equal(entry.ConnectionString, entry.SqlConn.ConnectionString);
+            }
         }
 
         [Fact]
