@@ -156,7 +156,7 @@ public sealed class ReportViewerForm : Form
 
     private void Button4_Click(object sender, EventArgs e)
     {
-        _ReportDocument.PrintToPrinter(1, false, 0, 0);
+        crReportViewer.ExportReport();
     }
 
     private void ButtonClose_Click(object sender, EventArgs e)

@@ -46,11 +46,6 @@ namespace CrystalDecisions.CrystalReports.Engine
                 + "3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 595 842]>>endobj\ntrailer<</Root 1 0 R>>\n%%EOF\n";
             return new MemoryStream(Encoding.UTF8.GetBytes(pdf));
         }
-
-        /// <summary>Prints nothing: there is no renderer.</summary>
-        public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
-        {
-        }
     }
 
     public class ReportClass : ReportDocument

@@ -28,7 +28,8 @@ namespace CrystalDecisions.Windows.Forms
         {
         }
 
-        public void PrintReport()
+        /// <summary>Exports nothing: there is no renderer to offer the export formats.</summary>
+        public void ExportReport()
         {
         }
     }
