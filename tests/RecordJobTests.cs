@@ -74,12 +74,14 @@ namespace Tests
         /// <summary>
         /// Opens a dialog of type T through open; once it shows, fill sets its controls and returns the
         /// button then pressed. Every other modal dialog (confirmations, error boxes) is answered with
-        /// answer and noted in the list returned.
+        /// answer and noted in the list returned. A dialog T still open 2 s after that (and after the
+        /// last dialog it raised) is closed with Abort and noted as "T stayed open".
         /// </summary>
         private static List<string> Drive<T>(Action open, Func<T, Button> fill, DialogResult answer = DialogResult.Yes) where T : Form
         {
             List<string> seen = new List<string>();
             bool filled = false;
+            int waited = 0;
             using (Timer timer = new Timer())
             {
                 timer.Interval = 100;
@@ -87,6 +89,12 @@ namespace Tests
                 {
                     foreach (Form form in Application.OpenForms)
                     {
+                        if (form is T && filled && form.Visible && ++waited == 20)
+                        {
+                            seen.Add(typeof(T).Name + " stayed open");
+                            form.DialogResult = DialogResult.Abort;
+                            break;
+                        }
                         if (!form.Visible || !form.Modal || form.DialogResult != DialogResult.None || (form is T && filled))
                         {
                             continue;
@@ -100,6 +108,7 @@ namespace Tests
                         else
                         {
                             seen.Add(form.GetType().Name + ": " + form.Text);
+                            waited = 0;
                             form.DialogResult = answer;
                         }
                         break;
@@ -247,6 +256,47 @@ namespace Tests
             Assert.False(titleEnabled);
             Assert.Equal(7m, Number("SELECT interface FROM records WHERE record_id = @p0", seven));
             Assert.Equal("Status seven", TestProduct.Scalar("SELECT title FROM records WHERE record_id = @p0", seven));
+            form.Close();
+        }
+
+        /// <summary>
+        /// A record needs its title (the class box was checked instead). Answering the workflow-page
+        /// question of a status-4 record with Cancel keeps the dialog and its edits open, and with No
+        /// closes it unsaved; both closed it as saved (OK), saving nothing.
+        /// </summary>
+        [Fact]
+        public void EditRecordNeedsATitleAndStaysOpenWhenTheWorkflowQuestionIsDeclined()
+        {
+            int four = InsertRecord("Status four", 4);
+            int one = InsertRecord("Status one", 1);
+            MainForm form = StartShowingRecord(four);
+            List<DialogResult> results = new List<DialogResult>();
+            foreach (DialogResult answer in new[] { DialogResult.Cancel, DialogResult.No })
+            {
+                // Opened as EditRecord opens it, to see the result it returns.
+                RecordEditForm edit = new RecordEditForm(false, WDatabaseOptions.sqlConAldaTor.ConnectionString, four.ToString(), string.Empty, 0m);
+                Drive<RecordEditForm>(() => results.Add(edit.ShowDialog()), dialog =>
+                {
+                    Get<TextBox>(dialog, "textBoxTitle").Text = "Status four, renamed";
+                    return Get<Button>(dialog, "buttonAboveSaveCancel");
+                }, answer);
+            }
+            Assert.Equal(DialogResult.Abort, results[0]);
+            Assert.NotEqual(DialogResult.OK, results[1]);
+            Assert.Equal("Status four", TestProduct.Scalar("SELECT title FROM records WHERE record_id = @p0", four));
+
+            Select(form, "MainList", 6, one);
+            Assert.Contains("RecordEditForm stayed open", Drive<RecordEditForm>(() => Call(form, "EditSelectedRecord"), dialog =>
+            {
+                Get<TextBox>(dialog, "textBoxTitle").Text = " ";
+                return Get<Button>(dialog, "buttonAboveSaveCancel");
+            }, DialogResult.OK));
+            Assert.Empty(Drive<RecordEditForm>(() => Call(form, "EditSelectedRecord"), dialog =>
+            {
+                Get<TextBox>(dialog, "textBoxNotes").Text = "";
+                return Get<Button>(dialog, "buttonAboveSaveCancel");
+            }));
+            Assert.Equal("|Status one", TestProduct.Scalar("SELECT CONCAT_WS('|', class_name, title) FROM records WHERE record_id = @p0", one));
             form.Close();
         }
 

@@ -647,7 +647,7 @@ public sealed class RecordEditForm : Form
         WCancelButton.Initialise(Name);
     }
 
-    void SaveWorkflowTest()
+    bool SaveWorkflowTest()
     {
         try
         {
@@ -693,6 +693,7 @@ public sealed class RecordEditForm : Form
             }
 
             SavedStatusId = savedInterfaceType;
+            return true;
         }
         catch (Exception error)
         {
@@ -703,6 +704,8 @@ public sealed class RecordEditForm : Form
         {
             WDatabaseOptions.SqlConAldaTorClose();
         }
+
+        return false;
     }
 
     bool UITestIDTakenExists()
@@ -716,10 +719,17 @@ public sealed class RecordEditForm : Form
         sqlCommand.Parameters.Add("@MaxErrNoFound", System.Data.SqlDbType.Int);
         sqlCommand.Parameters["@MaxErrNoFound"].Direction = System.Data.ParameterDirection.ReturnValue;
 
-        if (WDatabaseOptions.SqlConAldaTorOpen())
+        try
         {
-            sqlCommand.ExecuteNonQuery();
-            testExists = (System.Convert.ToInt32(sqlCommand.Parameters["@MaxErrNoFound"].Value) > 0);
+            if (WDatabaseOptions.SqlConAldaTorOpen())
+            {
+                sqlCommand.ExecuteNonQuery();
+                testExists = (System.Convert.ToInt32(sqlCommand.Parameters["@MaxErrNoFound"].Value) > 0);
+            }
+        }
+        finally
+        {
+            WDatabaseOptions.SqlConAldaTorClose();
         }
 
         return testExists;
@@ -727,7 +737,7 @@ public sealed class RecordEditForm : Form
 
     void buttonSave_Click(object sender, EventArgs e)
     {
-        if (textBoxNotes.Text.Trim() == string.Empty)
+        if (textBoxTitle.Text.Trim() == string.Empty)
         {
             TopMostMessageBox.Show("Please enter a 'Title' for the new workflow step before saving.",
                 "Create New Workflow Step Title", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -769,26 +779,29 @@ public sealed class RecordEditForm : Form
                 switch (okToClose)
                 {
                     case DialogResult.Cancel:
-                        break;
+                        return;
 
                     case DialogResult.Yes:
                         savedInterfaceType = Defaults.TwoCode + 1;
-                        SaveWorkflowTest();
+                        if (!SaveWorkflowTest())
+                        {
+                            return;
+                        }
                         break;
 
                     case DialogResult.No:
                         Close();
-                        break;
+                        return;
                 }
             }
-            else
+            else if (!SaveWorkflowTest())
             {
-                SaveWorkflowTest();
+                return;
             }
         }
-        else
+        else if (!SaveWorkflowTest())
         {
-            SaveWorkflowTest();
+            return;
         }
 
         DialogResult = DialogResult.OK;
