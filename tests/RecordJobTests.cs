@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AldaTor;
@@ -484,6 +485,50 @@ namespace Tests
             }
             Assert.Equal(0m, Number("SELECT COUNT(*) FROM task_lines WHERE line_id = @p0", id));
             Assert.False(Shows(form, "AuxList", 6, id));
+            form.Close();
+        }
+
+        private const string StoredWorkcentre = "SELECT CONCAT_WS('|', ROUND(unit_price, 2), sell_price, ROUND(position, 2)) FROM workcentres WHERE workcentre_id = @p0";
+
+        /// <summary>
+        /// J34/J35: a workcentre's unit price and position load into and save from the boxes so named
+        /// (the unit price typed was lost, and the position changed with it); an add that fails, its
+        /// code taken, leaves the dialog open.
+        /// </summary>
+        [Fact]
+        public void WorkcentreUnitPriceAndPosition()
+        {
+            MainForm form = TestProduct.StartProgram();
+            RecordListForm list = new RecordListForm(WDatabaseOptions.sqlConAldaTor.ConnectionString);
+            list.Show();
+            Application.DoEvents();
+            foreach (ListViewItem item in Get<ListView>(list, "workcentreListView").Items)
+            {
+                item.Selected = item.Text == "20";
+            }
+            string shown = null;
+            Assert.Empty(Drive<RecordEditForm2>(() => Get<MenuItem>(list, "editMenuItem").PerformClick(), dialog =>
+            {
+                shown = Get<NumericUpDown>(dialog, "mnudUnitPrice").Value.ToString("0.00") + "|" + Get<NumericUpDown>(dialog, "mnudPosition").Value.ToString("0.00");
+                Get<NumericUpDown>(dialog, "mnudUnitPrice").Value = 65m;
+                return Get<Button>(dialog, "mcmdOk");
+            }));
+            Assert.Equal("60.00|8.00", shown);
+            Assert.Equal("65.00|2|8.00", TestProduct.Scalar(StoredWorkcentre, 20));
+
+            for (int add = 0; add < 2; add++)
+            {
+                List<string> seen = Drive<RecordEditForm2>(() => Get<MenuItem>(list, "addMenuItem").PerformClick(), dialog =>
+                {
+                    Get<TextBox>(dialog, "mtxtCode").Text = "41";
+                    Get<NumericUpDown>(dialog, "mnudUnitPrice").Value = 50m;
+                    Get<NumericUpDown>(dialog, "mnudPosition").Value = 4m;
+                    return Get<Button>(dialog, "mcmdOk");
+                }, DialogResult.OK);
+                Assert.Equal(add, seen.Count(text => text == "RecordEditForm2 stayed open"));
+            }
+            Assert.Equal("50.00|0|4.00", TestProduct.Scalar(StoredWorkcentre, 41));
+            list.Close();
             form.Close();
         }
 

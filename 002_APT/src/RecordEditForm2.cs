@@ -238,7 +238,6 @@ public sealed class  RecordEditForm2 : System.Windows.Forms.Form
 		// 
 		// mcmdOk
 		// 
-		this.mcmdOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 		this.mcmdOk.Image = (System.Drawing.Image)ImageResources.Save();
 		this.mcmdOk.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.mcmdOk.Location = new System.Drawing.Point(668, 78);
@@ -315,9 +314,9 @@ public sealed class  RecordEditForm2 : System.Windows.Forms.Form
 				drStoresType.Read();
 				mtxtCode.Text = drStoresType[drStoresType.GetOrdinal("Code")].ToString();
 				mtxtDescription.Text = drStoresType[drStoresType.GetOrdinal("Description")].ToString();
-				mnudPosition.Text = drStoresType[drStoresType.GetOrdinal("UnitPrice")].ToString();
+				mnudUnitPrice.Text = drStoresType[drStoresType.GetOrdinal("UnitPrice")].ToString();
 				mnudReserved1.Value = System.Convert.ToDecimal(drStoresType[drStoresType.GetOrdinal("SellPrice")]);
-				mnudSellPrice.Text = drStoresType[drStoresType.GetOrdinal("Position")].ToString();
+				mnudPosition.Text = drStoresType[drStoresType.GetOrdinal("Position")].ToString();
 			}
 			else
 			{
@@ -352,9 +351,9 @@ public sealed class  RecordEditForm2 : System.Windows.Forms.Form
 		    cmdStoresType.Parameters.Add("@Code", System.Data.SqlDbType.VarChar).Value = mstrCode;
 			cmdStoresType.Parameters.Add("@DeleteCode", System.Data.SqlDbType.VarChar).Value = mtxtCode.Text.Trim();
 		    cmdStoresType.Parameters.Add("@Description", System.Data.SqlDbType.Text).Value = mtxtDescription.Text;
-		    cmdStoresType.Parameters.Add("@UnitPrice", System.Data.SqlDbType.Money).Value = mnudPosition.Value;
+		    cmdStoresType.Parameters.Add("@UnitPrice", System.Data.SqlDbType.Money).Value = mnudUnitPrice.Value;
 		    cmdStoresType.Parameters.Add("@SellPrice", System.Data.SqlDbType.Real).Value = mnudReserved1.Value;
-	    	cmdStoresType.Parameters.Add("@Position", System.Data.SqlDbType.Money).Value = mnudSellPrice.Value;
+	    	cmdStoresType.Parameters.Add("@Position", System.Data.SqlDbType.Money).Value = mnudPosition.Value;
 	    WDatabaseOptions.SqlConAldaTorOpen();
 		cmdStoresType.ExecuteNonQuery();
 	    }
@@ -365,12 +364,13 @@ public sealed class  RecordEditForm2 : System.Windows.Forms.Form
 		    cmdStoresType.Parameters.Add("@Code", System.Data.SqlDbType.VarChar).Value = mtxtCode.Text.Trim();
 			Title = mtxtCode.Text.Trim();
 		    cmdStoresType.Parameters.Add("@Description", System.Data.SqlDbType.Text).Value = mtxtDescription.Text;
-		    cmdStoresType.Parameters.Add("@UnitPrice", System.Data.SqlDbType.Money).Value = mnudPosition.Value;
+		    cmdStoresType.Parameters.Add("@UnitPrice", System.Data.SqlDbType.Money).Value = mnudUnitPrice.Value;
 		    cmdStoresType.Parameters.Add("@SellPrice", System.Data.SqlDbType.Int).Value = mnudReserved1.Value;
-	    	cmdStoresType.Parameters.Add("@Position", System.Data.SqlDbType.Money).Value = mnudSellPrice.Value;
+	    	cmdStoresType.Parameters.Add("@Position", System.Data.SqlDbType.Money).Value = mnudPosition.Value;
 	    WDatabaseOptions.SqlConAldaTorOpen();
 		cmdStoresType.ExecuteNonQuery();
 	    }
+	    DialogResult = System.Windows.Forms.DialogResult.OK;
 	}
 	catch(System.Exception ex)
 	{
