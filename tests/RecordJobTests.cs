@@ -345,7 +345,7 @@ namespace Tests
 
         private const string StoredDetail = "SELECT CONCAT_WS('|', DATE(entry_date), ROUND(cash, 2), ROUND(cash_vat, 2), ROUND(cheque_vat, 2), ROUND(cheque_amount, 2), ROUND(cash_balance, 2), expenses_narration) FROM details WHERE detail_id = @p0";
 
-        /// <summary>J20, then the entry shown again on the edit path and saved unchanged.</summary>
+        /// <summary>J20, then the entry shown again on the edit path and saved unchanged; its total is above 1000 (the box was cut there).</summary>
         [Fact]
         public void AddDetailEntry()
         {
@@ -353,16 +353,16 @@ namespace Tests
             Assert.Empty(Drive<RecordEditForm3>(() => Call(form, "EditRecordDetails"), dialog =>
             {
                 Get<DateTimePicker>(dialog, "dtpDate").Value = new DateTime(2024, 5, 2);
-                Get<NumericUpDown>(dialog, "nudChargesAmount1").Value = 200m;
+                Get<NumericUpDown>(dialog, "nudChargesAmount1").Value = 2000m;
                 Get<NumericUpDown>(dialog, "nudChargesRate1").Value = 19m;
                 Get<NumericUpDown>(dialog, "nudChargesAmount2").Value = 10m;
                 Get<NumericUpDown>(dialog, "nudAdvicesRate1").Value = 7m;
-                Get<NumericUpDown>(dialog, "nudBalanceAmount").Value = 238m;
+                Get<NumericUpDown>(dialog, "nudBalanceAmount").Value = 2380m;
                 Get<TextBox>(dialog, "txtNarration").Text = "Rollers";
                 return Get<Button>(dialog, "btnOk");
             }));
             int id = Convert.ToInt32(TestProduct.Scalar("SELECT detail_id FROM details WHERE record_id = 1 AND expenses_narration = 'Rollers'"));
-            Assert.Equal("2024-05-02|200.00|19.00|10.00|7.00|238.00|Rollers", TestProduct.Scalar(StoredDetail, id));
+            Assert.Equal("2024-05-02|2000.00|19.00|10.00|7.00|2380.00|Rollers", TestProduct.Scalar(StoredDetail, id));
             Assert.True(Shows(form, "DetailList", 5, id));
 
             string shown = null;
@@ -372,8 +372,8 @@ namespace Tests
                 shown = ShownDetail(dialog);
                 return Get<Button>(dialog, "btnOk");
             });
-            Assert.Equal("2024-05-02|200.00|19.00|10.00|7.00|238.00|Rollers", shown);
-            Assert.Equal("2024-05-02|200.00|19.00|10.00|7.00|238.00|Rollers", TestProduct.Scalar(StoredDetail, id));
+            Assert.Equal("2024-05-02|2000.00|19.00|10.00|7.00|2380.00|Rollers", shown);
+            Assert.Equal("2024-05-02|2000.00|19.00|10.00|7.00|2380.00|Rollers", TestProduct.Scalar(StoredDetail, id));
             form.Close();
         }
 

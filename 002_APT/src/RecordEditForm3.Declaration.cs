@@ -189,7 +189,6 @@ public sealed class RecordEditForm3 : System.Windows.Forms.Form
 		// 
 		// btnOk
 		// 
-		this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 		this.btnOk.Image = ((System.Drawing.Image)(ImageResources.aqq()));
 		this.btnOk.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		this.btnOk.Location = new System.Drawing.Point(472, 300);
@@ -542,8 +541,8 @@ public sealed class RecordEditForm3 : System.Windows.Forms.Form
 															  131072});
 		this.nudBalanceAmount.Location = new System.Drawing.Point(232, 172);
 		this.nudBalanceAmount.Maximum = new System.Decimal(new int[] {
-															1000,
-															0,
+															1410065407,
+															2,
 															0,
 															0});
 		this.nudBalanceAmount.Name = "nudBalanceAmount";
@@ -729,6 +728,7 @@ public sealed class RecordEditForm3 : System.Windows.Forms.Form
 		{
 			WError.Show(System.Environment.StackTrace,exc,1000);
 			this.Cursor=Cursors.Default;
+			btnOk.Enabled=false;
 		}
 		finally
 		{
@@ -784,6 +784,7 @@ public sealed class RecordEditForm3 : System.Windows.Forms.Form
 				AldaTor.WDatabaseOptions.SqlConAldaTorOpen();
 				sql_command.ExecuteNonQuery();
 			}
+			this.DialogResult=DialogResult.OK;
 		}
 		catch(Exception exc)
 		{
