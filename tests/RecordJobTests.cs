@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AldaTor;
@@ -74,12 +75,14 @@ namespace Tests
         /// <summary>
         /// Opens a dialog of type T through open; once it shows, fill sets its controls and returns the
         /// button then pressed. Every other modal dialog (confirmations, error boxes) is answered with
-        /// answer and noted in the list returned.
+        /// answer and noted in the list returned. A dialog T still open 2 s after that (and after the
+        /// last dialog it raised) is closed with Abort and noted as "T stayed open".
         /// </summary>
         private static List<string> Drive<T>(Action open, Func<T, Button> fill, DialogResult answer = DialogResult.Yes) where T : Form
         {
             List<string> seen = new List<string>();
             bool filled = false;
+            int waited = 0;
             using (Timer timer = new Timer())
             {
                 timer.Interval = 100;
@@ -87,6 +90,12 @@ namespace Tests
                 {
                     foreach (Form form in Application.OpenForms)
                     {
+                        if (form is T && filled && form.Visible && ++waited == 20)
+                        {
+                            seen.Add(typeof(T).Name + " stayed open");
+                            form.DialogResult = DialogResult.Abort;
+                            break;
+                        }
                         if (!form.Visible || !form.Modal || form.DialogResult != DialogResult.None || (form is T && filled))
                         {
                             continue;
@@ -100,6 +109,7 @@ namespace Tests
                         else
                         {
                             seen.Add(form.GetType().Name + ": " + form.Text);
+                            waited = 0;
                             form.DialogResult = answer;
                         }
                         break;
@@ -250,6 +260,47 @@ namespace Tests
             form.Close();
         }
 
+        /// <summary>
+        /// A record needs its title (the class box was checked instead). Answering the workflow-page
+        /// question of a status-4 record with Cancel keeps the dialog and its edits open, and with No
+        /// closes it unsaved; both closed it as saved (OK), saving nothing.
+        /// </summary>
+        [Fact]
+        public void EditRecordNeedsATitleAndStaysOpenWhenTheWorkflowQuestionIsDeclined()
+        {
+            int four = InsertRecord("Status four", 4);
+            int one = InsertRecord("Status one", 1);
+            MainForm form = StartShowingRecord(four);
+            List<DialogResult> results = new List<DialogResult>();
+            foreach (DialogResult answer in new[] { DialogResult.Cancel, DialogResult.No })
+            {
+                // Opened as EditRecord opens it, to see the result it returns.
+                RecordEditForm edit = new RecordEditForm(false, WDatabaseOptions.sqlConAldaTor.ConnectionString, four.ToString(), string.Empty, 0m);
+                Drive<RecordEditForm>(() => results.Add(edit.ShowDialog()), dialog =>
+                {
+                    Get<TextBox>(dialog, "textBoxTitle").Text = "Status four, renamed";
+                    return Get<Button>(dialog, "buttonAboveSaveCancel");
+                }, answer);
+            }
+            Assert.Equal(DialogResult.Abort, results[0]);
+            Assert.NotEqual(DialogResult.OK, results[1]);
+            Assert.Equal("Status four", TestProduct.Scalar("SELECT title FROM records WHERE record_id = @p0", four));
+
+            Select(form, "MainList", 6, one);
+            Assert.Contains("RecordEditForm stayed open", Drive<RecordEditForm>(() => Call(form, "EditSelectedRecord"), dialog =>
+            {
+                Get<TextBox>(dialog, "textBoxTitle").Text = " ";
+                return Get<Button>(dialog, "buttonAboveSaveCancel");
+            }, DialogResult.OK));
+            Assert.Empty(Drive<RecordEditForm>(() => Call(form, "EditSelectedRecord"), dialog =>
+            {
+                Get<TextBox>(dialog, "textBoxNotes").Text = "";
+                return Get<Button>(dialog, "buttonAboveSaveCancel");
+            }));
+            Assert.Equal("|Status one", TestProduct.Scalar("SELECT CONCAT_WS('|', class_name, title) FROM records WHERE record_id = @p0", one));
+            form.Close();
+        }
+
         [Fact]
         public void DeleteRecord()
         {
@@ -294,7 +345,7 @@ namespace Tests
 
         private const string StoredDetail = "SELECT CONCAT_WS('|', DATE(entry_date), ROUND(cash, 2), ROUND(cash_vat, 2), ROUND(cheque_vat, 2), ROUND(cheque_amount, 2), ROUND(cash_balance, 2), expenses_narration) FROM details WHERE detail_id = @p0";
 
-        /// <summary>J20, then the entry shown again on the edit path and saved unchanged.</summary>
+        /// <summary>J20, then the entry shown again on the edit path and saved unchanged; its total is above 1000 (the box was cut there).</summary>
         [Fact]
         public void AddDetailEntry()
         {
@@ -302,16 +353,16 @@ namespace Tests
             Assert.Empty(Drive<RecordEditForm3>(() => Call(form, "EditRecordDetails"), dialog =>
             {
                 Get<DateTimePicker>(dialog, "dtpDate").Value = new DateTime(2024, 5, 2);
-                Get<NumericUpDown>(dialog, "nudChargesAmount1").Value = 200m;
+                Get<NumericUpDown>(dialog, "nudChargesAmount1").Value = 2000m;
                 Get<NumericUpDown>(dialog, "nudChargesRate1").Value = 19m;
                 Get<NumericUpDown>(dialog, "nudChargesAmount2").Value = 10m;
                 Get<NumericUpDown>(dialog, "nudAdvicesRate1").Value = 7m;
-                Get<NumericUpDown>(dialog, "nudBalanceAmount").Value = 238m;
+                Get<NumericUpDown>(dialog, "nudBalanceAmount").Value = 2380m;
                 Get<TextBox>(dialog, "txtNarration").Text = "Rollers";
                 return Get<Button>(dialog, "btnOk");
             }));
             int id = Convert.ToInt32(TestProduct.Scalar("SELECT detail_id FROM details WHERE record_id = 1 AND expenses_narration = 'Rollers'"));
-            Assert.Equal("2024-05-02|200.00|19.00|10.00|7.00|238.00|Rollers", TestProduct.Scalar(StoredDetail, id));
+            Assert.Equal("2024-05-02|2000.00|19.00|10.00|7.00|2380.00|Rollers", TestProduct.Scalar(StoredDetail, id));
             Assert.True(Shows(form, "DetailList", 5, id));
 
             string shown = null;
@@ -321,8 +372,8 @@ namespace Tests
                 shown = ShownDetail(dialog);
                 return Get<Button>(dialog, "btnOk");
             });
-            Assert.Equal("2024-05-02|200.00|19.00|10.00|7.00|238.00|Rollers", shown);
-            Assert.Equal("2024-05-02|200.00|19.00|10.00|7.00|238.00|Rollers", TestProduct.Scalar(StoredDetail, id));
+            Assert.Equal("2024-05-02|2000.00|19.00|10.00|7.00|2380.00|Rollers", shown);
+            Assert.Equal("2024-05-02|2000.00|19.00|10.00|7.00|2380.00|Rollers", TestProduct.Scalar(StoredDetail, id));
             form.Close();
         }
 
@@ -434,6 +485,50 @@ namespace Tests
             }
             Assert.Equal(0m, Number("SELECT COUNT(*) FROM task_lines WHERE line_id = @p0", id));
             Assert.False(Shows(form, "AuxList", 6, id));
+            form.Close();
+        }
+
+        private const string StoredWorkcentre = "SELECT CONCAT_WS('|', ROUND(unit_price, 2), sell_price, ROUND(position, 2)) FROM workcentres WHERE workcentre_id = @p0";
+
+        /// <summary>
+        /// J34/J35: a workcentre's unit price and position load into and save from the boxes so named
+        /// (the unit price typed was lost, and the position changed with it); an add that fails, its
+        /// code taken, leaves the dialog open.
+        /// </summary>
+        [Fact]
+        public void WorkcentreUnitPriceAndPosition()
+        {
+            MainForm form = TestProduct.StartProgram();
+            RecordListForm list = new RecordListForm(WDatabaseOptions.sqlConAldaTor.ConnectionString);
+            list.Show();
+            Application.DoEvents();
+            foreach (ListViewItem item in Get<ListView>(list, "workcentreListView").Items)
+            {
+                item.Selected = item.Text == "20";
+            }
+            string shown = null;
+            Assert.Empty(Drive<RecordEditForm2>(() => Get<MenuItem>(list, "editMenuItem").PerformClick(), dialog =>
+            {
+                shown = Get<NumericUpDown>(dialog, "mnudUnitPrice").Value.ToString("0.00") + "|" + Get<NumericUpDown>(dialog, "mnudPosition").Value.ToString("0.00");
+                Get<NumericUpDown>(dialog, "mnudUnitPrice").Value = 65m;
+                return Get<Button>(dialog, "mcmdOk");
+            }));
+            Assert.Equal("60.00|8.00", shown);
+            Assert.Equal("65.00|2|8.00", TestProduct.Scalar(StoredWorkcentre, 20));
+
+            for (int add = 0; add < 2; add++)
+            {
+                List<string> seen = Drive<RecordEditForm2>(() => Get<MenuItem>(list, "addMenuItem").PerformClick(), dialog =>
+                {
+                    Get<TextBox>(dialog, "mtxtCode").Text = "41";
+                    Get<NumericUpDown>(dialog, "mnudUnitPrice").Value = 50m;
+                    Get<NumericUpDown>(dialog, "mnudPosition").Value = 4m;
+                    return Get<Button>(dialog, "mcmdOk");
+                }, DialogResult.OK);
+                Assert.Equal(add, seen.Count(text => text == "RecordEditForm2 stayed open"));
+            }
+            Assert.Equal("50.00|0|4.00", TestProduct.Scalar(StoredWorkcentre, 41));
+            list.Close();
             form.Close();
         }
 
