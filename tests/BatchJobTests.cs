@@ -133,8 +133,8 @@ namespace Tests
             {
                 TestProduct.Private<TextBox>(edit, "mtxtCode").Text = "40";
                 TestProduct.Private<TextBox>(edit, "mtxtDescription").Text = "Lathe";
-                TestProduct.Private<NumericUpDown>(edit, "mnudPosition").Value = 50;
-                TestProduct.Private<NumericUpDown>(edit, "mnudSellPrice").Value = 7;
+                TestProduct.Private<NumericUpDown>(edit, "mnudUnitPrice").Value = 50;
+                TestProduct.Private<NumericUpDown>(edit, "mnudPosition").Value = 7;
                 TestProduct.Private<Button>(edit, "mcmdOk").PerformClick();
             });
             TestProduct.Private<MenuItem>(list, "addMenuItem").PerformClick();
