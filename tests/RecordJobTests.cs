@@ -430,6 +430,9 @@ namespace Tests
                 {
                     row.Selected = row.SubItems[5].Text == "30";
                 }
+                // Saved once as the view button does, then changed: select updates that line.
+                Get<NumericUpDown>(dialog, "capacityUpDown").Value = 2;
+                Call(dialog, "SaveSelection");
                 Get<NumericUpDown>(dialog, "capacityUpDown").Value = 3;
                 Get<NumericUpDown>(dialog, "rateUpDown").Value = 82.5m;
                 Get<NumericUpDown>(dialog, "idleUpDown").Value = 11m;

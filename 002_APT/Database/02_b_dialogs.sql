@@ -295,12 +295,13 @@ BEGIN
     DELETE FROM workcentres WHERE workcentre_id = WorkcentreID;
 END //
 
--- #40 Add a line to a record.
+-- #40 Add a line to a record; returns the new line's id.
 CREATE PROCEDURE pa_TEEC_InsertTaskWorkcentreEquipment(IN TaskID INT, IN WorkcentreID INT, IN Capacity INT,
                                                        IN Rate DECIMAL(19,4), IN Idle DECIMAL(19,4))
 BEGIN
     INSERT INTO task_lines (record_id, workcentre_id, capacity, rate, idle)
     VALUES (TaskID, WorkcentreID, Capacity, Rate, Idle);
+    SELECT LAST_INSERT_ID();
 END //
 
 -- #41 Update a line.

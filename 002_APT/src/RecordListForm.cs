@@ -768,7 +768,9 @@ public sealed class RecordListForm : System.Windows.Forms.Form
                    insertCommand.Parameters.Add("@Idle", SqlDbType.Money).Value = idleUpDown.Value;
 
         		WDatabaseOptions.SqlConAldaTorOpen();
-        		insertCommand.ExecuteNonQuery();
+        		// The new line's id: a second save (view, then select) updates this line.
+        		taskId = Convert.ToInt32(insertCommand.ExecuteScalar());
+        		isNew = false;
 		    }
 		    else
 		    {
