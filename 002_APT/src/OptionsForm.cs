@@ -276,7 +276,7 @@ public sealed class OptionsForm : Form
             this.replaceSqlViews.Checked = true;
         }
         this.isSqlViewsExistSkip.Enabled = (this.replaceSqlViews.Enabled = this.automaticCheckUpdates.Checked);
-        this.autoExpireCheckInterval.Enabled = (this.replaceSqlViews.Checked && this.automaticCheckUpdates.Checked);
+        this.replaceSqlViews_CheckedChanged(sender, e);
     }
 
     private void exportSqlInstall_CheckedChanged(object sender, EventArgs e)
