@@ -65,39 +65,36 @@ namespace AldaTor
             // btnAccept
             //
             this.btnAccept.DialogResult = DialogResult.Yes;
-            var _with1 = this.btnAccept;
-            _with1.Image = (Image)Properties.Resources.ok;
-            _with1.ImageAlign = ContentAlignment.MiddleLeft;
-            _with1.Location = new Point(12, 446);
-            _with1.Name = "btnAccept";
-            _with1.Size = new Size(106, 23);
-            _with1.TabIndex = 0;
-            _with1.Text = "&Accept";
-            _with1.UseVisualStyleBackColor = true;
+            this.btnAccept.Image = Properties.Resources.ok;
+            this.btnAccept.ImageAlign = ContentAlignment.MiddleLeft;
+            this.btnAccept.Location = new Point(12, 446);
+            this.btnAccept.Name = "btnAccept";
+            this.btnAccept.Size = new Size(106, 23);
+            this.btnAccept.TabIndex = 0;
+            this.btnAccept.Text = "&Accept";
+            this.btnAccept.UseVisualStyleBackColor = true;
             //
             // btnReject
             //
             this.btnReject.DialogResult = DialogResult.No;
-            var _with2 = this.btnReject;
-            _with2.Image = (Image)Properties.Resources.cross;
-            _with2.ImageAlign = ContentAlignment.MiddleLeft;
-            _with2.Location = new Point(134, 446);
-            _with2.Name = "btnReject";
-            _with2.Size = new Size(106, 23);
-            _with2.TabIndex = 1;
-            _with2.Text = "&Reject";
-            _with2.UseVisualStyleBackColor = true;
+            this.btnReject.Image = Properties.Resources.cross;
+            this.btnReject.ImageAlign = ContentAlignment.MiddleLeft;
+            this.btnReject.Location = new Point(134, 446);
+            this.btnReject.Name = "btnReject";
+            this.btnReject.Size = new Size(106, 23);
+            this.btnReject.TabIndex = 1;
+            this.btnReject.Text = "&Reject";
+            this.btnReject.UseVisualStyleBackColor = true;
             //
             // w
             //
-            var _with3 = this.w;
-            _with3.Location = new Point(0, 0);
-            _with3.MinimumSize = new Size(20, 20);
-            _with3.Name = "w";
-            _with3.Size = new Size(596, 440);
-            _with3.TabIndex = 2;
-            _with3.Url = new Uri("http://google.com", UriKind.Absolute);
-            _with3.DocumentCompleted += this.w_DocumentCompleted;
+            this.w.Location = new Point(0, 0);
+            this.w.MinimumSize = new Size(20, 20);
+            this.w.Name = "w";
+            this.w.Size = new Size(596, 440);
+            this.w.TabIndex = 2;
+            this.w.Url = new Uri("http://google.com", UriKind.Absolute);
+            this.w.DocumentCompleted += this.w_DocumentCompleted;
             //
             // EULA
             //
