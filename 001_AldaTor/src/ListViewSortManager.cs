@@ -95,7 +95,7 @@ namespace AldaTor
             this.darkeningPct = darkeningPct;
 
             // Without version 6 the header gets an image list instead of format-flag arrows. The
-            // images must be added in Up, Down order to match the ImageIndex set in SetSortIcon.
+            // images must be added in Up, Down order to match the iImage set in SetSortIcon.
             if (!hasCommCtlV6)
             {
                 imageList = new ImageList();
@@ -103,7 +103,7 @@ namespace AldaTor
                 imageList.TransparentColor = Color.Magenta;
                 imageList.Images.Add(Bmp(SortArrowKind.Up));
                 imageList.Images.Add(Bmp(SortArrowKind.Down));
-                SetSortIcon(list, imageList);
+                SetHeaderImageList(list, imageList);
             }
 
             // From here on, every header click goes through Sort(int).
@@ -284,25 +284,25 @@ namespace AldaTor
         /// to the header by reference.
         /// </summary>
         [StructLayout(LayoutKind.Sequential)]
-        private struct NativeColumnInfo
+        private struct HDITEM
         {
-            public int Mask;
-            public int Width;
+            public int mask;
+            public int cxy;
             [MarshalAs(UnmanagedType.LPTStr)]
-            public string Text;
-            public IntPtr TextCapacity;
-            public int SubItemIndex;
-            public int Format;
-            public int MinWidth;
-            public int ImageIndex;
-            public int OrderIndex;
+            public string pszText;
+            public IntPtr hbm;
+            public int cchTextMax;
+            public int fmt;
+            public int lParam;
+            public int iImage;
+            public int iOrder;
         }
 
         [DllImport("user32")]
         static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
 
         [DllImport("user32")]
-        static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, ref NativeColumnInfo lvc);
+        static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, ref HDITEM hdi);
 
         [DllImport("kernel32", CallingConvention = CallingConvention.StdCall)]
         static extern IntPtr LoadLibrary(string lpLibFileName);
@@ -314,19 +314,19 @@ namespace AldaTor
         static extern bool FreeLibrary(IntPtr hLibModule);
 
         [DllImport("comctl32", CallingConvention = CallingConvention.StdCall)]
-        static extern int DllGetVersion(ref NativeVersionInfo pdvi);
+        static extern int DllGetVersion(ref DLLVERSIONINFO pdvi);
 
         /// <summary>
-        /// Size must be set to this struct's byte size before DllGetVersion fills the rest.
+        /// cbSize must be set to this struct's byte size before DllGetVersion fills the rest.
         /// </summary>
         [StructLayout(LayoutKind.Sequential)]
-        private struct NativeVersionInfo
+        private struct DLLVERSIONINFO
         {
-            public int Size;
-            public int MajorVersion;
-            public int MinorVersion;
-            public int BuildNumber;
-            public int PlatformId;
+            public int cbSize;
+            public int dwMajorVersion;
+            public int dwMinorVersion;
+            public int dwBuildNumber;
+            public int dwPlatformID;
         }
 
         /// <summary>
@@ -342,43 +342,43 @@ namespace AldaTor
             IntPtr hHeader = SendMessage(list.Handle, 0x101F, IntPtr.Zero, IntPtr.Zero);
 
             ColumnHeader ch = list.Columns[column];
-            NativeColumnInfo lvc = new NativeColumnInfo();
-            lvc.Mask = 0x04;	// Format mask;
+            HDITEM hdi = new HDITEM();
+            hdi.mask = 0x04;	// Format mask;
 
             // The base format depends only on TextAlign, so the header keeps its alignment when
             // the arrow changes; Right shares the default case.
             switch (ch.TextAlign)
             {
-                case HorizontalAlignment.Left: lvc.Format = 0x5000; break;
-                case HorizontalAlignment.Center: lvc.Format = 0x5002; break;
-                default: lvc.Format = 0x4001; break;
+                case HorizontalAlignment.Left: hdi.fmt = 0x5000; break;
+                case HorizontalAlignment.Center: hdi.fmt = 0x5002; break;
+                default: hdi.fmt = 0x4001; break;
             }
 
             // Version 6 takes one flag for ascending and another for descending; with None neither
             // is set, which removes the arrow.
             if (hasCommCtlV6)
             {
-                if (order == SortOrder.Ascending) lvc.Format |= 0x0400;
-                else if (order == SortOrder.Descending) lvc.Format |= 0x0200;
+                if (order == SortOrder.Ascending) hdi.fmt |= 0x0400;
+                else if (order == SortOrder.Descending) hdi.fmt |= 0x0200;
             }
             else
             {
-                lvc.Mask |= 0x20;	// Image mask;
+                hdi.mask |= 0x20;	// Image mask;
 
-                if (order != SortOrder.None) lvc.Format |= 0x0800;
+                if (order != SortOrder.None) hdi.fmt |= 0x0800;
                 // SortOrder None, Ascending and Descending are 0, 1 and 2, so this gives -1, 0 (Up
                 // image) or 1 (Down image). With None the flag on the line above is not set
                 // either.
-                lvc.ImageIndex = (int)order - 1; // 0 = Ascending, 1 = Descending
+                hdi.iImage = (int)order - 1; // 0 = Ascending, 1 = Descending
             }
 
-            SendMessage(hHeader, 0x120C, new IntPtr(column), ref lvc);
+            SendMessage(hHeader, 0x120C, new IntPtr(column), ref hdi);
         }
         /// <summary>
         /// Called once from the constructor, so the header has the image list before any column
         /// refers to an ImageIndex.
         /// </summary>
-        private void SetSortIcon(ListView list, ImageList imageList)
+        private void SetHeaderImageList(ListView list, ImageList imageList)
         {
             IntPtr hHeader = SendMessage(list.Handle, 0x101F, IntPtr.Zero, IntPtr.Zero);
             SendMessage(hHeader, 0x1208, IntPtr.Zero, imageList.Handle);
@@ -403,12 +403,12 @@ namespace AldaTor
                         return false;
                 }
 
-                NativeVersionInfo dvi = new NativeVersionInfo();
-                dvi.Size = Marshal.SizeOf(typeof(NativeVersionInfo));
+                DLLVERSIONINFO dvi = new DLLVERSIONINFO();
+                dvi.cbSize = Marshal.SizeOf(typeof(DLLVERSIONINFO));
 
                 DllGetVersion(ref dvi);
 
-                return (dvi.MajorVersion >= 6);
+                return (dvi.dwMajorVersion >= 6);
             }
             finally
             {
