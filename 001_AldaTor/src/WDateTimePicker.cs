@@ -14,7 +14,7 @@ namespace AldaTor
 	{
 		#region "=== Private Variables ==="	
 		private bool disposed = false;
-		private bool dtpWRememberDateTime = false;
+		private bool rememberDateTime = false;
 		private WUserOption UserOptionWDateTimePicker = new WUserOption();
 		#endregion
             	
@@ -68,8 +68,8 @@ namespace AldaTor
 		#region "=== Properties ==="
 		public bool WRememberDateTime
 		{
-			get { return dtpWRememberDateTime; }
-			set { dtpWRememberDateTime = value; }
+			get { return rememberDateTime; }
+			set { rememberDateTime = value; }
 		}
         
 		#endregion
@@ -79,7 +79,7 @@ namespace AldaTor
         {
             // Loading is skipped unless OrganisationName is non-blank and remembering is on, so
             // WRememberDateTime must be set before this call.
-            if (WDatabaseOptions.OrganisationName != null && WDatabaseOptions.OrganisationName.Trim() != string.Empty && dtpWRememberDateTime == true)
+            if (WDatabaseOptions.OrganisationName != null && WDatabaseOptions.OrganisationName.Trim() != string.Empty && rememberDateTime == true)
             {
                 UserOptionWDateTimePicker = new WUserOption(ParentName + this.Name + "DateTime", WUserOption.Type.String);
                 try
@@ -95,7 +95,7 @@ namespace AldaTor
 
         public void SaveOptions()
         {
-            if (dtpWRememberDateTime == true)
+            if (rememberDateTime == true)
             {
                 // Without an earlier InitialiseUserOptions call, this writes to the WUserOption
                 // created when the field was initialised.
