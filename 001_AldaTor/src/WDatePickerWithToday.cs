@@ -80,10 +80,9 @@ namespace AldaTor
 		{
 			myValue = dtpWCalendar.Value;
 
-            DateTime workingdate = dtpWCalendar.Value;
             // Only the date parts are compared: yesterday at 23:59 enables the red button, while
             // today at any time disables it.
-            if (workingdate.Date != System.DateTime.Today.Date)
+            if (myValue.Date != System.DateTime.Today.Date)
             {
                 cmdToday.ForeColor = System.Drawing.Color.Red;
                 cmdToday.Enabled = true;
