@@ -19,28 +19,28 @@ public sealed partial class MainForm : WForm
 			int IN_RecordId = Convert.ToInt32(MainList.Items[IN_SelectedIndex].SubItems[6].Text);
 			try
 			{
-				SqlCommand SqlComm44 = new SqlCommand(StringResolver.ResolveString(1740139807), WDatabaseOptions.sqlConAldaTor);
-				SqlComm44.CommandType = CommandType.StoredProcedure;
-				SqlComm44.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = IN_RecordId;
+				SqlCommand detailCommand = new SqlCommand(StringResolver.ResolveString(1740139807), WDatabaseOptions.sqlConAldaTor);
+				detailCommand.CommandType = CommandType.StoredProcedure;
+				detailCommand.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = IN_RecordId;
 				WDatabaseOptions.SqlConAldaTorOpen();
-				SqlDataReader SqlDR44 = SqlComm44.ExecuteReader();
-				while (SqlDR44.Read())
+				SqlDataReader detailReader = detailCommand.ExecuteReader();
+				while (detailReader.Read())
 				{
-					ListViewItem LI = new ListViewItem(DateTime.Parse(SqlDR44[0].ToString()).ToShortDateString());
-					for (int i = 1; i <= SqlDR44.FieldCount-1; i++)
+					ListViewItem LI = new ListViewItem(DateTime.Parse(detailReader[0].ToString()).ToShortDateString());
+					for (int i = 1; i <= detailReader.FieldCount-1; i++)
 					{
 						if (i == 2)
 						{
-							LI.SubItems.Add(ConceptData.GetCurrencySymbol() + String.Format(StringResolver.ResolveString(1740139661), SqlDR44[i]));
+							LI.SubItems.Add(ConceptData.GetCurrencySymbol() + String.Format(StringResolver.ResolveString(1740139661), detailReader[i]));
 						}
 						else
 						{
-							LI.SubItems.Add(SqlDR44[i].ToString().Replace('\r',';').Replace('\n',' '));
+							LI.SubItems.Add(detailReader[i].ToString().Replace('\r',';').Replace('\n',' '));
 						}
 					}
 					DetailList.Items.Add(LI);
 				}
-				SqlDR44.Close();
+				detailReader.Close();
 				WListView.AlternateRowColors(DetailList,SystemColors.Window, Color.Beige);
 			}
 			catch (Exception ErrorException)
@@ -70,29 +70,29 @@ public sealed partial class MainForm : WForm
 			int IN_RecordId = Convert.ToInt32(MainList.Items[IN_SelectedIndex].SubItems[6].Text);
 			try
 			{
-				SqlCommand SqlComm45 = new SqlCommand(StringResolver.ResolveString(1740139878), WDatabaseOptions.sqlConAldaTor);
-				SqlComm45.CommandType = CommandType.StoredProcedure;
-				SqlComm45.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = IN_RecordId;
-				SqlDataReader SqlDR45;
+				SqlCommand secondaryCommand = new SqlCommand(StringResolver.ResolveString(1740139878), WDatabaseOptions.sqlConAldaTor);
+				secondaryCommand.CommandType = CommandType.StoredProcedure;
+				secondaryCommand.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = IN_RecordId;
+				SqlDataReader secondaryReader;
 				WDatabaseOptions.SqlConAldaTorOpen();
-				SqlDR45 = SqlComm45.ExecuteReader();
-				while (SqlDR45.Read())
+				secondaryReader = secondaryCommand.ExecuteReader();
+				while (secondaryReader.Read())
 				{
-					ListViewItem LI = new ListViewItem(DateTime.Parse(SqlDR45[0].ToString()).ToShortDateString());
-					for (int i = 1; i <= SqlDR45.FieldCount-1; i++)
+					ListViewItem LI = new ListViewItem(DateTime.Parse(secondaryReader[0].ToString()).ToShortDateString());
+					for (int i = 1; i <= secondaryReader.FieldCount-1; i++)
 					{
 						if (i == 1)
 						{
-							LI.SubItems.Add(ConceptData.GetCurrencySymbol() + String.Format(StringResolver.ResolveString(1740139661), SqlDR45[i]));
+							LI.SubItems.Add(ConceptData.GetCurrencySymbol() + String.Format(StringResolver.ResolveString(1740139661), secondaryReader[i]));
 						}
 						else
 						{
-							LI.SubItems.Add(SqlDR45[i].ToString().Replace('\r',';').Replace('\n',' '));
+							LI.SubItems.Add(secondaryReader[i].ToString().Replace('\r',';').Replace('\n',' '));
 						}
 					}
 					SecondaryList.Items.Add(LI);
 				}
-				SqlDR45.Close();
+				secondaryReader.Close();
 			}
 			catch (Exception ErrorException)
 			{
@@ -124,37 +124,37 @@ public sealed partial class MainForm : WForm
 				int IN_ItemId = Convert.ToInt32(ItemList.Items[IN_SelectedIndex].SubItems[3].Text);
 				try
 				{
-					SqlCommand SqlComm46 = new SqlCommand(StringResolver.ResolveString(1740139854), WDatabaseOptions.sqlConAldaTor);
-					SqlComm46.CommandType = CommandType.StoredProcedure;
-					SqlComm46.Parameters.Add(StringResolver.ResolveString(1740128122), SqlDbType.Int).Value = IN_ItemId;
-					SqlComm46.Parameters.Add(StringResolver.ResolveString(1740126819), SqlDbType.Int);
-					SqlComm46.Parameters[StringResolver.ResolveString(1740126819)].Direction = ParameterDirection.ReturnValue;
-					SqlComm46.Parameters.Add(StringResolver.ResolveString(1740139863), SqlDbType.Int);
-					SqlComm46.Parameters[StringResolver.ResolveString(1740139863)].Direction = ParameterDirection.Output;
+					SqlCommand entryCommand = new SqlCommand(StringResolver.ResolveString(1740139854), WDatabaseOptions.sqlConAldaTor);
+					entryCommand.CommandType = CommandType.StoredProcedure;
+					entryCommand.Parameters.Add(StringResolver.ResolveString(1740128122), SqlDbType.Int).Value = IN_ItemId;
+					entryCommand.Parameters.Add(StringResolver.ResolveString(1740126819), SqlDbType.Int);
+					entryCommand.Parameters[StringResolver.ResolveString(1740126819)].Direction = ParameterDirection.ReturnValue;
+					entryCommand.Parameters.Add(StringResolver.ResolveString(1740139863), SqlDbType.Int);
+					entryCommand.Parameters[StringResolver.ResolveString(1740139863)].Direction = ParameterDirection.Output;
 					WDatabaseOptions.SqlConAldaTorOpen();
-					SqlDataReader SqlDR46 = SqlComm46.ExecuteReader();
-					while (SqlDR46.Read())
+					SqlDataReader entryReader = entryCommand.ExecuteReader();
+					while (entryReader.Read())
 					{
-						ListViewItem LI = new ListViewItem(DateTime.Parse(SqlDR46[0].ToString()).ToShortDateString());
-						for (int i = 1; i <= SqlDR46.FieldCount-1; i++)
+						ListViewItem LI = new ListViewItem(DateTime.Parse(entryReader[0].ToString()).ToShortDateString());
+						for (int i = 1; i <= entryReader.FieldCount-1; i++)
 						{
 							if (i == 1)
 							{
-								LI.SubItems.Add(String.Format(StringResolver.ResolveString(1740139661), SqlDR46[i]));
+								LI.SubItems.Add(String.Format(StringResolver.ResolveString(1740139661), entryReader[i]));
 							}
 							else
 							{
-								LI.SubItems.Add(SqlDR46[i].ToString().Replace('\r',';').Replace('\n',' '));
+								LI.SubItems.Add(entryReader[i].ToString().Replace('\r',';').Replace('\n',' '));
 							}
 						}
 						EntryList.Items.Add(LI);
 					}
-					SqlDR46.Close();
+					entryReader.Close();
 					// The return value is there only once the reader is closed.
-					int IN_ReturnValue = Convert.ToInt32(SqlComm46.Parameters[StringResolver.ResolveString(1740126819)].Value);
+					int IN_ReturnValue = Convert.ToInt32(entryCommand.Parameters[StringResolver.ResolveString(1740126819)].Value);
 					if (IN_ReturnValue == 0)
 					{
-						this.IsLocked = Convert.ToBoolean(SqlComm46.Parameters[StringResolver.ResolveString(1740139863)].Value);
+						this.IsLocked = Convert.ToBoolean(entryCommand.Parameters[StringResolver.ResolveString(1740139863)].Value);
 					}
 					else
 					{
@@ -190,58 +190,58 @@ public sealed partial class MainForm : WForm
 			int IN_ItemId = Convert.ToInt32(ItemList.Items[IN_SelectedIndex].SubItems[3].Text);
 			try
 			{
-				SqlCommand SqlComm47 = new SqlCommand(StringResolver.ResolveString(1740139192), WDatabaseOptions.sqlConAldaTor);
-				SqlComm47.CommandType = CommandType.StoredProcedure;
-				SqlComm47.Parameters.Add(StringResolver.ResolveString(1740128122), SqlDbType.Int).Value = IN_ItemId;
-				SqlComm47.Parameters.Add(StringResolver.ResolveString(1740139142), SqlDbType.DateTime).Value = Convert.ToDateTime(StringResolver.ResolveString(1740139966));
-				SqlComm47.Parameters.Add(StringResolver.ResolveString(1740123191), SqlDbType.DateTime).Value = DateTime.MaxValue;
-				SqlComm47.Parameters.Add(StringResolver.ResolveString(1740139153), SqlDbType.Bit).Value = 1;
-				SqlComm47.Parameters.Add(StringResolver.ResolveString(1740126819), SqlDbType.Int);
-				SqlComm47.Parameters[StringResolver.ResolveString(1740126819)].Direction = ParameterDirection.ReturnValue;
+				SqlCommand adjustmentCommand = new SqlCommand(StringResolver.ResolveString(1740139192), WDatabaseOptions.sqlConAldaTor);
+				adjustmentCommand.CommandType = CommandType.StoredProcedure;
+				adjustmentCommand.Parameters.Add(StringResolver.ResolveString(1740128122), SqlDbType.Int).Value = IN_ItemId;
+				adjustmentCommand.Parameters.Add(StringResolver.ResolveString(1740139142), SqlDbType.DateTime).Value = Convert.ToDateTime(StringResolver.ResolveString(1740139966));
+				adjustmentCommand.Parameters.Add(StringResolver.ResolveString(1740123191), SqlDbType.DateTime).Value = DateTime.MaxValue;
+				adjustmentCommand.Parameters.Add(StringResolver.ResolveString(1740139153), SqlDbType.Bit).Value = 1;
+				adjustmentCommand.Parameters.Add(StringResolver.ResolveString(1740126819), SqlDbType.Int);
+				adjustmentCommand.Parameters[StringResolver.ResolveString(1740126819)].Direction = ParameterDirection.ReturnValue;
 				WDatabaseOptions.SqlConAldaTorOpen();
-				SqlDataReader SqlDR47 = SqlComm47.ExecuteReader();
-				if (SqlDR47.HasRows)
+				SqlDataReader adjustmentReader = adjustmentCommand.ExecuteReader();
+				if (adjustmentReader.HasRows)
 				{
-					while (SqlDR47.Read())
+					while (adjustmentReader.Read())
 					{
-						ListViewItem LI = new ListViewItem(DateTime.Parse(SqlDR47[0].ToString()).ToShortDateString());
-						for (int i = 1; i <= SqlDR47.FieldCount-1; i++)
+						ListViewItem LI = new ListViewItem(DateTime.Parse(adjustmentReader[0].ToString()).ToShortDateString());
+						for (int i = 1; i <= adjustmentReader.FieldCount-1; i++)
 						{
 							switch (i)
 							{
 								case 1:
 								{
-									int IN_Value = Convert.ToInt32(SqlDR47[i]);
-									LI.SubItems.Add(IN_Value == 0 ? string.Empty : String.Format(StringResolver.ResolveString(1740139261), SqlDR47[i]));
+									int IN_Value = Convert.ToInt32(adjustmentReader[i]);
+									LI.SubItems.Add(IN_Value == 0 ? string.Empty : String.Format(StringResolver.ResolveString(1740139261), adjustmentReader[i]));
 									break;
 								}
 								case 2:
 								{
-									DateTime date = Convert.ToDateTime(SqlDR47[i]);
+									DateTime date = Convert.ToDateTime(adjustmentReader[i]);
 									LI.SubItems.Add(date < Convert.ToDateTime(StringResolver.ResolveString(1740139213)) ? string.Empty : date.ToShortDateString());
 									break;
 								}
 								case 3:
 								case 4:
 								{
-									decimal DE_Value = Convert.ToDecimal(SqlDR47[i]);
+									decimal DE_Value = Convert.ToDecimal(adjustmentReader[i]);
 									LI.SubItems.Add(DE_Value == 0m ? string.Empty : String.Format(StringResolver.ResolveString(1740139661), DE_Value));
 									break;
 								}
 								case 5:
-									LI.SubItems.Add(String.Format(StringResolver.ResolveString(1740139661), Convert.ToDecimal(SqlDR47[i])));
+									LI.SubItems.Add(String.Format(StringResolver.ResolveString(1740139661), Convert.ToDecimal(adjustmentReader[i])));
 									break;
 								default:
-									LI.SubItems.Add(SqlDR47[i].ToString());
+									LI.SubItems.Add(adjustmentReader[i].ToString());
 									break;
 							}
 						}
 						AdjustmentList.Items.Add(LI);
 					}
 				}
-				SqlDR47.Close();
+				adjustmentReader.Close();
 				// The return value is there only once the reader is closed.
-				int IN_ReturnValue = Convert.ToInt32(SqlComm47.Parameters[StringResolver.ResolveString(1740126819)].Value);
+				int IN_ReturnValue = Convert.ToInt32(adjustmentCommand.Parameters[StringResolver.ResolveString(1740126819)].Value);
 				if (IN_ReturnValue != 0)
 				{
 					AdjustmentList.Items.Clear();
@@ -295,59 +295,59 @@ public sealed partial class MainForm : WForm
 					this.CompletedDateLabel.ForeColor = date > DateTime.Today ? this.ForeColor : Defaults.HighlightColor;
 				}
 
-				SqlCommand SqlComm48 = new SqlCommand(StringResolver.ResolveString(1740139050), WDatabaseOptions.sqlConAldaTor);
-				SqlComm48.CommandType = CommandType.StoredProcedure;
+				SqlCommand summaryCommand = new SqlCommand(StringResolver.ResolveString(1740139050), WDatabaseOptions.sqlConAldaTor);
+				summaryCommand.CommandType = CommandType.StoredProcedure;
 
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = IN_RecordId;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740126819), SqlDbType.Int);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740126819)].Direction = ParameterDirection.ReturnValue;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = IN_RecordId;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740126819), SqlDbType.Int);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740126819)].Direction = ParameterDirection.ReturnValue;
 
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740139063), SqlDbType.Real);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740139063)].Direction = ParameterDirection.Output;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740139018), SqlDbType.Real);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740139018)].Direction = ParameterDirection.Output;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740139028), SqlDbType.Real);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740139028)].Direction = ParameterDirection.Output;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740139104), SqlDbType.Real);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740139104)].Direction = ParameterDirection.Output;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740139122), SqlDbType.Real);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740139122)].Direction = ParameterDirection.Output;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740139072), SqlDbType.Real);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740139072)].Direction = ParameterDirection.Output;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740139437), SqlDbType.Real);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740139437)].Direction = ParameterDirection.Output;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740139427), SqlDbType.Real);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740139427)].Direction = ParameterDirection.Output;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740123383), SqlDbType.DateTime);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740123383)].Direction = ParameterDirection.Output;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740139441), SqlDbType.DateTime);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740139441)].Direction = ParameterDirection.Output;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740139395), SqlDbType.Int);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740139395)].Direction = ParameterDirection.Output;
-				SqlComm48.Parameters.Add(StringResolver.ResolveString(1740118109), SqlDbType.Real);
-				SqlComm48.Parameters[StringResolver.ResolveString(1740118109)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740139063), SqlDbType.Real);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740139063)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740139018), SqlDbType.Real);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740139018)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740139028), SqlDbType.Real);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740139028)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740139104), SqlDbType.Real);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740139104)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740139122), SqlDbType.Real);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740139122)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740139072), SqlDbType.Real);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740139072)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740139437), SqlDbType.Real);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740139437)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740139427), SqlDbType.Real);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740139427)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740123383), SqlDbType.DateTime);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740123383)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740139441), SqlDbType.DateTime);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740139441)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740139395), SqlDbType.Int);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740139395)].Direction = ParameterDirection.Output;
+				summaryCommand.Parameters.Add(StringResolver.ResolveString(1740118109), SqlDbType.Real);
+				summaryCommand.Parameters[StringResolver.ResolveString(1740118109)].Direction = ParameterDirection.Output;
 
 				if (WDatabaseOptions.SqlConAldaTorOpen())
 				{
-					SqlComm48.ExecuteNonQuery();
-					int IN_ReturnValue = Convert.ToInt32(SqlComm48.Parameters[StringResolver.ResolveString(1740126819)].Value);
+					summaryCommand.ExecuteNonQuery();
+					int IN_ReturnValue = Convert.ToInt32(summaryCommand.Parameters[StringResolver.ResolveString(1740126819)].Value);
 					if (IN_ReturnValue == 0)
 					{
-						this.ProjectedLabor = Convert.ToDecimal(SqlComm48.Parameters[StringResolver.ResolveString(1740139063)].Value);
+						this.ProjectedLabor = Convert.ToDecimal(summaryCommand.Parameters[StringResolver.ResolveString(1740139063)].Value);
 						ProjectedLaborLabel.Text = String.Format(StringResolver.ResolveString(1740139410),this.ProjectedLabor);
-						this.ProjectedMaterial = Convert.ToDecimal(SqlComm48.Parameters[StringResolver.ResolveString(1740139018)].Value);
+						this.ProjectedMaterial = Convert.ToDecimal(summaryCommand.Parameters[StringResolver.ResolveString(1740139018)].Value);
 						ProjectedCostLabel.Text = String.Format(StringResolver.ResolveString(1740139410),this.ProjectedMaterial);
-						this.LaborTotal = Convert.ToDecimal(SqlComm48.Parameters[StringResolver.ResolveString(1740139104)].Value);
+						this.LaborTotal = Convert.ToDecimal(summaryCommand.Parameters[StringResolver.ResolveString(1740139104)].Value);
 						LaborCostTotalLabel.Text = ConceptData.GetCurrencySymbol()+String.Format(StringResolver.ResolveString(1740139410),this.LaborTotal);
-						this.GrandTotal = Convert.ToDecimal(SqlComm48.Parameters[StringResolver.ResolveString(1740139028)].Value) + this.LaborTotal;
+						this.GrandTotal = Convert.ToDecimal(summaryCommand.Parameters[StringResolver.ResolveString(1740139028)].Value) + this.LaborTotal;
 						MaterialCostTotalLabel.Text = ConceptData.GetCurrencySymbol()+String.Format(StringResolver.ResolveString(1740139410),this.GrandTotal);
-						this.LaborBudget = Convert.ToDecimal(SqlComm48.Parameters[StringResolver.ResolveString(1740139122)].Value);
+						this.LaborBudget = Convert.ToDecimal(summaryCommand.Parameters[StringResolver.ResolveString(1740139122)].Value);
 						BudgetTotalLabel.Text = String.Format(StringResolver.ResolveString(1740139410),this.LaborBudget);
-						this.MaterialBudget = Convert.ToDecimal(SqlComm48.Parameters[StringResolver.ResolveString(1740139072)].Value);
+						this.MaterialBudget = Convert.ToDecimal(summaryCommand.Parameters[StringResolver.ResolveString(1740139072)].Value);
 						BudgetLabel.Text = String.Format(StringResolver.ResolveString(1740139410),this.MaterialBudget);
-						this.LaborLimit = Convert.ToDecimal(SqlComm48.Parameters[StringResolver.ResolveString(1740139437)].Value);
+						this.LaborLimit = Convert.ToDecimal(summaryCommand.Parameters[StringResolver.ResolveString(1740139437)].Value);
 						LaborCostLabel.Text = ConceptData.GetCurrencySymbol()+String.Format(StringResolver.ResolveString(1740139410),this.LaborLimit);
-						this.GrandLimit = Convert.ToDecimal(SqlComm48.Parameters[StringResolver.ResolveString(1740139427)].Value);
+						this.GrandLimit = Convert.ToDecimal(summaryCommand.Parameters[StringResolver.ResolveString(1740139427)].Value);
 						MaterialCostLabel.Text = ConceptData.GetCurrencySymbol()+String.Format(StringResolver.ResolveString(1740139410),this.GrandLimit);
 					}
 				}
@@ -442,11 +442,11 @@ public sealed partial class MainForm : WForm
 		{
 			try
 			{
-				SqlCommand SqlComm49 = new SqlCommand(StringResolver.ResolveString(1740138636), WDatabaseOptions.sqlConAldaTor);
-				SqlComm49.CommandType = CommandType.StoredProcedure;
-				SqlComm49.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = Convert.ToInt32(this.MainList.Items[MainList.SelectedItems[0].Index].SubItems[6].Text);
+				SqlCommand deleteCommand = new SqlCommand(StringResolver.ResolveString(1740138636), WDatabaseOptions.sqlConAldaTor);
+				deleteCommand.CommandType = CommandType.StoredProcedure;
+				deleteCommand.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = Convert.ToInt32(this.MainList.Items[MainList.SelectedItems[0].Index].SubItems[6].Text);
 				WDatabaseOptions.SqlConAldaTorOpen();
-				SqlComm49.ExecuteNonQuery();
+				deleteCommand.ExecuteNonQuery();
 				ReloadRecords();
 				RefreshStatus();
 			}
@@ -486,11 +486,11 @@ public sealed partial class MainForm : WForm
 		{
 			try
 			{
-				SqlCommand SqlComm50 = new SqlCommand(StringResolver.ResolveString(1740138719), WDatabaseOptions.sqlConAldaTor);
-				SqlComm50.CommandType = CommandType.StoredProcedure;
-				SqlComm50.Parameters.Add(StringResolver.ResolveString(1740143547), SqlDbType.Int).Value = Convert.ToInt32(DetailList.Items[DetailList.SelectedItems[0].Index].SubItems[5].Text);
+				SqlCommand deleteCommand = new SqlCommand(StringResolver.ResolveString(1740138719), WDatabaseOptions.sqlConAldaTor);
+				deleteCommand.CommandType = CommandType.StoredProcedure;
+				deleteCommand.Parameters.Add(StringResolver.ResolveString(1740143547), SqlDbType.Int).Value = Convert.ToInt32(DetailList.Items[DetailList.SelectedItems[0].Index].SubItems[5].Text);
 				WDatabaseOptions.SqlConAldaTorOpen();
-				SqlComm50.ExecuteNonQuery();
+				deleteCommand.ExecuteNonQuery();
 				ReloadDetailItems();
 				RefreshStatus();
 			}
@@ -604,12 +604,12 @@ public sealed partial class MainForm : WForm
 		{
 			try
 			{
-				SqlCommand SqlComm51 = new SqlCommand(StringResolver.ResolveString(1740138609), WDatabaseOptions.sqlConAldaTor);
-				SqlComm51.CommandType = CommandType.StoredProcedure;
+				SqlCommand deleteCommand = new SqlCommand(StringResolver.ResolveString(1740138609), WDatabaseOptions.sqlConAldaTor);
+				deleteCommand.CommandType = CommandType.StoredProcedure;
 				int IN_AuxId = Convert.ToInt32(AuxList.Items[AuxList.SelectedItems[0].Index].SubItems[6].Text);
-				SqlComm51.Parameters.Add(StringResolver.ResolveString(1740138587), SqlDbType.Int).Value = IN_AuxId;
+				deleteCommand.Parameters.Add(StringResolver.ResolveString(1740138587), SqlDbType.Int).Value = IN_AuxId;
 				WDatabaseOptions.SqlConAldaTorOpen();
-				SqlComm51.ExecuteNonQuery();
+				deleteCommand.ExecuteNonQuery();
 				LoadLines();
 				RefreshStatus();
 			}
