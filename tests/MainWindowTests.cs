@@ -192,7 +192,7 @@ namespace Tests
             MainForm form = TestProduct.StartProgram();
             Assert.Empty(TestProduct.Private<ListView>(form, "AdjustmentList").SelectedItems);
             TestProduct.Call(form, "OnAttachmentSelectionChanged", form, EventArgs.Empty);
-            foreach (string item in new[] { "contextItem43", "contextItem44", "attachMenuItem" })
+            foreach (string item in new[] { "openActivityMenuItem", "showAttachmentMenuItem", "attachMenuItem" })
                 Assert.False(TestProduct.Private<ToolStripMenuItem>(form, item).Available);
             form.Close();
         }

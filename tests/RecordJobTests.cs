@@ -125,7 +125,7 @@ namespace Tests
         private static MainForm StartShowingRecord(int recordId)
         {
             MainForm form = TestProduct.StartProgram();
-            Get<ToolStripMenuItem>(form, "contextItem21").Checked = true;
+            Get<ToolStripMenuItem>(form, "otherStatusesMenuItem").Checked = true;
             Get<RadioButton>(form, "ShowAllRadio").Checked = true;
             Select(form, "MainList", 6, recordId);
             return form;

@@ -117,8 +117,8 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void SetCoreFiltersOn()
     {
-        contextItem18.Checked = contextItem19.Checked = contextItem20.Checked = true;
-        contextItem21.Checked = false;
+        statusOneMenuItem.Checked = statusTwoMenuItem.Checked = statusThreeMenuItem.Checked = true;
+        otherStatusesMenuItem.Checked = false;
         ReloadItemList();
     }
     void OnSelectCoreFilters(object sender, EventArgs e)
@@ -127,45 +127,45 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnSelectAllFilters(object sender, EventArgs e)
     {
-        contextItem18.Checked = contextItem19.Checked = contextItem20.Checked = contextItem21.Checked = true;
+        statusOneMenuItem.Checked = statusTwoMenuItem.Checked = statusThreeMenuItem.Checked = otherStatusesMenuItem.Checked = true;
         ReloadItemList();
     }
     void OnToggleFilterOne(object sender, EventArgs e)
     {
-        contextItem18.Checked = !contextItem18.Checked;
+        statusOneMenuItem.Checked = !statusOneMenuItem.Checked;
         ReloadItemList();
     }
     void OnToggleFilterTwo(object sender, EventArgs e)
     {
-        contextItem19.Checked = !contextItem19.Checked;
+        statusTwoMenuItem.Checked = !statusTwoMenuItem.Checked;
         ReloadItemList();
     }
     void OnToggleFilterThree(object sender, EventArgs e)
     {
-        contextItem20.Checked = !contextItem20.Checked;
+        statusThreeMenuItem.Checked = !statusThreeMenuItem.Checked;
         ReloadItemList();
     }
     void OnToggleFilterFour(object sender, EventArgs e)
     {
-        contextItem21.Checked = !contextItem21.Checked;
+        otherStatusesMenuItem.Checked = !otherStatusesMenuItem.Checked;
         ReloadItemList();
     }
     void OnOnlyFilterOne(object sender, EventArgs e)
     {
-        contextItem18.Checked = true;
-        contextItem19.Checked = contextItem20.Checked = contextItem21.Checked = false;
+        statusOneMenuItem.Checked = true;
+        statusTwoMenuItem.Checked = statusThreeMenuItem.Checked = otherStatusesMenuItem.Checked = false;
         ReloadItemList();
     }
     void OnOnlyFilterTwo(object sender, EventArgs e)
     {
-        contextItem19.Checked = true;
-        contextItem18.Checked = contextItem20.Checked = contextItem21.Checked = false;
+        statusTwoMenuItem.Checked = true;
+        statusOneMenuItem.Checked = statusThreeMenuItem.Checked = otherStatusesMenuItem.Checked = false;
         ReloadItemList();
     }
     void SelectOnlyFilterThree()
     {
-        contextItem20.Checked = true;
-        contextItem18.Checked = contextItem19.Checked = contextItem21.Checked = false;
+        statusThreeMenuItem.Checked = true;
+        statusOneMenuItem.Checked = statusTwoMenuItem.Checked = otherStatusesMenuItem.Checked = false;
         ReloadItemList();
     }
     void OnOnlyFilterThree(object sender, EventArgs e)
@@ -174,8 +174,8 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnOnlyFilterFour(object sender, EventArgs e)
     {
-        contextItem21.Checked = true;
-        contextItem18.Checked = contextItem19.Checked = contextItem20.Checked = false;
+        otherStatusesMenuItem.Checked = true;
+        statusOneMenuItem.Checked = statusTwoMenuItem.Checked = statusThreeMenuItem.Checked = false;
         ReloadItemList();
     }
     void OnPlaceholderClicked(object sender, EventArgs e)
@@ -752,7 +752,7 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnSettingChanged(object sender, EventArgs e)
     {
-        displayOption.ValBool = toolMenuItem15.Checked;
+        displayOption.ValBool = displayOptionMenuItem.Checked;
     }
     bool InstallPrerequisites()
     {

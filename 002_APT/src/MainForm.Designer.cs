@@ -17,8 +17,8 @@ public sealed partial class MainForm : WForm {
 		this.mainMenu = new System.Windows.Forms.MenuStrip();
 		this.toolMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-		this.toolMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem15 = new System.Windows.Forms.ToolStripMenuItem();
+		this.userOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.displayOptionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 		this.toolMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
@@ -61,7 +61,7 @@ public sealed partial class MainForm : WForm {
 		this.contextSeparator11 = new System.Windows.Forms.ToolStripSeparator();
 		this.onDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.fromDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem45 = new System.Windows.Forms.ToolStripMenuItem();
+		this.untilDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator12 = new System.Windows.Forms.ToolStripSeparator();
 		this.contextSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 		this.contextItem4 = new System.Windows.Forms.ToolStripMenuItem();
@@ -89,10 +89,10 @@ public sealed partial class MainForm : WForm {
 		this.contextItem13 = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextItem17 = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator7 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem18 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem19 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem20 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem21 = new System.Windows.Forms.ToolStripMenuItem();
+		this.statusOneMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.statusTwoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.statusThreeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.otherStatusesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextItem14 = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextItem22 = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextItem23 = new System.Windows.Forms.ToolStripMenuItem();
@@ -277,8 +277,8 @@ public sealed partial class MainForm : WForm {
 		this.fourthColumn7 = new System.Windows.Forms.ColumnHeader();
 		this.contextMenuG = new System.Windows.Forms.ContextMenuStrip(this.components);
 		this.attachMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem43 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem44 = new System.Windows.Forms.ToolStripMenuItem();
+		this.openActivityMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.showAttachmentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.fourthPanel = new System.Windows.Forms.Panel();
 		this.attachmentEntryBox = new System.Windows.Forms.TextBox();
 		this.attachmentStatusLabel = new System.Windows.Forms.Label();
@@ -339,7 +339,7 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.toolSeparator1,
-			this.toolMenuItem14,
+			this.userOptionsMenuItem,
 			this.toolSeparator2,
 			this.toolMenuItem5,
 			this.toolMenuItem6
@@ -352,20 +352,20 @@ public sealed partial class MainForm : WForm {
 		this.toolSeparator1.Name = StringResolver.ResolveString(1740116936);
 		this.toolSeparator1.Size = new System.Drawing.Size(227, 6);
 		this.toolSeparator1.Visible = false;
-		this.toolMenuItem14.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.userOptionsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.toolMenuItem15
+			this.displayOptionMenuItem
 		});
-		this.toolMenuItem14.Image = (System.Drawing.Image)ImageResources.aqq();
-		this.toolMenuItem14.Name = StringResolver.ResolveString(1740116946);
-		this.toolMenuItem14.Size = new System.Drawing.Size(230, 22);
-		this.toolMenuItem14.Text = StringResolver.ResolveString(1740116796);
-		this.toolMenuItem14.Click += new System.EventHandler(this.OnToolMenuItem14Click);
-		this.toolMenuItem15.CheckOnClick = true;
-		this.toolMenuItem15.Name = StringResolver.ResolveString(1740116785);
-		this.toolMenuItem15.Size = new System.Drawing.Size(149, 22);
-		this.toolMenuItem15.Text = StringResolver.ResolveString(1740116758);
-		this.toolMenuItem15.Click += new System.EventHandler(this.OnSettingChanged);
+		this.userOptionsMenuItem.Image = (System.Drawing.Image)ImageResources.aqq();
+		this.userOptionsMenuItem.Name = StringResolver.ResolveString(1740116946);
+		this.userOptionsMenuItem.Size = new System.Drawing.Size(230, 22);
+		this.userOptionsMenuItem.Text = StringResolver.ResolveString(1740116796);
+		this.userOptionsMenuItem.Click += new System.EventHandler(this.OnUserOptionsMenuItemClick);
+		this.displayOptionMenuItem.CheckOnClick = true;
+		this.displayOptionMenuItem.Name = StringResolver.ResolveString(1740116785);
+		this.displayOptionMenuItem.Size = new System.Drawing.Size(149, 22);
+		this.displayOptionMenuItem.Text = StringResolver.ResolveString(1740116758);
+		this.displayOptionMenuItem.Click += new System.EventHandler(this.OnSettingChanged);
 		this.toolSeparator2.Name = StringResolver.ResolveString(1740116861);
 		this.toolSeparator2.Size = new System.Drawing.Size(227, 6);
 		this.toolMenuItem5.Name = StringResolver.ResolveString(1740116807);
@@ -566,7 +566,7 @@ public sealed partial class MainForm : WForm {
 			this.contextSeparator11,
 			this.onDateMenuItem,
 			this.fromDateMenuItem,
-			this.contextItem45,
+			this.untilDateMenuItem,
 			this.contextSeparator12,
 			this.contextSeparator2,
 			this.contextItem4
@@ -610,10 +610,10 @@ public sealed partial class MainForm : WForm {
 		this.fromDateMenuItem.Size = new System.Drawing.Size(337, 22);
 		this.fromDateMenuItem.Text = StringResolver.ResolveString(1740114590);
 		this.fromDateMenuItem.Click += new System.EventHandler(this.OnFilterFromClick);
-		this.contextItem45.Name = StringResolver.ResolveString(1740114627);
-		this.contextItem45.Size = new System.Drawing.Size(337, 22);
-		this.contextItem45.Text = StringResolver.ResolveString(1740114468);
-		this.contextItem45.Click += new System.EventHandler(this.OnFilterUntilClick);
+		this.untilDateMenuItem.Name = StringResolver.ResolveString(1740114627);
+		this.untilDateMenuItem.Size = new System.Drawing.Size(337, 22);
+		this.untilDateMenuItem.Text = StringResolver.ResolveString(1740114468);
+		this.untilDateMenuItem.Click += new System.EventHandler(this.OnFilterUntilClick);
 		this.contextSeparator12.Name = StringResolver.ResolveString(1740114454);
 		this.contextSeparator12.Size = new System.Drawing.Size(334, 6);
 		this.contextSeparator2.Name = StringResolver.ResolveString(1740114555);
@@ -722,10 +722,10 @@ public sealed partial class MainForm : WForm {
 		{
 			this.contextItem17,
 			this.contextSeparator7,
-			this.contextItem18,
-			this.contextItem19,
-			this.contextItem20,
-			this.contextItem21
+			this.statusOneMenuItem,
+			this.statusTwoMenuItem,
+			this.statusThreeMenuItem,
+			this.otherStatusesMenuItem
 		});
 		this.contextItem13.Name = StringResolver.ResolveString(1740113988);
 		this.contextItem13.Size = new System.Drawing.Size(238, 22);
@@ -736,28 +736,28 @@ public sealed partial class MainForm : WForm {
 		this.contextItem17.Click += new System.EventHandler(this.OnSelectCoreFilters);
 		this.contextSeparator7.Name = StringResolver.ResolveString(1740114321);
 		this.contextSeparator7.Size = new System.Drawing.Size(192, 6);
-		this.contextItem18.Checked = true;
-		this.contextItem18.CheckState = System.Windows.Forms.CheckState.Checked;
-		this.contextItem18.Name = StringResolver.ResolveString(1740114426);
-		this.contextItem18.Size = new System.Drawing.Size(195, 22);
-		this.contextItem18.Text = StringResolver.ResolveString(1740114373);
-		this.contextItem18.Click += new System.EventHandler(this.OnToggleFilterOne);
-		this.contextItem19.Checked = true;
-		this.contextItem19.CheckState = System.Windows.Forms.CheckState.Checked;
-		this.contextItem19.Name = StringResolver.ResolveString(1740114398);
-		this.contextItem19.Size = new System.Drawing.Size(195, 22);
-		this.contextItem19.Text = StringResolver.ResolveString(1740114218);
-		this.contextItem19.Click += new System.EventHandler(this.OnToggleFilterTwo);
-		this.contextItem20.Checked = true;
-		this.contextItem20.CheckState = System.Windows.Forms.CheckState.Checked;
-		this.contextItem20.Name = StringResolver.ResolveString(1740114232);
-		this.contextItem20.Size = new System.Drawing.Size(195, 22);
-		this.contextItem20.Text = StringResolver.ResolveString(1740114204);
-		this.contextItem20.Click += new System.EventHandler(this.OnToggleFilterThree);
-		this.contextItem21.Name = StringResolver.ResolveString(1740114276);
-		this.contextItem21.Size = new System.Drawing.Size(195, 22);
-		this.contextItem21.Text = StringResolver.ResolveString(1740114291);
-		this.contextItem21.Click += new System.EventHandler(this.OnToggleFilterFour);
+		this.statusOneMenuItem.Checked = true;
+		this.statusOneMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+		this.statusOneMenuItem.Name = StringResolver.ResolveString(1740114426);
+		this.statusOneMenuItem.Size = new System.Drawing.Size(195, 22);
+		this.statusOneMenuItem.Text = StringResolver.ResolveString(1740114373);
+		this.statusOneMenuItem.Click += new System.EventHandler(this.OnToggleFilterOne);
+		this.statusTwoMenuItem.Checked = true;
+		this.statusTwoMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+		this.statusTwoMenuItem.Name = StringResolver.ResolveString(1740114398);
+		this.statusTwoMenuItem.Size = new System.Drawing.Size(195, 22);
+		this.statusTwoMenuItem.Text = StringResolver.ResolveString(1740114218);
+		this.statusTwoMenuItem.Click += new System.EventHandler(this.OnToggleFilterTwo);
+		this.statusThreeMenuItem.Checked = true;
+		this.statusThreeMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+		this.statusThreeMenuItem.Name = StringResolver.ResolveString(1740114232);
+		this.statusThreeMenuItem.Size = new System.Drawing.Size(195, 22);
+		this.statusThreeMenuItem.Text = StringResolver.ResolveString(1740114204);
+		this.statusThreeMenuItem.Click += new System.EventHandler(this.OnToggleFilterThree);
+		this.otherStatusesMenuItem.Name = StringResolver.ResolveString(1740114276);
+		this.otherStatusesMenuItem.Size = new System.Drawing.Size(195, 22);
+		this.otherStatusesMenuItem.Text = StringResolver.ResolveString(1740114291);
+		this.otherStatusesMenuItem.Click += new System.EventHandler(this.OnToggleFilterFour);
 		this.contextItem14.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.contextItem22,
@@ -1976,8 +1976,8 @@ public sealed partial class MainForm : WForm {
 		this.contextMenuG.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.attachMenuItem,
-			this.contextItem43,
-			this.contextItem44
+			this.openActivityMenuItem,
+			this.showAttachmentMenuItem
 		});
 		this.contextMenuG.Name = StringResolver.ResolveString(1740141237);
 		this.contextMenuG.Size = new System.Drawing.Size(189, 70);
@@ -1986,16 +1986,16 @@ public sealed partial class MainForm : WForm {
 		this.attachMenuItem.Text = StringResolver.ResolveString(1740141281);
 		this.attachMenuItem.Visible = false;
 		this.attachMenuItem.Click += new System.EventHandler(this.OnAttachmentItemDoubleClick);
-		this.contextItem43.Name = StringResolver.ResolveString(1740141298);
-		this.contextItem43.Size = new System.Drawing.Size(188, 22);
-		this.contextItem43.Text = StringResolver.ResolveString(1740141270);
-		this.contextItem43.Visible = false;
-		this.contextItem43.Click += new System.EventHandler(this.OnOpenAttachedActivityClick);
-		this.contextItem44.Name = StringResolver.ResolveString(1740141111);
-		this.contextItem44.Size = new System.Drawing.Size(188, 22);
-		this.contextItem44.Text = StringResolver.ResolveString(1740141074);
-		this.contextItem44.Visible = false;
-		this.contextItem44.Click += new System.EventHandler(this.OnShowAttachmentClick);
+		this.openActivityMenuItem.Name = StringResolver.ResolveString(1740141298);
+		this.openActivityMenuItem.Size = new System.Drawing.Size(188, 22);
+		this.openActivityMenuItem.Text = StringResolver.ResolveString(1740141270);
+		this.openActivityMenuItem.Visible = false;
+		this.openActivityMenuItem.Click += new System.EventHandler(this.OnOpenAttachedActivityClick);
+		this.showAttachmentMenuItem.Name = StringResolver.ResolveString(1740141111);
+		this.showAttachmentMenuItem.Size = new System.Drawing.Size(188, 22);
+		this.showAttachmentMenuItem.Text = StringResolver.ResolveString(1740141074);
+		this.showAttachmentMenuItem.Visible = false;
+		this.showAttachmentMenuItem.Click += new System.EventHandler(this.OnShowAttachmentClick);
 		this.fourthPanel.Controls.Add(this.attachmentEntryBox);
 		this.fourthPanel.Controls.Add(this.attachmentStatusLabel);
 		this.fourthPanel.Controls.Add(this.fourthLabel2);

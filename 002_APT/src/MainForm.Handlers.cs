@@ -149,7 +149,7 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         anyDateMenuItem.Checked = true;
 
-        onDateMenuItem.Checked = fromDateMenuItem.Checked = contextItem45.Checked = filterStatusLabel.Visible = false;
+        onDateMenuItem.Checked = fromDateMenuItem.Checked = untilDateMenuItem.Checked = filterStatusLabel.Visible = false;
         RefreshActivityList();
         filterStatusLabel.Text = string.Empty;
         UpdateHelpVisibility();
@@ -164,7 +164,7 @@ public sealed partial class MainForm : AldaTor.WForm
     private void ShowDayActivities(DateTime IN_FilterDate)
     {
         onDateMenuItem.Checked = filterStatusLabel.Visible = true;
-        anyDateMenuItem.Checked = fromDateMenuItem.Checked = contextItem45.Checked = false ;
+        anyDateMenuItem.Checked = fromDateMenuItem.Checked = untilDateMenuItem.Checked = false ;
         ApplyDateFilter(IN_FilterDate);
         filterStatusLabel.Text = StringResolver.ResolveString(1740114093);
 
@@ -184,7 +184,7 @@ public sealed partial class MainForm : AldaTor.WForm
     private void OnFilterFromClick(object sender, System.EventArgs e)
     {
         fromDateMenuItem.Checked = filterStatusLabel.Visible = true;
-        anyDateMenuItem.Checked = onDateMenuItem.Checked = contextItem45.Checked = false;
+        anyDateMenuItem.Checked = onDateMenuItem.Checked = untilDateMenuItem.Checked = false;
         allFilterRadio.Checked = true;
         ApplyDateFilter(datePicker.Value);
         filterStatusLabel.Text = StringResolver.ResolveString(1740138254);
@@ -192,7 +192,7 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void OnFilterUntilClick(object sender, System.EventArgs e)
     {
-        contextItem45.Checked=filterStatusLabel.Visible=true;
+        untilDateMenuItem.Checked=filterStatusLabel.Visible=true;
         fromDateMenuItem.Checked = anyDateMenuItem.Checked = onDateMenuItem.Checked=false;
         allFilterRadio.Checked = true;
         ApplyDateFilter(datePicker.Value);
@@ -377,7 +377,7 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         this.Cursor = Cursors.WaitCursor;
         ((ListView)MainList).SelectedItems.Clear();
-        contextItem21.Checked = true;
+        otherStatusesMenuItem.Checked = true;
         ReloadActivities();
         for (int index = 0; index < ((ListView)MainList).Items.Count; index++)
         {
@@ -417,10 +417,10 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         if (((ListView)AdjustmentList).SelectedItems.Count == 0)
         {
-            contextItem43.Visible = contextItem44.Visible = attachMenuItem.Visible = false;
+            openActivityMenuItem.Visible = showAttachmentMenuItem.Visible = attachMenuItem.Visible = false;
             return;
         }
-        contextItem43.Visible = contextItem44.Visible = ((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text != string.Empty;
+        openActivityMenuItem.Visible = showAttachmentMenuItem.Visible = ((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text != string.Empty;
         attachMenuItem.Visible = ((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text == string.Empty;
     }
 

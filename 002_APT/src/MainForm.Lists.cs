@@ -140,10 +140,10 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         switch (status)
         {
-            case "1": return contextItem18.Checked;
-            case "2": return contextItem19.Checked;
-            case "3": return contextItem20.Checked;
-            default: return contextItem21.Checked;
+            case "1": return statusOneMenuItem.Checked;
+            case "2": return statusTwoMenuItem.Checked;
+            case "3": return statusThreeMenuItem.Checked;
+            default: return otherStatusesMenuItem.Checked;
         }
     }
 
@@ -336,9 +336,9 @@ public sealed partial class MainForm : AldaTor.WForm
         WExtensionMethods.WSelectTabPage(detailTabs, attachmentsTab);
     }
 
-    void OnToolMenuItem14Click(object sender, EventArgs e)
+    void OnUserOptionsMenuItemClick(object sender, EventArgs e)
     {
-        toolMenuItem15.Checked = displayOption.ValBool;
+        displayOptionMenuItem.Checked = displayOption.ValBool;
     }
 
     /// <summary>

@@ -127,10 +127,10 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ToolStripMenuItem contextItem16;
     private System.Windows.Forms.ToolStripMenuItem contextItem17;
     private System.Windows.Forms.ToolStripSeparator contextSeparator7;
-    private System.Windows.Forms.ToolStripMenuItem contextItem18;
-    private System.Windows.Forms.ToolStripMenuItem contextItem19;
-    private System.Windows.Forms.ToolStripMenuItem contextItem20;
-    private System.Windows.Forms.ToolStripMenuItem contextItem21;
+    private System.Windows.Forms.ToolStripMenuItem statusOneMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem statusTwoMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem statusThreeMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem otherStatusesMenuItem;
     private System.Windows.Forms.ToolStripMenuItem contextItem22;
     private System.Windows.Forms.ToolStripMenuItem contextItem23;
     private System.Windows.Forms.ToolStripMenuItem contextItem24;
@@ -158,8 +158,8 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ToolStripMenuItem EditEntryMenu;
     private System.Windows.Forms.ToolStripMenuItem RemoveEntryMenu;
     private System.Windows.Forms.Label noteLabel1;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem14;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem15;
+    private System.Windows.Forms.ToolStripMenuItem userOptionsMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem displayOptionMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem16;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem17;
     private System.Windows.Forms.ToolStripMenuItem toggleHelpMenuItem;
@@ -268,9 +268,9 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ColumnHeader fourthColumn7;
     private System.Windows.Forms.ContextMenuStrip contextMenuG;
     private System.Windows.Forms.ToolStripMenuItem attachMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem contextItem43;
-    private System.Windows.Forms.ToolStripMenuItem contextItem44;
-    private System.Windows.Forms.ToolStripMenuItem contextItem45;
+    private System.Windows.Forms.ToolStripMenuItem openActivityMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem showAttachmentMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem untilDateMenuItem;
     private System.Windows.Forms.ToolStripSeparator contextSeparator10;
     private System.Windows.Forms.ToolStripSeparator contextSeparator11;
     private System.Windows.Forms.ToolStripSeparator contextSeparator12;
