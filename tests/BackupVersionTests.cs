@@ -19,12 +19,12 @@ namespace Tests
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             try
             {
-                Drive(form, "toolMenuItem28", path);
+                Drive(form, "backupMenuItem", path);
                 Assert.True(new FileInfo(path + ".bak").Length > 0);
 
                 object id = TestProduct.Scalar("SELECT MAX(item_id) FROM items");
                 TestProduct.Scalar("DELETE FROM items WHERE item_id = @p0", id);
-                Drive(form, "toolMenuItem10", path);
+                Drive(form, "restoreMenuItem", path);
                 Assert.Equal(1L, Convert.ToInt64(TestProduct.Scalar("SELECT COUNT(*) FROM items WHERE item_id = @p0", id)));
             }
             finally
@@ -65,7 +65,7 @@ namespace Tests
             MainForm form = TestProduct.StartProgram();
             using (DialogDriver about = new DialogDriver(dialog => dialog.DialogResult = DialogResult.OK))
             {
-                TestProduct.Private<ToolStripMenuItem>(form, "toolMenuItem4").PerformClick();
+                TestProduct.Private<ToolStripMenuItem>(form, "aboutMenuItem").PerformClick();
                 Assert.Contains("Program version: 1.0.0.0", about.Texts);
                 Assert.Contains("Database version: " + new DateTime(2024, 1, 1).ToString("d") + ", latest program: 1.0.0.0", about.Texts);
             }
@@ -101,7 +101,7 @@ namespace Tests
             SetVersions(minimumApp, latestApp);
             using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
             {
-                TestProduct.Private<ToolStripMenuItem>(form, "toolMenuItem11").PerformClick();
+                TestProduct.Private<ToolStripMenuItem>(form, "versionCheckMenuItem").PerformClick();
                 Assert.Equal(aboutShown, answerer.Seen.Exists(seen => seen.StartsWith("WAbout")));
             }
             return new WVersions(WDatabaseManagement.VersionFileName);

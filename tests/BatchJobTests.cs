@@ -70,7 +70,7 @@ namespace Tests
             using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
             {
                 // The running label shows the current record's number, not every number so far.
-                Assert.Contains(ClickAndWatchRun(TestProduct.Private<ToolStripMenuItem>(form, "contextItem26")), new[] { "1", "2" });
+                Assert.Contains(ClickAndWatchRun(TestProduct.Private<ToolStripMenuItem>(form, "recordBatchOpenMenuItem")), new[] { "1", "2" });
                 Assert.Contains("MessageBoxForm: Warning Message", answerer.Seen);
             }
             foreach (int id in new[] { 1, 2 })
@@ -92,7 +92,7 @@ namespace Tests
             using (new DialogAnswerer(DialogResult.OK))
             {
                 // The file dialog's filter is a hidden string, so asking for the template fails.
-                Assert.Null(ClickAndWatchRun(TestProduct.Private<ToolStripMenuItem>(form, "contextItem28")));
+                Assert.Null(ClickAndWatchRun(TestProduct.Private<ToolStripMenuItem>(form, "recordBatchAllMenuItem")));
             }
             form.Close();
         }
@@ -109,7 +109,7 @@ namespace Tests
             string file = WTemporaryFileLocation.Location + @"\temporary.pdf";
             try
             {
-                TestProduct.Private<ToolStripMenuItem>(form, "contextItem29").PerformClick();
+                TestProduct.Private<ToolStripMenuItem>(form, "recordDocumentMenuItem").PerformClick();
             }
             catch (System.ComponentModel.Win32Exception)
             {

@@ -471,17 +471,17 @@ public sealed partial class MainForm : AldaTor.WForm
             entryViewer.ShowAll();
         }
     }
-    void OnProcessModeOneClicked(object sender, EventArgs e)
+    void OnRecordBatchOpenClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Primary, Defaults.FilterOptions.Open);
         ReloadItemList();
     }
-    void OnProcessModeTwoClicked(object sender, EventArgs e)
+    void OnRecordBatchClosedClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Primary, Defaults.FilterOptions.Closed);
         ReloadItemList();
     }
-    void OnProcessModeThreeClicked(object sender, EventArgs e)
+    void OnRecordBatchAllClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Primary, Defaults.FilterOptions.All);
     }
@@ -500,7 +500,7 @@ public sealed partial class MainForm : AldaTor.WForm
         ProcessWithChosenDate(Defaults.ReportKind.Secondary, Defaults.FilterOptions.All);
         ReloadItemList();
     }
-    void OnShowReportAClicked(object sender, EventArgs e)
+    void OnShowRecordDocumentClicked(object sender, EventArgs e)
     {
         int index = MainList.SelectedItems[0].Index;
         ReportFileExporter exporter = new ReportFileExporter(Defaults.ReportKind.Primary, Convert.ToInt32(MainList.Items[index].SubItems[6].Text));

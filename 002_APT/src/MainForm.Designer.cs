@@ -33,9 +33,9 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem28 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
+		this.restoreMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.backupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.versionCheckMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem16 = new System.Windows.Forms.ToolStripMenuItem();
@@ -46,7 +46,7 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem30 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem31 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem32 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+		this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.ItemList = new AldaTor.WListView();
 		this.mainListColumn1 = new System.Windows.Forms.ColumnHeader();
 		this.mainListColumn2 = new System.Windows.Forms.ColumnHeader();
@@ -102,12 +102,12 @@ public sealed partial class MainForm : WForm {
 		this.CopyMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem24 = new System.Windows.Forms.ToolStripMenuItem();
 		this.DuplicateMenu = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem26 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem27 = new System.Windows.Forms.ToolStripMenuItem();
+		this.recordBatchOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.recordBatchClosedMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator8 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem28 = new System.Windows.Forms.ToolStripMenuItem();
+		this.recordBatchAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator9 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem29 = new System.Windows.Forms.ToolStripMenuItem();
+		this.recordDocumentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator6 = new System.Windows.Forms.ToolStripSeparator();
 		this.contextItem16 = new System.Windows.Forms.ToolStripMenuItem();
 		this.LaborCostLabel = new System.Windows.Forms.Label();
@@ -410,9 +410,9 @@ public sealed partial class MainForm : WForm {
 		{
 			this.toolMenuItem8,
 			this.toolMenuItem9,
-			this.toolMenuItem10,
-			this.toolMenuItem28,
-			this.toolMenuItem11
+			this.restoreMenuItem,
+			this.backupMenuItem,
+			this.versionCheckMenuItem
 		});
 		this.toolMenuItem7.Image = (System.Drawing.Image)ImageResources.are();
 		this.toolMenuItem7.Name = StringResolver.ResolveString(1740116377);
@@ -442,20 +442,20 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem13.Size = new System.Drawing.Size(100, 22);
 		this.toolMenuItem13.Text = StringResolver.ResolveString(1740116298);
 		this.toolMenuItem13.Click += new System.EventHandler(this.OnOpenConnectionDialog);
-		this.toolMenuItem10.Image = (System.Drawing.Image)ImageResources.aqj();
-		this.toolMenuItem10.Name = StringResolver.ResolveString(1740116318);
-		this.toolMenuItem10.Size = new System.Drawing.Size(156, 22);
-		this.toolMenuItem10.Text = StringResolver.ResolveString(1740115622);
-		this.toolMenuItem10.Click += new System.EventHandler(this.OnRestoreClicked);
-		this.toolMenuItem28.Name = StringResolver.ResolveString(1740115596);
-		this.toolMenuItem28.Size = new System.Drawing.Size(156, 22);
-		this.toolMenuItem28.Text = StringResolver.ResolveString(1740115605);
-		this.toolMenuItem28.Click += new System.EventHandler(this.OnBackupClicked);
-		this.toolMenuItem11.Image = (System.Drawing.Image)ImageResources.aqz();
-		this.toolMenuItem11.Name = StringResolver.ResolveString(1740115690);
-		this.toolMenuItem11.Size = new System.Drawing.Size(156, 22);
-		this.toolMenuItem11.Text = StringResolver.ResolveString(1740119102);
-		this.toolMenuItem11.Click += new System.EventHandler(this.CheckVersionAndUpgrade);
+		this.restoreMenuItem.Image = (System.Drawing.Image)ImageResources.aqj();
+		this.restoreMenuItem.Name = StringResolver.ResolveString(1740116318);
+		this.restoreMenuItem.Size = new System.Drawing.Size(156, 22);
+		this.restoreMenuItem.Text = StringResolver.ResolveString(1740115622);
+		this.restoreMenuItem.Click += new System.EventHandler(this.OnRestoreClicked);
+		this.backupMenuItem.Name = StringResolver.ResolveString(1740115596);
+		this.backupMenuItem.Size = new System.Drawing.Size(156, 22);
+		this.backupMenuItem.Text = StringResolver.ResolveString(1740115605);
+		this.backupMenuItem.Click += new System.EventHandler(this.OnBackupClicked);
+		this.versionCheckMenuItem.Image = (System.Drawing.Image)ImageResources.aqz();
+		this.versionCheckMenuItem.Name = StringResolver.ResolveString(1740115690);
+		this.versionCheckMenuItem.Size = new System.Drawing.Size(156, 22);
+		this.versionCheckMenuItem.Text = StringResolver.ResolveString(1740119102);
+		this.versionCheckMenuItem.Click += new System.EventHandler(this.CheckVersionAndUpgrade);
 		this.toolMenuItem2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.toolMenuItem3,
@@ -465,7 +465,7 @@ public sealed partial class MainForm : WForm {
 			this.toggleHelpMenuItem,
 			this.toolMenuItem29,
 			this.toolMenuItem32,
-			this.toolMenuItem4
+			this.aboutMenuItem
 		});
 		this.toolMenuItem2.Image = (System.Drawing.Image)ImageResources.aqn();
 		this.toolMenuItem2.Name = StringResolver.ResolveString(1740115699);
@@ -514,11 +514,11 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem32.Size = new System.Drawing.Size(180, 22);
 		this.toolMenuItem32.Text = StringResolver.ResolveString(1740115077);
 		this.toolMenuItem32.Click += new System.EventHandler(this.OnLicensingClick);
-		this.toolMenuItem4.Image = (System.Drawing.Image)ImageResources.bfs();
-		this.toolMenuItem4.Name = StringResolver.ResolveString(1740115182);
-		this.toolMenuItem4.Size = new System.Drawing.Size(180, 22);
-		this.toolMenuItem4.Text = StringResolver.ResolveString(1740115195);
-		this.toolMenuItem4.Click += new System.EventHandler(this.OnAboutClicked);
+		this.aboutMenuItem.Image = (System.Drawing.Image)ImageResources.bfs();
+		this.aboutMenuItem.Name = StringResolver.ResolveString(1740115182);
+		this.aboutMenuItem.Size = new System.Drawing.Size(180, 22);
+		this.aboutMenuItem.Text = StringResolver.ResolveString(1740115195);
+		this.aboutMenuItem.Click += new System.EventHandler(this.OnAboutClicked);
 		this.ItemList.AllowColumnReorder = true;
 		this.ItemList.AllowDrop = true;
 		this.ItemList.AllowRowReorder = true;
@@ -796,36 +796,36 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem24.Click += new System.EventHandler(this.OnRefreshClick);
 		this.DuplicateMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.contextItem26,
-			this.contextItem27,
+			this.recordBatchOpenMenuItem,
+			this.recordBatchClosedMenuItem,
 			this.contextSeparator8,
-			this.contextItem28,
+			this.recordBatchAllMenuItem,
 			this.contextSeparator9,
-			this.contextItem29
+			this.recordDocumentMenuItem
 		});
 		this.DuplicateMenu.Name = StringResolver.ResolveString(1740113891);
 		this.DuplicateMenu.Size = new System.Drawing.Size(238, 22);
 		this.DuplicateMenu.Text = StringResolver.ResolveString(1740113856);
-		this.contextItem26.Name = StringResolver.ResolveString(1740113878);
-		this.contextItem26.Size = new System.Drawing.Size(169, 22);
-		this.contextItem26.Text = StringResolver.ResolveString(1740113722);
-		this.contextItem26.Click += new System.EventHandler(this.OnProcessModeOneClicked);
-		this.contextItem27.Name = StringResolver.ResolveString(1740113671);
-		this.contextItem27.Size = new System.Drawing.Size(169, 22);
-		this.contextItem27.Text = StringResolver.ResolveString(1740114891);
-		this.contextItem27.Click += new System.EventHandler(this.OnProcessModeTwoClicked);
+		this.recordBatchOpenMenuItem.Name = StringResolver.ResolveString(1740113878);
+		this.recordBatchOpenMenuItem.Size = new System.Drawing.Size(169, 22);
+		this.recordBatchOpenMenuItem.Text = StringResolver.ResolveString(1740113722);
+		this.recordBatchOpenMenuItem.Click += new System.EventHandler(this.OnRecordBatchOpenClicked);
+		this.recordBatchClosedMenuItem.Name = StringResolver.ResolveString(1740113671);
+		this.recordBatchClosedMenuItem.Size = new System.Drawing.Size(169, 22);
+		this.recordBatchClosedMenuItem.Text = StringResolver.ResolveString(1740114891);
+		this.recordBatchClosedMenuItem.Click += new System.EventHandler(this.OnRecordBatchClosedClicked);
 		this.contextSeparator8.Name = StringResolver.ResolveString(1740113767);
 		this.contextSeparator8.Size = new System.Drawing.Size(166, 6);
-		this.contextItem28.Name = StringResolver.ResolveString(1740113736);
-		this.contextItem28.Size = new System.Drawing.Size(169, 22);
-		this.contextItem28.Text = StringResolver.ResolveString(1740113746);
-		this.contextItem28.Click += new System.EventHandler(this.OnProcessModeThreeClicked);
+		this.recordBatchAllMenuItem.Name = StringResolver.ResolveString(1740113736);
+		this.recordBatchAllMenuItem.Size = new System.Drawing.Size(169, 22);
+		this.recordBatchAllMenuItem.Text = StringResolver.ResolveString(1740113746);
+		this.recordBatchAllMenuItem.Click += new System.EventHandler(this.OnRecordBatchAllClicked);
 		this.contextSeparator9.Name = StringResolver.ResolveString(1740113085);
 		this.contextSeparator9.Size = new System.Drawing.Size(166, 6);
-		this.contextItem29.Name = StringResolver.ResolveString(1740113030);
-		this.contextItem29.Size = new System.Drawing.Size(169, 22);
-		this.contextItem29.Text = StringResolver.ResolveString(1740113130);
-		this.contextItem29.Click += new System.EventHandler(this.OnShowReportAClicked);
+		this.recordDocumentMenuItem.Name = StringResolver.ResolveString(1740113030);
+		this.recordDocumentMenuItem.Size = new System.Drawing.Size(169, 22);
+		this.recordDocumentMenuItem.Text = StringResolver.ResolveString(1740113130);
+		this.recordDocumentMenuItem.Click += new System.EventHandler(this.OnShowRecordDocumentClicked);
 		this.contextSeparator6.Name = StringResolver.ResolveString(1740113100);
 		this.contextSeparator6.Size = new System.Drawing.Size(235, 6);
 		this.contextSeparator6.Visible = false;

@@ -89,7 +89,7 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem1;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem2;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem3;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem4;
+    private System.Windows.Forms.ToolStripMenuItem aboutMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem5;
     private System.Windows.Forms.ToolStripSeparator toolSeparator1;
     private System.Windows.Forms.ToolStripSeparator toolSeparator2;
@@ -97,8 +97,8 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem7;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem8;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem9;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem10;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem11;
+    private System.Windows.Forms.ToolStripMenuItem restoreMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem versionCheckMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem12;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem13;
     private System.Windows.Forms.ContextMenuStrip contextMenuA;
@@ -135,12 +135,12 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ToolStripMenuItem contextItem23;
     private System.Windows.Forms.ToolStripMenuItem contextItem24;
     private System.Windows.Forms.ToolStripMenuItem contextItem25;
-    private System.Windows.Forms.ToolStripMenuItem contextItem26;
-    private System.Windows.Forms.ToolStripMenuItem contextItem27;
+    private System.Windows.Forms.ToolStripMenuItem recordBatchOpenMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem recordBatchClosedMenuItem;
     private System.Windows.Forms.ToolStripSeparator contextSeparator8;
-    private System.Windows.Forms.ToolStripMenuItem contextItem28;
+    private System.Windows.Forms.ToolStripMenuItem recordBatchAllMenuItem;
     private System.Windows.Forms.ToolStripSeparator contextSeparator9;
-    private System.Windows.Forms.ToolStripMenuItem contextItem29;
+    private System.Windows.Forms.ToolStripMenuItem recordDocumentMenuItem;
     private System.Windows.Forms.ContextMenuStrip contextMenuC;
     private System.Windows.Forms.ToolStripMenuItem AddDetailMenu;
     private System.Windows.Forms.ToolStripMenuItem ExportDetailMenu;
@@ -181,7 +181,7 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ToolStripMenuItem anyDateMenuItem;
     private System.Windows.Forms.ToolStripMenuItem onDateMenuItem;
     private System.Windows.Forms.ToolStripMenuItem fromDateMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem28;
+    private System.Windows.Forms.ToolStripMenuItem backupMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem29;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem30;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem31;
