@@ -485,17 +485,17 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         ProcessWithChosenDate(Defaults.ReportKind.Primary, Defaults.FilterOptions.All);
     }
-    void OnProcessKindTwoModeOne(object sender, EventArgs e)
+    void OnItemBatchOpenClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Secondary, Defaults.FilterOptions.Open);
         ReloadItemList();
     }
-    void OnProcessKindTwoModeTwo(object sender, EventArgs e)
+    void OnItemBatchClosedClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Secondary, Defaults.FilterOptions.Closed);
         ReloadItemList();
     }
-    void OnProcessKindTwoModeThree(object sender, EventArgs e)
+    void OnItemBatchAllClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Secondary, Defaults.FilterOptions.All);
         ReloadItemList();
@@ -506,7 +506,7 @@ public sealed partial class MainForm : AldaTor.WForm
         ReportFileExporter exporter = new ReportFileExporter(Defaults.ReportKind.Primary, Convert.ToInt32(MainList.Items[index].SubItems[6].Text));
         exporter.OpenTempFile();
     }
-    void OnShowReportBClicked(object sender, EventArgs e)
+    void OnShowItemDocumentClicked(object sender, EventArgs e)
     {
         int index = ItemList.SelectedItems[0].Index;
         ReportFileExporter exporter = new ReportFileExporter(Defaults.ReportKind.Secondary, Convert.ToInt32(ItemList.Items[index].SubItems[3].Text));

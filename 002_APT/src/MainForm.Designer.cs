@@ -64,12 +64,12 @@ public sealed partial class MainForm : WForm {
 		this.untilDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator12 = new System.Windows.Forms.ToolStripSeparator();
 		this.contextSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem4 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem5 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem6 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem7 = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemBatchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemBatchOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemBatchClosedMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemBatchAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem8 = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemDocumentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.fileMenu = new System.Windows.Forms.MenuItem();
 		this.editMenu = new System.Windows.Forms.MenuItem();
 		this.viewMenu = new System.Windows.Forms.MenuItem();
@@ -569,7 +569,7 @@ public sealed partial class MainForm : WForm {
 			this.untilDateMenuItem,
 			this.contextSeparator12,
 			this.contextSeparator2,
-			this.contextItem4
+			this.itemBatchMenuItem
 		});
 		this.contextMenuA.Name = StringResolver.ResolveString(1740115053);
 		this.contextMenuA.ShowCheckMargin = true;
@@ -618,35 +618,35 @@ public sealed partial class MainForm : WForm {
 		this.contextSeparator12.Size = new System.Drawing.Size(334, 6);
 		this.contextSeparator2.Name = StringResolver.ResolveString(1740114555);
 		this.contextSeparator2.Size = new System.Drawing.Size(334, 6);
-		this.contextItem4.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.itemBatchMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.contextItem5,
-			this.contextItem6,
-			this.contextItem7,
+			this.itemBatchOpenMenuItem,
+			this.itemBatchClosedMenuItem,
+			this.itemBatchAllMenuItem,
 			this.contextSeparator3,
-			this.contextItem8
+			this.itemDocumentMenuItem
 		});
-		this.contextItem4.Name = StringResolver.ResolveString(1740114525);
-		this.contextItem4.Size = new System.Drawing.Size(337, 22);
-		this.contextItem4.Text = StringResolver.ResolveString(1740114862);
-		this.contextItem5.Name = StringResolver.ResolveString(1740114878);
-		this.contextItem5.Size = new System.Drawing.Size(204, 22);
-		this.contextItem5.Text = StringResolver.ResolveString(1740114844);
-		this.contextItem5.Click += new System.EventHandler(this.OnProcessKindTwoModeOne);
-		this.contextItem6.Name = StringResolver.ResolveString(1740114921);
-		this.contextItem6.Size = new System.Drawing.Size(204, 22);
-		this.contextItem6.Text = StringResolver.ResolveString(1740114891);
-		this.contextItem6.Click += new System.EventHandler(this.OnProcessKindTwoModeTwo);
-		this.contextItem7.Name = StringResolver.ResolveString(1740114899);
-		this.contextItem7.Size = new System.Drawing.Size(204, 22);
-		this.contextItem7.Text = StringResolver.ResolveString(1740114743);
-		this.contextItem7.Click += new System.EventHandler(this.OnProcessKindTwoModeThree);
+		this.itemBatchMenuItem.Name = StringResolver.ResolveString(1740114525);
+		this.itemBatchMenuItem.Size = new System.Drawing.Size(337, 22);
+		this.itemBatchMenuItem.Text = StringResolver.ResolveString(1740114862);
+		this.itemBatchOpenMenuItem.Name = StringResolver.ResolveString(1740114878);
+		this.itemBatchOpenMenuItem.Size = new System.Drawing.Size(204, 22);
+		this.itemBatchOpenMenuItem.Text = StringResolver.ResolveString(1740114844);
+		this.itemBatchOpenMenuItem.Click += new System.EventHandler(this.OnItemBatchOpenClicked);
+		this.itemBatchClosedMenuItem.Name = StringResolver.ResolveString(1740114921);
+		this.itemBatchClosedMenuItem.Size = new System.Drawing.Size(204, 22);
+		this.itemBatchClosedMenuItem.Text = StringResolver.ResolveString(1740114891);
+		this.itemBatchClosedMenuItem.Click += new System.EventHandler(this.OnItemBatchClosedClicked);
+		this.itemBatchAllMenuItem.Name = StringResolver.ResolveString(1740114899);
+		this.itemBatchAllMenuItem.Size = new System.Drawing.Size(204, 22);
+		this.itemBatchAllMenuItem.Text = StringResolver.ResolveString(1740114743);
+		this.itemBatchAllMenuItem.Click += new System.EventHandler(this.OnItemBatchAllClicked);
 		this.contextSeparator3.Name = StringResolver.ResolveString(1740114694);
 		this.contextSeparator3.Size = new System.Drawing.Size(201, 6);
-		this.contextItem8.Name = StringResolver.ResolveString(1740114792);
-		this.contextItem8.Size = new System.Drawing.Size(204, 22);
-		this.contextItem8.Text = StringResolver.ResolveString(1740114802);
-		this.contextItem8.Click += new System.EventHandler(this.OnShowReportBClicked);
+		this.itemDocumentMenuItem.Name = StringResolver.ResolveString(1740114792);
+		this.itemDocumentMenuItem.Size = new System.Drawing.Size(204, 22);
+		this.itemDocumentMenuItem.Text = StringResolver.ResolveString(1740114802);
+		this.itemDocumentMenuItem.Click += new System.EventHandler(this.OnShowItemDocumentClicked);
 		this.fileMenu.Index = 2;
 		this.fileMenu.Text = StringResolver.ResolveString(1740114093);
 		this.fileMenu.Visible = false;

@@ -107,11 +107,11 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ToolStripMenuItem OpenItemMenu;
     private System.Windows.Forms.ToolStripSeparator contextSeparator1;
     private System.Windows.Forms.ToolStripSeparator contextSeparator2;
-    private System.Windows.Forms.ToolStripMenuItem contextItem4;
-    private System.Windows.Forms.ToolStripMenuItem contextItem5;
-    private System.Windows.Forms.ToolStripMenuItem contextItem6;
-    private System.Windows.Forms.ToolStripMenuItem contextItem7;
-    private System.Windows.Forms.ToolStripMenuItem contextItem8;
+    private System.Windows.Forms.ToolStripMenuItem itemBatchMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem itemBatchOpenMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem itemBatchClosedMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem itemBatchAllMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem itemDocumentMenuItem;
     private System.Windows.Forms.ToolStripSeparator contextSeparator3;
     private System.Windows.Forms.ContextMenuStrip contextMenuB;
     private System.Windows.Forms.ToolStripMenuItem contextItem9;
