@@ -611,7 +611,7 @@ public sealed partial class MainForm : AldaTor.WForm
             ExitApplication(true, true);
         }
     }
-    void OnColumnReorderedVd(object sender, ColumnReorderedEventArgs e)
+    void OnItemListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {
@@ -626,14 +626,14 @@ public sealed partial class MainForm : AldaTor.WForm
             ItemList.Refresh();
         }
     }
-    void OnColumnWidthChangedVd(object sender, ColumnWidthChangedEventArgs e)
+    void OnItemListColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
     {
         if (ItemList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
             ItemList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
-    void OnColumnReorderedAck(object sender, ColumnReorderedEventArgs e)
+    void OnMainListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {
@@ -648,14 +648,14 @@ public sealed partial class MainForm : AldaTor.WForm
             MainList.Refresh();
         }
     }
-    void OnColumnWidthChangedAck(object sender, ColumnWidthChangedEventArgs e)
+    void OnMainListColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
     {
         if (MainList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
             MainList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
-    void OnColumnReorderedAdc(object sender, ColumnReorderedEventArgs e)
+    void OnDetailListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {
@@ -670,14 +670,14 @@ public sealed partial class MainForm : AldaTor.WForm
             DetailList.Refresh();
         }
     }
-    void OnColumnWidthChangedAdc(object sender, ColumnWidthChangedEventArgs e)
+    void OnDetailListColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
     {
         if (DetailList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
             DetailList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
-    void OnColumnReorderedAdk(object sender, ColumnReorderedEventArgs e)
+    void OnAuxListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {
@@ -692,14 +692,14 @@ public sealed partial class MainForm : AldaTor.WForm
             AuxList.Refresh();
         }
     }
-    void OnColumnWidthChangedAdk(object sender, ColumnWidthChangedEventArgs e)
+    void OnAuxListColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
     {
         if (AuxList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
             AuxList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
-    void OnColumnReorderedAdu(object sender, ColumnReorderedEventArgs e)
+    void OnSecondaryListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {
@@ -714,14 +714,14 @@ public sealed partial class MainForm : AldaTor.WForm
             SecondaryList.Refresh();
         }
     }
-    void OnColumnWidthChangedAdu(object sender, ColumnWidthChangedEventArgs e)
+    void OnSecondaryListColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
     {
         if (SecondaryList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
             SecondaryList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
-    void OnColumnReorderedAej(object sender, ColumnReorderedEventArgs e)
+    void OnEntryListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {

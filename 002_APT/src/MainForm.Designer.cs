@@ -547,8 +547,8 @@ public sealed partial class MainForm : WForm {
 		this.ItemList.WRememberSort = true;
 		this.ItemList.WSortColumn = 0;
 		this.ItemList.WSorting = System.Windows.Forms.SortOrder.None;
-		this.ItemList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnColumnReorderedVd);
-		this.ItemList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnColumnWidthChangedVd);
+		this.ItemList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnItemListColumnReordered);
+		this.ItemList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnItemListColumnWidthChanged);
 		this.ItemList.SelectedIndexChanged += new System.EventHandler(this.OnTopListSelectionChanged);
 		this.ItemList.DoubleClick += new System.EventHandler(this.OnItemListDoubleClick);
 		this.mainListColumn1.Text = StringResolver.ResolveString(1740124012);
@@ -1460,8 +1460,8 @@ public sealed partial class MainForm : WForm {
 		this.MainList.WRememberSort = true;
 		this.MainList.WSortColumn = 0;
 		this.MainList.WSorting = System.Windows.Forms.SortOrder.None;
-		this.MainList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnColumnReorderedAck);
-		this.MainList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnColumnWidthChangedAck);
+		this.MainList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnMainListColumnReordered);
+		this.MainList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnMainListColumnWidthChanged);
 		this.MainList.SelectedIndexChanged += new System.EventHandler(this.OnActivitySelectionChanged);
 		this.MainList.DoubleClick += new System.EventHandler(this.EditSelectedRecord);
 		this.summaryColumn1.Text = StringResolver.ResolveString(1740114077);
@@ -1536,8 +1536,8 @@ public sealed partial class MainForm : WForm {
 		this.DetailList.WRememberSort = true;
 		this.DetailList.WSortColumn = 0;
 		this.DetailList.WSorting = System.Windows.Forms.SortOrder.None;
-		this.DetailList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnColumnReorderedAdc);
-		this.DetailList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnColumnWidthChangedAdc);
+		this.DetailList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnDetailListColumnReordered);
+		this.DetailList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnDetailListColumnWidthChanged);
 		this.DetailList.SelectedIndexChanged += new System.EventHandler(this.OnAddItemClick);
 		this.DetailList.Click += new System.EventHandler(this.UpdateDetailMenus);
 		this.DetailList.DoubleClick += new System.EventHandler(this.EditDetailFromMenu);
@@ -1601,8 +1601,8 @@ public sealed partial class MainForm : WForm {
 		this.AuxList.WRememberSort = true;
 		this.AuxList.WSortColumn = 0;
 		this.AuxList.WSorting = System.Windows.Forms.SortOrder.None;
-		this.AuxList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnColumnReorderedAdk);
-		this.AuxList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnColumnWidthChangedAdk);
+		this.AuxList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnAuxListColumnReordered);
+		this.AuxList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnAuxListColumnWidthChanged);
 		this.AuxList.SelectedIndexChanged += new System.EventHandler(this.OnEditItemClick);
 		this.AuxList.Click += new System.EventHandler(this.UpdateAuxMenus);
 		this.AuxList.DoubleClick += new System.EventHandler(this.OnEditLineActivated);
@@ -1680,8 +1680,8 @@ public sealed partial class MainForm : WForm {
 		this.SecondaryList.WRememberSort = true;
 		this.SecondaryList.WSortColumn = 0;
 		this.SecondaryList.WSorting = System.Windows.Forms.SortOrder.None;
-		this.SecondaryList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnColumnReorderedAdu);
-		this.SecondaryList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnColumnWidthChangedAdu);
+		this.SecondaryList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnSecondaryListColumnReordered);
+		this.SecondaryList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnSecondaryListColumnWidthChanged);
 		this.SecondaryList.SelectedIndexChanged += new System.EventHandler(this.OnDeleteItemClick);
 		this.SecondaryList.Click += new System.EventHandler(this.UpdateSecondaryMenus);
 		this.SecondaryList.DoubleClick += new System.EventHandler(this.OnAdjustmentActivated);
