@@ -181,7 +181,7 @@ public sealed partial class MainForm : AldaTor.WForm
     void OnPlaceholderClicked(object sender, EventArgs e)
     {
     }
-    void OnEnableXeClicked(object sender, EventArgs e)
+    void OnSearchTextBoxTextChanged(object sender, EventArgs e)
     {
         allFilterRadio.Checked = true;
         ApplyFilter();
@@ -530,7 +530,7 @@ public sealed partial class MainForm : AldaTor.WForm
         helpContexts.HelpContexts.Add(helpContext);
         helpContexts.SaveHelpContexts();
     }
-    void OnOpenConnectionDialog(object sender, EventArgs e)
+    void OnOpenWorkcentresClick(object sender, EventArgs e)
     {
         RecordListForm recordListForm = new RecordListForm(WDatabaseOptions.sqlConAldaTor.ConnectionString);
         recordListForm.ShowDialog();

@@ -23,7 +23,7 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem19 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem20 = new System.Windows.Forms.ToolStripMenuItem();
+		this.optionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolSeparator3 = new System.Windows.Forms.ToolStripSeparator();
 		this.toolMenuItem21 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolSeparator4 = new System.Windows.Forms.ToolStripSeparator();
@@ -32,7 +32,7 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
+		this.workcentresMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.restoreMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.backupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.versionCheckMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -100,7 +100,7 @@ public sealed partial class MainForm : WForm {
 		this.contextItem25 = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator5 = new System.Windows.Forms.ToolStripSeparator();
 		this.CopyMenu = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem24 = new System.Windows.Forms.ToolStripMenuItem();
+		this.showStatusThreeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.DuplicateMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.recordBatchOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.recordBatchClosedMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -378,7 +378,7 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem6.Click += new System.EventHandler(this.OnSpacerClicked);
 		this.toolMenuItem19.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.toolMenuItem20,
+			this.optionsMenuItem,
 			this.toolSeparator3,
 			this.toolMenuItem21,
 			this.toolSeparator4,
@@ -388,10 +388,10 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem19.Name = StringResolver.ResolveString(1740116223);
 		this.toolMenuItem19.Size = new System.Drawing.Size(73, 20);
 		this.toolMenuItem19.Text = StringResolver.ResolveString(1740121934);
-		this.toolMenuItem20.Name = StringResolver.ResolveString(1740116174);
-		this.toolMenuItem20.Size = new System.Drawing.Size(258, 22);
-		this.toolMenuItem20.Text = StringResolver.ResolveString(1740116187);
-		this.toolMenuItem20.Click += new System.EventHandler(this.OnNewActivityClick);
+		this.optionsMenuItem.Name = StringResolver.ResolveString(1740116174);
+		this.optionsMenuItem.Size = new System.Drawing.Size(258, 22);
+		this.optionsMenuItem.Text = StringResolver.ResolveString(1740116187);
+		this.optionsMenuItem.Click += new System.EventHandler(this.OnOptionsClick);
 		this.toolSeparator3.Name = StringResolver.ResolveString(1740116030);
 		this.toolSeparator3.Size = new System.Drawing.Size(255, 6);
 		this.toolSeparator3.Visible = false;
@@ -426,7 +426,7 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem9.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.toolMenuItem12,
-			this.toolMenuItem13
+			this.workcentresMenuItem
 		});
 		this.toolMenuItem9.Image = (System.Drawing.Image)ImageResources.ara();
 		this.toolMenuItem9.Name = StringResolver.ResolveString(1740116435);
@@ -437,11 +437,11 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem12.Size = new System.Drawing.Size(100, 22);
 		this.toolMenuItem12.Text = StringResolver.ResolveString(1740116330);
 		this.toolMenuItem12.Visible = false;
-		this.toolMenuItem13.Image = (System.Drawing.Image)ImageResources.arb();
-		this.toolMenuItem13.Name = StringResolver.ResolveString(1740116350);
-		this.toolMenuItem13.Size = new System.Drawing.Size(100, 22);
-		this.toolMenuItem13.Text = StringResolver.ResolveString(1740116298);
-		this.toolMenuItem13.Click += new System.EventHandler(this.OnOpenConnectionDialog);
+		this.workcentresMenuItem.Image = (System.Drawing.Image)ImageResources.arb();
+		this.workcentresMenuItem.Name = StringResolver.ResolveString(1740116350);
+		this.workcentresMenuItem.Size = new System.Drawing.Size(100, 22);
+		this.workcentresMenuItem.Text = StringResolver.ResolveString(1740116298);
+		this.workcentresMenuItem.Click += new System.EventHandler(this.OnOpenWorkcentresClick);
 		this.restoreMenuItem.Image = (System.Drawing.Image)ImageResources.aqj();
 		this.restoreMenuItem.Name = StringResolver.ResolveString(1740116318);
 		this.restoreMenuItem.Size = new System.Drawing.Size(156, 22);
@@ -688,7 +688,7 @@ public sealed partial class MainForm : WForm {
 			this.contextItem14,
 			this.contextSeparator5,
 			this.CopyMenu,
-			this.toolMenuItem24,
+			this.showStatusThreeMenuItem,
 			this.DuplicateMenu,
 			this.contextSeparator6,
 			this.contextItem16
@@ -790,10 +790,10 @@ public sealed partial class MainForm : WForm {
 		this.CopyMenu.Size = new System.Drawing.Size(238, 22);
 		this.CopyMenu.Text = StringResolver.ResolveString(1740113508);
 		this.CopyMenu.Click += new System.EventHandler(this.OnDeleteSelectedClick);
-		this.toolMenuItem24.Name = StringResolver.ResolveString(1740113496);
-		this.toolMenuItem24.Size = new System.Drawing.Size(238, 22);
-		this.toolMenuItem24.Text = StringResolver.ResolveString(1740113842);
-		this.toolMenuItem24.Click += new System.EventHandler(this.OnRefreshClick);
+		this.showStatusThreeMenuItem.Name = StringResolver.ResolveString(1740113496);
+		this.showStatusThreeMenuItem.Size = new System.Drawing.Size(238, 22);
+		this.showStatusThreeMenuItem.Text = StringResolver.ResolveString(1740113842);
+		this.showStatusThreeMenuItem.Click += new System.EventHandler(this.OnShowStatusThreeClick);
 		this.DuplicateMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.recordBatchOpenMenuItem,
@@ -1013,7 +1013,7 @@ public sealed partial class MainForm : WForm {
 		this.searchTextBox.Size = new System.Drawing.Size(128, 20);
 		this.searchTextBox.TabIndex = 1;
 		this.helpToolTip.SetToolTip(this.searchTextBox, StringResolver.ResolveString(1740112805));
-		this.searchTextBox.TextChanged += new System.EventHandler(this.OnEnableXeClicked);
+		this.searchTextBox.TextChanged += new System.EventHandler(this.OnSearchTextBoxTextChanged);
 		this.listColumn5.Text = StringResolver.ResolveString(1740112776);
 		this.listColumn5.Width = 50;
 		this.listColumn6.Text = StringResolver.ResolveString(1740112799);
@@ -1538,7 +1538,7 @@ public sealed partial class MainForm : WForm {
 		this.DetailList.WSorting = System.Windows.Forms.SortOrder.None;
 		this.DetailList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnDetailListColumnReordered);
 		this.DetailList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnDetailListColumnWidthChanged);
-		this.DetailList.SelectedIndexChanged += new System.EventHandler(this.OnAddItemClick);
+		this.DetailList.SelectedIndexChanged += new System.EventHandler(this.OnDetailListSelectionChanged);
 		this.DetailList.Click += new System.EventHandler(this.UpdateDetailMenus);
 		this.DetailList.DoubleClick += new System.EventHandler(this.EditDetailFromMenu);
 		this.firstColumn1.Text = StringResolver.ResolveString(1740112799);
@@ -1603,7 +1603,7 @@ public sealed partial class MainForm : WForm {
 		this.AuxList.WSorting = System.Windows.Forms.SortOrder.None;
 		this.AuxList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnAuxListColumnReordered);
 		this.AuxList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnAuxListColumnWidthChanged);
-		this.AuxList.SelectedIndexChanged += new System.EventHandler(this.OnEditItemClick);
+		this.AuxList.SelectedIndexChanged += new System.EventHandler(this.OnAuxListSelectionChanged);
 		this.AuxList.Click += new System.EventHandler(this.UpdateAuxMenus);
 		this.AuxList.DoubleClick += new System.EventHandler(this.OnEditLineActivated);
 		this.secondColumn1.Text = StringResolver.ResolveString(1740142944);
@@ -1682,7 +1682,7 @@ public sealed partial class MainForm : WForm {
 		this.SecondaryList.WSorting = System.Windows.Forms.SortOrder.None;
 		this.SecondaryList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnSecondaryListColumnReordered);
 		this.SecondaryList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnSecondaryListColumnWidthChanged);
-		this.SecondaryList.SelectedIndexChanged += new System.EventHandler(this.OnDeleteItemClick);
+		this.SecondaryList.SelectedIndexChanged += new System.EventHandler(this.OnSecondaryListSelectionChanged);
 		this.SecondaryList.Click += new System.EventHandler(this.UpdateSecondaryMenus);
 		this.SecondaryList.DoubleClick += new System.EventHandler(this.OnAdjustmentActivated);
 		this.thirdColumn1.Text = StringResolver.ResolveString(1740112799);
@@ -1878,7 +1878,7 @@ public sealed partial class MainForm : WForm {
 		this.EntryList.WSortColumn = 0;
 		this.EntryList.WSorting = System.Windows.Forms.SortOrder.None;
 		this.EntryList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnNotesColumnResized);
-		this.EntryList.SelectedIndexChanged += new System.EventHandler(this.OnRefreshDetailsClick);
+		this.EntryList.SelectedIndexChanged += new System.EventHandler(this.OnEntryListSelectionChanged);
 		this.EntryList.DoubleClick += new System.EventHandler(this.OnNotesItemDoubleClick);
 		this.nestedColumn1.Text = StringResolver.ResolveString(1740112799);
 		this.nestedColumn1.Width = 75;
@@ -1900,7 +1900,7 @@ public sealed partial class MainForm : WForm {
 		this.nestedTextBox.Size = new System.Drawing.Size(159, 20);
 		this.nestedTextBox.TabIndex = 71;
 		this.nestedTextBox.Visible = false;
-		this.nestedTextBox.TextChanged += new System.EventHandler(this.OnRefreshNotesClick);
+		this.nestedTextBox.TextChanged += new System.EventHandler(this.OnNestedTextBoxTextChanged);
 		this.nestedLabel3.Location = new System.Drawing.Point(551, 5);
 		this.nestedLabel3.Name = StringResolver.ResolveString(1740142066);
 		this.nestedLabel3.Size = new System.Drawing.Size(32, 15);
@@ -2009,7 +2009,7 @@ public sealed partial class MainForm : WForm {
 		this.attachmentEntryBox.Size = new System.Drawing.Size(159, 20);
 		this.attachmentEntryBox.TabIndex = 71;
 		this.attachmentEntryBox.Visible = false;
-		this.attachmentEntryBox.TextChanged += new System.EventHandler(this.OnSaveNoteClick);
+		this.attachmentEntryBox.TextChanged += new System.EventHandler(this.OnAttachmentEntryBoxTextChanged);
 		this.attachmentStatusLabel.Location = new System.Drawing.Point(551, 5);
 		this.attachmentStatusLabel.Name = StringResolver.ResolveString(1740141479);
 		this.attachmentStatusLabel.Size = new System.Drawing.Size(32, 15);

@@ -113,13 +113,13 @@ public sealed partial class MainForm : AldaTor.WForm
         EnableRecordMenus();
     }
 
-    private void OnNewActivityClick(object sender, System.EventArgs e)
+    private void OnOptionsClick(object sender, System.EventArgs e)
     {
         OptionsForm optionsForm = new OptionsForm();
         optionsForm.ShowDialog();
     }
 
-    private void OnRefreshClick(object sender, System.EventArgs e)
+    private void OnShowStatusThreeClick(object sender, System.EventArgs e)
     {
         SelectOnlyFilterThree();
     }
@@ -301,18 +301,18 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     #endregion
 
-    #region Command_Click
-    private void OnAddItemClick(object sender, System.EventArgs e)
+    #region List selection
+    private void OnDetailListSelectionChanged(object sender, System.EventArgs e)
     {
         EnableDetailMenus();
     }
 
-    private void OnEditItemClick(object sender, System.EventArgs e)
+    private void OnAuxListSelectionChanged(object sender, System.EventArgs e)
     {
         EnableAuxMenus();
     }
 
-    private void OnDeleteItemClick(object sender, System.EventArgs e)
+    private void OnSecondaryListSelectionChanged(object sender, System.EventArgs e)
     {
         EnableSecondaryMenus();
     }
@@ -335,7 +335,7 @@ public sealed partial class MainForm : AldaTor.WForm
         Process.Start(StringResolver.ResolveString(1740117135) + websiteDomain + StringResolver.ResolveString(1740137666));
     }
 
-    private void OnRefreshDetailsClick(object sender, System.EventArgs e)
+    private void OnEntryListSelectionChanged(object sender, System.EventArgs e)
     {
         EnableEntryMenus();
     }
@@ -424,7 +424,7 @@ public sealed partial class MainForm : AldaTor.WForm
         attachMenuItem.Visible = ((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text == string.Empty;
     }
 
-    private void OnRefreshNotesClick(object sender, System.EventArgs e)
+    private void OnNestedTextBoxTextChanged(object sender, System.EventArgs e)
     {
         ReloadEntryItems();
     }
@@ -436,7 +436,7 @@ public sealed partial class MainForm : AldaTor.WForm
 
     }
 
-    private void OnSaveNoteClick(object sender, System.EventArgs e)
+    private void OnAttachmentEntryBoxTextChanged(object sender, System.EventArgs e)
     {
         ReloadAdjustmentItems();
     }

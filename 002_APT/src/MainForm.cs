@@ -100,7 +100,7 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ToolStripMenuItem restoreMenuItem;
     private System.Windows.Forms.ToolStripMenuItem versionCheckMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem12;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem13;
+    private System.Windows.Forms.ToolStripMenuItem workcentresMenuItem;
     private System.Windows.Forms.ContextMenuStrip contextMenuA;
     private System.Windows.Forms.ToolStripMenuItem contextItem1;
     private System.Windows.Forms.ToolStripMenuItem ViewItemMenu;
@@ -166,13 +166,13 @@ public sealed partial class MainForm : AldaTor.WForm
     private AldaTor.WHelpText helpText;
     private System.Windows.Forms.ToolTip helpToolTip;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem19;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem20;
+    private System.Windows.Forms.ToolStripMenuItem optionsMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolSeparator3;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem21;
     private System.Windows.Forms.ToolStripSeparator toolSeparator4;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem22;
     private System.Windows.Forms.ToolStripMenuItem CopyMenu;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem24;
+    private System.Windows.Forms.ToolStripMenuItem showStatusThreeMenuItem;
     private System.Windows.Forms.Label filterStatusLabel;
     private System.Windows.Forms.Panel infoPanel;
     private System.Windows.Forms.TextBox infoTextBox;
