@@ -52,7 +52,7 @@ public sealed partial class MainForm : WForm {
 		this.mainListColumn2 = new System.Windows.Forms.ColumnHeader();
 		this.mainListColumn3 = new System.Windows.Forms.ColumnHeader();
 		this.contextMenuA = new System.Windows.Forms.ContextMenuStrip(this.components);
-		this.contextItem1 = new System.Windows.Forms.ToolStripMenuItem();
+		this.refreshItemsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.ViewItemMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.OpenItemMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator10 = new System.Windows.Forms.ToolStripSeparator();
@@ -86,18 +86,18 @@ public sealed partial class MainForm : WForm {
 		this.EditMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.DeleteMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem13 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem17 = new System.Windows.Forms.ToolStripMenuItem();
+		this.statusFilterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.coreStatusesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator7 = new System.Windows.Forms.ToolStripSeparator();
 		this.statusOneMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.statusTwoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.statusThreeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.otherStatusesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem14 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem22 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem23 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem24 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem25 = new System.Windows.Forms.ToolStripMenuItem();
+		this.onlyStatusMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.onlyStatusOneMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.onlyStatusTwoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.onlyStatusThreeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.onlyOtherStatusesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator5 = new System.Windows.Forms.ToolStripSeparator();
 		this.CopyMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.showStatusThreeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -557,7 +557,7 @@ public sealed partial class MainForm : WForm {
 		this.mainListColumn3.Width = 250;
 		this.contextMenuA.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.contextItem1,
+			this.refreshItemsMenuItem,
 			this.ViewItemMenu,
 			this.OpenItemMenu,
 			this.contextSeparator10,
@@ -575,10 +575,10 @@ public sealed partial class MainForm : WForm {
 		this.contextMenuA.ShowCheckMargin = true;
 		this.contextMenuA.ShowImageMargin = false;
 		this.contextMenuA.Size = new System.Drawing.Size(338, 210);
-		this.contextItem1.Name = StringResolver.ResolveString(1740115067);
-		this.contextItem1.Size = new System.Drawing.Size(337, 22);
-		this.contextItem1.Text = StringResolver.ResolveString(1740115014);
-		this.contextItem1.Click += new System.EventHandler(this.OnContextItem1Click);
+		this.refreshItemsMenuItem.Name = StringResolver.ResolveString(1740115067);
+		this.refreshItemsMenuItem.Size = new System.Drawing.Size(337, 22);
+		this.refreshItemsMenuItem.Text = StringResolver.ResolveString(1740115014);
+		this.refreshItemsMenuItem.Click += new System.EventHandler(this.OnRefreshItemsMenuItemClick);
 		this.ViewItemMenu.Enabled = false;
 		this.ViewItemMenu.Name = StringResolver.ResolveString(1740115027);
 		this.ViewItemMenu.Size = new System.Drawing.Size(337, 22);
@@ -684,8 +684,8 @@ public sealed partial class MainForm : WForm {
 			this.EditMenu,
 			this.DeleteMenu,
 			this.contextSeparator4,
-			this.contextItem13,
-			this.contextItem14,
+			this.statusFilterMenuItem,
+			this.onlyStatusMenuItem,
 			this.contextSeparator5,
 			this.CopyMenu,
 			this.showStatusThreeMenuItem,
@@ -718,22 +718,22 @@ public sealed partial class MainForm : WForm {
 		this.DeleteMenu.Click += new System.EventHandler(this.DeleteRecord);
 		this.contextSeparator4.Name = StringResolver.ResolveString(1740114018);
 		this.contextSeparator4.Size = new System.Drawing.Size(235, 6);
-		this.contextItem13.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.statusFilterMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.contextItem17,
+			this.coreStatusesMenuItem,
 			this.contextSeparator7,
 			this.statusOneMenuItem,
 			this.statusTwoMenuItem,
 			this.statusThreeMenuItem,
 			this.otherStatusesMenuItem
 		});
-		this.contextItem13.Name = StringResolver.ResolveString(1740113988);
-		this.contextItem13.Size = new System.Drawing.Size(238, 22);
-		this.contextItem13.Text = StringResolver.ResolveString(1740114062);
-		this.contextItem17.Name = StringResolver.ResolveString(1740114346);
-		this.contextItem17.Size = new System.Drawing.Size(195, 22);
-		this.contextItem17.Text = StringResolver.ResolveString(1740114359);
-		this.contextItem17.Click += new System.EventHandler(this.OnSelectCoreFilters);
+		this.statusFilterMenuItem.Name = StringResolver.ResolveString(1740113988);
+		this.statusFilterMenuItem.Size = new System.Drawing.Size(238, 22);
+		this.statusFilterMenuItem.Text = StringResolver.ResolveString(1740114062);
+		this.coreStatusesMenuItem.Name = StringResolver.ResolveString(1740114346);
+		this.coreStatusesMenuItem.Size = new System.Drawing.Size(195, 22);
+		this.coreStatusesMenuItem.Text = StringResolver.ResolveString(1740114359);
+		this.coreStatusesMenuItem.Click += new System.EventHandler(this.OnSelectCoreFilters);
 		this.contextSeparator7.Name = StringResolver.ResolveString(1740114321);
 		this.contextSeparator7.Size = new System.Drawing.Size(192, 6);
 		this.statusOneMenuItem.Checked = true;
@@ -758,32 +758,32 @@ public sealed partial class MainForm : WForm {
 		this.otherStatusesMenuItem.Size = new System.Drawing.Size(195, 22);
 		this.otherStatusesMenuItem.Text = StringResolver.ResolveString(1740114291);
 		this.otherStatusesMenuItem.Click += new System.EventHandler(this.OnToggleFilterFour);
-		this.contextItem14.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.onlyStatusMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.contextItem22,
-			this.contextItem23,
-			this.contextItem24,
-			this.contextItem25
+			this.onlyStatusOneMenuItem,
+			this.onlyStatusTwoMenuItem,
+			this.onlyStatusThreeMenuItem,
+			this.onlyOtherStatusesMenuItem
 		});
-		this.contextItem14.Name = StringResolver.ResolveString(1740114240);
-		this.contextItem14.Size = new System.Drawing.Size(238, 22);
-		this.contextItem14.Text = StringResolver.ResolveString(1740113568);
-		this.contextItem22.Name = StringResolver.ResolveString(1740113548);
-		this.contextItem22.Size = new System.Drawing.Size(160, 22);
-		this.contextItem22.Text = StringResolver.ResolveString(1740114373);
-		this.contextItem22.Click += new System.EventHandler(this.OnOnlyFilterOne);
-		this.contextItem23.Name = StringResolver.ResolveString(1740113563);
-		this.contextItem23.Size = new System.Drawing.Size(160, 22);
-		this.contextItem23.Text = StringResolver.ResolveString(1740114218);
-		this.contextItem23.Click += new System.EventHandler(this.OnOnlyFilterTwo);
-		this.contextItem24.Name = StringResolver.ResolveString(1740113635);
-		this.contextItem24.Size = new System.Drawing.Size(160, 22);
-		this.contextItem24.Text = StringResolver.ResolveString(1740114204);
-		this.contextItem24.Click += new System.EventHandler(this.OnOnlyFilterThree);
-		this.contextItem25.Name = StringResolver.ResolveString(1740113603);
-		this.contextItem25.Size = new System.Drawing.Size(160, 22);
-		this.contextItem25.Text = StringResolver.ResolveString(1740114291);
-		this.contextItem25.Click += new System.EventHandler(this.OnOnlyFilterFour);
+		this.onlyStatusMenuItem.Name = StringResolver.ResolveString(1740114240);
+		this.onlyStatusMenuItem.Size = new System.Drawing.Size(238, 22);
+		this.onlyStatusMenuItem.Text = StringResolver.ResolveString(1740113568);
+		this.onlyStatusOneMenuItem.Name = StringResolver.ResolveString(1740113548);
+		this.onlyStatusOneMenuItem.Size = new System.Drawing.Size(160, 22);
+		this.onlyStatusOneMenuItem.Text = StringResolver.ResolveString(1740114373);
+		this.onlyStatusOneMenuItem.Click += new System.EventHandler(this.OnOnlyFilterOne);
+		this.onlyStatusTwoMenuItem.Name = StringResolver.ResolveString(1740113563);
+		this.onlyStatusTwoMenuItem.Size = new System.Drawing.Size(160, 22);
+		this.onlyStatusTwoMenuItem.Text = StringResolver.ResolveString(1740114218);
+		this.onlyStatusTwoMenuItem.Click += new System.EventHandler(this.OnOnlyFilterTwo);
+		this.onlyStatusThreeMenuItem.Name = StringResolver.ResolveString(1740113635);
+		this.onlyStatusThreeMenuItem.Size = new System.Drawing.Size(160, 22);
+		this.onlyStatusThreeMenuItem.Text = StringResolver.ResolveString(1740114204);
+		this.onlyStatusThreeMenuItem.Click += new System.EventHandler(this.OnOnlyFilterThree);
+		this.onlyOtherStatusesMenuItem.Name = StringResolver.ResolveString(1740113603);
+		this.onlyOtherStatusesMenuItem.Size = new System.Drawing.Size(160, 22);
+		this.onlyOtherStatusesMenuItem.Text = StringResolver.ResolveString(1740114291);
+		this.onlyOtherStatusesMenuItem.Click += new System.EventHandler(this.OnOnlyFilterFour);
 		this.contextSeparator5.Name = StringResolver.ResolveString(1740113450);
 		this.contextSeparator5.Size = new System.Drawing.Size(235, 6);
 		this.CopyMenu.Name = StringResolver.ResolveString(1740113420);

@@ -319,7 +319,7 @@ public sealed partial class MainForm : AldaTor.WForm
         OnViewItemMenuClick(sender, e);
     }
 
-    void OnContextItem1Click(object sender, EventArgs e)
+    void OnRefreshItemsMenuItemClick(object sender, EventArgs e)
     {
         ReloadItemList();
     }
