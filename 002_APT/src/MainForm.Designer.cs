@@ -20,7 +20,7 @@ public sealed partial class MainForm : WForm {
 		this.userOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.displayOptionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-		this.toolMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+		this.addHelpContextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem19 = new System.Windows.Forms.ToolStripMenuItem();
 		this.optionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -29,7 +29,7 @@ public sealed partial class MainForm : WForm {
 		this.toolSeparator4 = new System.Windows.Forms.ToolStripSeparator();
 		this.toolMenuItem22 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpLinkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
 		this.workcentresMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -38,13 +38,13 @@ public sealed partial class MainForm : WForm {
 		this.versionCheckMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem16 = new System.Windows.Forms.ToolStripMenuItem();
+		this.supportPageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem33 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem17 = new System.Windows.Forms.ToolStripMenuItem();
+		this.websiteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toggleHelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem29 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem30 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem31 = new System.Windows.Forms.ToolStripMenuItem();
+		this.forumMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.documentationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem32 = new System.Windows.Forms.ToolStripMenuItem();
 		this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.ItemList = new AldaTor.WListView();
@@ -341,7 +341,7 @@ public sealed partial class MainForm : WForm {
 			this.toolSeparator1,
 			this.userOptionsMenuItem,
 			this.toolSeparator2,
-			this.toolMenuItem5,
+			this.addHelpContextMenuItem,
 			this.toolMenuItem6
 		});
 		this.toolMenuItem1.Image = (System.Drawing.Image)ImageResources.aqm();
@@ -368,10 +368,10 @@ public sealed partial class MainForm : WForm {
 		this.displayOptionMenuItem.Click += new System.EventHandler(this.OnSettingChanged);
 		this.toolSeparator2.Name = StringResolver.ResolveString(1740116861);
 		this.toolSeparator2.Size = new System.Drawing.Size(227, 6);
-		this.toolMenuItem5.Name = StringResolver.ResolveString(1740116807);
-		this.toolMenuItem5.Size = new System.Drawing.Size(230, 22);
-		this.toolMenuItem5.Text = StringResolver.ResolveString(1740116136);
-		this.toolMenuItem5.Click += new System.EventHandler(this.OnAddHelpContextClicked);
+		this.addHelpContextMenuItem.Name = StringResolver.ResolveString(1740116807);
+		this.addHelpContextMenuItem.Size = new System.Drawing.Size(230, 22);
+		this.addHelpContextMenuItem.Text = StringResolver.ResolveString(1740116136);
+		this.addHelpContextMenuItem.Click += new System.EventHandler(this.OnAddHelpContextClicked);
 		this.toolMenuItem6.Name = StringResolver.ResolveString(1740116151);
 		this.toolMenuItem6.Size = new System.Drawing.Size(230, 22);
 		this.toolMenuItem6.Text = StringResolver.ResolveString(1740116102);
@@ -408,7 +408,7 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem22.Visible = false;
 		this.toolMenuItem7.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.toolMenuItem8,
+			this.helpLinkMenuItem,
 			this.toolMenuItem9,
 			this.restoreMenuItem,
 			this.backupMenuItem,
@@ -418,11 +418,11 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem7.Name = StringResolver.ResolveString(1740116377);
 		this.toolMenuItem7.Size = new System.Drawing.Size(60, 20);
 		this.toolMenuItem7.Text = StringResolver.ResolveString(1740116448);
-		this.toolMenuItem8.Image = (System.Drawing.Image)ImageResources.aqi();
-		this.toolMenuItem8.Name = StringResolver.ResolveString(1740116468);
-		this.toolMenuItem8.Size = new System.Drawing.Size(156, 22);
-		this.toolMenuItem8.Text = StringResolver.ResolveString(1740116416);
-		this.toolMenuItem8.Click += new System.EventHandler(this.OnHelpLinkClick);
+		this.helpLinkMenuItem.Image = (System.Drawing.Image)ImageResources.aqi();
+		this.helpLinkMenuItem.Name = StringResolver.ResolveString(1740116468);
+		this.helpLinkMenuItem.Size = new System.Drawing.Size(156, 22);
+		this.helpLinkMenuItem.Text = StringResolver.ResolveString(1740116416);
+		this.helpLinkMenuItem.Click += new System.EventHandler(this.OnHelpLinkClick);
 		this.toolMenuItem9.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.toolMenuItem12,
@@ -459,9 +459,9 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.toolMenuItem3,
-			this.toolMenuItem16,
+			this.supportPageMenuItem,
 			this.toolMenuItem33,
-			this.toolMenuItem17,
+			this.websiteMenuItem,
 			this.toggleHelpMenuItem,
 			this.toolMenuItem29,
 			this.toolMenuItem32,
@@ -476,40 +476,40 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem3.Size = new System.Drawing.Size(180, 22);
 		this.toolMenuItem3.Text = StringResolver.ResolveString(1740115511);
 		this.toolMenuItem3.Click += new System.EventHandler(this.OnLicensingClicked);
-		this.toolMenuItem16.Image = (System.Drawing.Image)ImageResources.aqy();
-		this.toolMenuItem16.Name = StringResolver.ResolveString(1740115461);
-		this.toolMenuItem16.Size = new System.Drawing.Size(180, 22);
-		this.toolMenuItem16.Text = StringResolver.ResolveString(1740115472);
-		this.toolMenuItem16.Click += new System.EventHandler(this.OnOpenSupportPageClick);
+		this.supportPageMenuItem.Image = (System.Drawing.Image)ImageResources.aqy();
+		this.supportPageMenuItem.Name = StringResolver.ResolveString(1740115461);
+		this.supportPageMenuItem.Size = new System.Drawing.Size(180, 22);
+		this.supportPageMenuItem.Text = StringResolver.ResolveString(1740115472);
+		this.supportPageMenuItem.Click += new System.EventHandler(this.OnOpenSupportPageClick);
 		this.toolMenuItem33.Name = StringResolver.ResolveString(1740115558);
 		this.toolMenuItem33.Size = new System.Drawing.Size(180, 22);
 		this.toolMenuItem33.Text = StringResolver.ResolveString(1740115525);
 		this.toolMenuItem33.Click += new System.EventHandler(this.OnSynchroniseClick);
-		this.toolMenuItem17.Image = (System.Drawing.Image)ImageResources.aqo();
-		this.toolMenuItem17.Name = StringResolver.ResolveString(1740115538);
-		this.toolMenuItem17.Size = new System.Drawing.Size(180, 22);
-		this.toolMenuItem17.Text = StringResolver.ResolveString(1740115901);
-		this.toolMenuItem17.Click += new System.EventHandler(this.OnOpenBrowserClick);
+		this.websiteMenuItem.Image = (System.Drawing.Image)ImageResources.aqo();
+		this.websiteMenuItem.Name = StringResolver.ResolveString(1740115538);
+		this.websiteMenuItem.Size = new System.Drawing.Size(180, 22);
+		this.websiteMenuItem.Text = StringResolver.ResolveString(1740115901);
+		this.websiteMenuItem.Click += new System.EventHandler(this.OnOpenWebsiteClick);
 		this.toggleHelpMenuItem.Name = StringResolver.ResolveString(1740115847);
 		this.toggleHelpMenuItem.Size = new System.Drawing.Size(180, 22);
 		this.toggleHelpMenuItem.Text = StringResolver.ResolveString(1740115949);
 		this.toggleHelpMenuItem.Click += new System.EventHandler(this.OnToggleHelpClick);
 		this.toolMenuItem29.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.toolMenuItem30,
-			this.toolMenuItem31
+			this.forumMenuItem,
+			this.documentationMenuItem
 		});
 		this.toolMenuItem29.Name = StringResolver.ResolveString(1740115960);
 		this.toolMenuItem29.Size = new System.Drawing.Size(180, 22);
 		this.toolMenuItem29.Text = StringResolver.ResolveString(1740115933);
-		this.toolMenuItem30.Name = StringResolver.ResolveString(1740115753);
-		this.toolMenuItem30.Size = new System.Drawing.Size(180, 22);
-		this.toolMenuItem30.Text = StringResolver.ResolveString(1740115720);
-		this.toolMenuItem30.Click += new System.EventHandler(this.OnOpenForumClick);
-		this.toolMenuItem31.Name = StringResolver.ResolveString(1740115728);
-		this.toolMenuItem31.Size = new System.Drawing.Size(180, 22);
-		this.toolMenuItem31.Text = StringResolver.ResolveString(1740115782);
-		this.toolMenuItem31.Click += new System.EventHandler(this.OnOpenDocumentationClick);
+		this.forumMenuItem.Name = StringResolver.ResolveString(1740115753);
+		this.forumMenuItem.Size = new System.Drawing.Size(180, 22);
+		this.forumMenuItem.Text = StringResolver.ResolveString(1740115720);
+		this.forumMenuItem.Click += new System.EventHandler(this.OnOpenForumClick);
+		this.documentationMenuItem.Name = StringResolver.ResolveString(1740115728);
+		this.documentationMenuItem.Size = new System.Drawing.Size(180, 22);
+		this.documentationMenuItem.Text = StringResolver.ResolveString(1740115782);
+		this.documentationMenuItem.Click += new System.EventHandler(this.OnOpenDocumentationClick);
 		this.toolMenuItem32.Name = StringResolver.ResolveString(1740115109);
 		this.toolMenuItem32.Size = new System.Drawing.Size(180, 22);
 		this.toolMenuItem32.Text = StringResolver.ResolveString(1740115077);

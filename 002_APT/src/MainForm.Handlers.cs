@@ -252,7 +252,7 @@ public sealed partial class MainForm : AldaTor.WForm
     #endregion
 
     #region Launch website
-    private void OnOpenBrowserClick(object sender, System.EventArgs e)
+    private void OnOpenWebsiteClick(object sender, System.EventArgs e)
     {
         string website = StringResolver.ResolveString(1740138343);
         WebBrowser webBrowser1 = new WebBrowser();

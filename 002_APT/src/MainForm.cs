@@ -90,12 +90,12 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem2;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem3;
     private System.Windows.Forms.ToolStripMenuItem aboutMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem5;
+    private System.Windows.Forms.ToolStripMenuItem addHelpContextMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolSeparator1;
     private System.Windows.Forms.ToolStripSeparator toolSeparator2;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem6;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem7;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem8;
+    private System.Windows.Forms.ToolStripMenuItem helpLinkMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem9;
     private System.Windows.Forms.ToolStripMenuItem restoreMenuItem;
     private System.Windows.Forms.ToolStripMenuItem versionCheckMenuItem;
@@ -160,8 +160,8 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.Label noteLabel1;
     private System.Windows.Forms.ToolStripMenuItem userOptionsMenuItem;
     private System.Windows.Forms.ToolStripMenuItem displayOptionMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem16;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem17;
+    private System.Windows.Forms.ToolStripMenuItem supportPageMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem websiteMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toggleHelpMenuItem;
     private AldaTor.WHelpText helpText;
     private System.Windows.Forms.ToolTip helpToolTip;
@@ -183,8 +183,8 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ToolStripMenuItem fromDateMenuItem;
     private System.Windows.Forms.ToolStripMenuItem backupMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem29;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem30;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem31;
+    private System.Windows.Forms.ToolStripMenuItem forumMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem documentationMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem32;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem33;
     private AldaTor.WPanel detailPanel;
