@@ -215,7 +215,7 @@ public sealed partial class MainForm : AldaTor.WForm
                     {
                         if (versions.AppUpgradeRequired || versions.AppUpgradeRecommended)
                         {
-                            if (!isLoading)
+                            if (!isClosing)
                             {
                                 ExitApplication(true, true);
                                 return;
@@ -569,44 +569,44 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnListResized(object sender, EventArgs e)
     {
-        ItemList.Size = new Size(contentPanel.Size.Width - ItemList.Location.X - retryCount, sidePanel.Location.Y - ItemList.Location.Y - retryCount);
-        savedSize1 = contentPanel.Size;
+        ItemList.Size = new Size(contentPanel.Size.Width - ItemList.Location.X - panelMargin, sidePanel.Location.Y - ItemList.Location.Y - panelMargin);
+        savedContentPanelSize = contentPanel.Size;
     }
     void OnSearchBoxResized(object sender, EventArgs e)
     {
-        searchTextBox.Size = new Size(contentPanel.Size.Width - searchTextBox.Location.X - retryCount, searchTextBox.Size.Height);
+        searchTextBox.Size = new Size(contentPanel.Size.Width - searchTextBox.Location.X - panelMargin, searchTextBox.Size.Height);
         filterStatusLabel.Location = new Point(contentPanel.Size.Width - filterStatusLabel.Size.Width, filterStatusLabel.Location.Y);
-        savedSize2 = sidePanel.Size;
+        savedSidePanelSize = sidePanel.Size;
     }
     void OnPanelResized(object sender, EventArgs e)
     {
         infoTextBox.Location = new Point(nestedPanel2.Size.Width - infoTextBox.Size.Width, infoTextBox.Location.Y);
-        savedSize4 = nestedPanel2.Size;
+        savedNestedPanel2Size = nestedPanel2.Size;
     }
     void OnControlResized(object sender, EventArgs e)
     {
-        savedSize5 = detailPanel.Size;
+        savedDetailPanelSize = detailPanel.Size;
     }
     void OnLowerPanelResized(object sender, EventArgs e)
     {
-        savedSize6 = nestedPanel3.Size;
+        savedNestedPanel3Size = nestedPanel3.Size;
     }
     void OnTabResized(object sender, EventArgs e)
     {
-        savedSize3 = nestedPanel1.Size;
+        savedNestedPanel1Size = nestedPanel1.Size;
     }
     void OnFormResized(object sender, EventArgs e)
     {
         if (!autoRefresh)
         {
-            contentPanel.Size = new Size(contentPanel.Size.Width, savedSize1.Height + (base.Size.Height - savedSize7.Height));
+            contentPanel.Size = new Size(contentPanel.Size.Width, savedContentPanelSize.Height + (base.Size.Height - savedFormSize.Height));
         }
     }
     void OnAboutClicked(object sender, EventArgs e)
     {
         WAbout about = new WAbout(WDatabaseOptions.OrganisationName, base.Icon);
         about.ShowDialog();
-        if (about.UpgradeSuccessfullyStarted && !isLoading)
+        if (about.UpgradeSuccessfullyStarted && !isClosing)
         {
             ExitApplication(true, true);
         }
@@ -738,7 +738,7 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnBackgroundWork(object sender, DoWorkEventArgs e)
     {
-        session.ShowDialog();
+        splashForm.ShowDialog();
     }
     void OnBackupClicked(object sender, EventArgs e)
     {
@@ -763,7 +763,7 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void CloseApplication(bool silent)
     {
-        isLoading = true;
+        isClosing = true;
         try
         {
             if (WDatabaseOptions.ConnectionConfirmed && WDatabaseOptions.OrganisationName != null && WDatabaseOptions.sqlConAldaTor.ConnectionString.Trim() != string.Empty && WDatabaseOptions.SqlConAldaTorOpen())

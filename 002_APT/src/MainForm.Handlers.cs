@@ -57,11 +57,11 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void ApplyHelpSetting()
     {
-        bool WoptionIsShownWHelptexts = UserOptionStore.HelpTextOption(UserOptionStore.HelpTextOption()).ValBool;
+        bool showHelpTexts = UserOptionStore.HelpTextOption(UserOptionStore.HelpTextOption()).ValBool;
 
-        toggleHelpMenuItem.Text = WoptionIsShownWHelptexts ? StringResolver.ResolveString(1740115949) : StringResolver.ResolveString(1740138437);
-        helpToolTip.Active = WoptionIsShownWHelptexts;
-        base.EnableWHelptexts(WoptionIsShownWHelptexts);
+        toggleHelpMenuItem.Text = showHelpTexts ? StringResolver.ResolveString(1740115949) : StringResolver.ResolveString(1740138437);
+        helpToolTip.Active = showHelpTexts;
+        base.EnableWHelptexts(showHelpTexts);
         UpdateHelpVisibility();
     }
 
@@ -128,14 +128,14 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         for (int index = 0; index < ((ListView)MainList).SelectedItems.Count; index++)
         {
-            using (SqlCommand sc1 = new SqlCommand(StringResolver.ResolveString(1740138448), AldaTor.WDatabaseOptions.sqlConAldaTor))
+            using (SqlCommand statusCommand = new SqlCommand(StringResolver.ResolveString(1740138448), AldaTor.WDatabaseOptions.sqlConAldaTor))
             {
-                sc1.CommandType = CommandType.StoredProcedure;
-                sc1.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = ((ListView)MainList).SelectedItems[index].SubItems[6].Text;
-                sc1.Parameters.Add(StringResolver.ResolveString(1740138296), SqlDbType.TinyInt).Value = Defaults.TwoCode + 1;
+                statusCommand.CommandType = CommandType.StoredProcedure;
+                statusCommand.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = ((ListView)MainList).SelectedItems[index].SubItems[6].Text;
+                statusCommand.Parameters.Add(StringResolver.ResolveString(1740138296), SqlDbType.TinyInt).Value = Defaults.TwoCode + 1;
                 if (AldaTor.WDatabaseOptions.SqlConAldaTorOpen())
                 {
-                    sc1.ExecuteNonQuery();
+                    statusCommand.ExecuteNonQuery();
                 }
             }
         }

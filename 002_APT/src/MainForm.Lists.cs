@@ -297,8 +297,8 @@ public sealed partial class MainForm : AldaTor.WForm
     /// </summary>
     void OnMainFormLoad(object sender, EventArgs e)
     {
-        licenseHostControl = new ToolStripControlHost(datePicker);
-        onDateMenuItem.DropDownItems.Add(licenseHostControl);
+        datePickerHost = new ToolStripControlHost(datePicker);
+        onDateMenuItem.DropDownItems.Add(datePickerHost);
         InitialiseForm();
         UpdateStatus();
         refreshTimer.Interval = 60000;
@@ -308,7 +308,7 @@ public sealed partial class MainForm : AldaTor.WForm
 
     void OnMainFormClosing(object sender, FormClosingEventArgs e)
     {
-        if (!isLoading)
+        if (!isClosing)
         {
             CloseApplication(false);
         }

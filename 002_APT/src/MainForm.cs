@@ -278,14 +278,14 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.StatusBarPanel statusDetailPanel;
     private bool isDraggingSplitter;
     private bool isSorting;
-    private bool isLoading;
-    private System.Drawing.Size savedSize1;
-    private System.Drawing.Size savedSize2;
-    private System.Drawing.Size savedSize3;
-    private System.Drawing.Size savedSize4;
-    private System.Drawing.Size savedSize5;
-    private System.Drawing.Size savedSize6;
-    private System.Drawing.Size savedSize7;
+    private bool isClosing;
+    private System.Drawing.Size savedContentPanelSize;
+    private System.Drawing.Size savedSidePanelSize;
+    private System.Drawing.Size savedNestedPanel1Size;
+    private System.Drawing.Size savedNestedPanel2Size;
+    private System.Drawing.Size savedDetailPanelSize;
+    private System.Drawing.Size savedNestedPanel3Size;
+    private System.Drawing.Size savedFormSize;
     private System.Windows.Forms.FormWindowState savedWindowState;
     private decimal LaborTotal;
     private decimal GrandTotal;
@@ -305,14 +305,14 @@ public sealed partial class MainForm : AldaTor.WForm
     private string selectedKeyText;
     private AppTheme pendingSelection;
     private bool IsLocked;
-    private System.Windows.Forms.ToolStripControlHost licenseHostControl;
+    private System.Windows.Forms.ToolStripControlHost datePickerHost;
     private bool isBusy;
     private bool isRefreshing;
     private AldaTor.WUserOption displayOption;
     private bool isLicensed;
     private bool autoRefresh = true;
     private int defaultPageSize = 15;
-    private int retryCount = 3;
+    private int panelMargin = 3;
     private int startIndex = 1;
     private bool autoSizeEnabled = true;
     private System.DateTime startDate = System.DateTime.Now;
@@ -322,7 +322,7 @@ public sealed partial class MainForm : AldaTor.WForm
     private AldaTor.WDatePickerWithToday datePicker = new AldaTor.WDatePickerWithToday();
     private ProductRegistration store = new ProductRegistration();
     private AldaTor.WCLicensing LicenseManager = new AldaTor.WCLicensing(AldaTor.WProduct.ProductIDs[0].ID);
-    private LoadingSplashForm session = new LoadingSplashForm();
+    private LoadingSplashForm splashForm = new LoadingSplashForm();
     public MainForm()
     {
         base.Opacity = 0d;
