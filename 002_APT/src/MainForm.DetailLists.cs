@@ -372,9 +372,9 @@ public sealed partial class MainForm : WForm
 
 	private void EditRecord(string RecordId)
 	{
-		RecordEditForm EditInformationAWindow = new RecordEditForm(false,WDatabaseOptions.sqlConAldaTor.ConnectionString,RecordId,string.Empty,this.GrandTotal);
-		EditInformationAWindow.ShowDialog();
-		if (EditInformationAWindow.SavedStatusId == Defaults.SixCode)
+		RecordEditForm editForm = new RecordEditForm(false,WDatabaseOptions.sqlConAldaTor.ConnectionString,RecordId,string.Empty,this.GrandTotal);
+		editForm.ShowDialog();
+		if (editForm.SavedStatusId == Defaults.SixCode)
 		{
 			MainList.SelectedItems[0].SubItems[1].Text = Defaults.SixCode.ToString();
 		}
@@ -467,12 +467,11 @@ public sealed partial class MainForm : WForm
 	private void EditRecordDetails(object sender, EventArgs e)
 	{
 		int IN_SelectedIndex = MainList.SelectedItems[0].Index;
-		RecordEditForm3 EditInformationAWindow = new RecordEditForm3(true,WDatabaseOptions.sqlConAldaTor.ConnectionString,MainList.Items[IN_SelectedIndex].SubItems[MainList.Columns.Count].Text);
-		EditInformationAWindow.RecordTitle = MainList.Items[IN_SelectedIndex].SubItems[0].Text;
-		EditInformationAWindow.SecondValue = MainList.Items[IN_SelectedIndex].SubItems[MainList.Columns.Count - 1].Text;
-		EditInformationAWindow.FirstValue = MainList.Items[IN_SelectedIndex].SubItems[MainList.Columns.Count + 1].Text;
-		DialogResult AnswerResult = EditInformationAWindow.ShowDialog();
-		if (AnswerResult == DialogResult.OK)
+		RecordEditForm3 editForm = new RecordEditForm3(true,WDatabaseOptions.sqlConAldaTor.ConnectionString,MainList.Items[IN_SelectedIndex].SubItems[MainList.Columns.Count].Text);
+		editForm.RecordTitle = MainList.Items[IN_SelectedIndex].SubItems[0].Text;
+		editForm.SecondValue = MainList.Items[IN_SelectedIndex].SubItems[MainList.Columns.Count - 1].Text;
+		editForm.FirstValue = MainList.Items[IN_SelectedIndex].SubItems[MainList.Columns.Count + 1].Text;
+		if (editForm.ShowDialog() == DialogResult.OK)
 		{
 			ReloadDetailItems();
 			RefreshStatus();
@@ -511,12 +510,11 @@ public sealed partial class MainForm : WForm
 	{
 		int IN_SelectedIndex = MainList.SelectedItems[0].Index;
 		int IN_DetailSelectionIndex = DetailList.SelectedItems[0].Index;
-		RecordEditForm3 EditInformationAWindow = new RecordEditForm3(false,WDatabaseOptions.sqlConAldaTor.ConnectionString,DetailList.Items[IN_DetailSelectionIndex].SubItems[5].Text);
-		EditInformationAWindow.RecordTitle = MainList.Items[IN_SelectedIndex].SubItems[0].Text;
-		EditInformationAWindow.SecondValue = MainList.Items[IN_SelectedIndex].SubItems[MainList.Columns.Count - 1].Text;
-		EditInformationAWindow.FirstValue = MainList.Items[IN_SelectedIndex].SubItems[MainList.Columns.Count + 1].Text;
-		DialogResult AnswerResult = EditInformationAWindow.ShowDialog();
-		if (AnswerResult == DialogResult.OK)
+		RecordEditForm3 editForm = new RecordEditForm3(false,WDatabaseOptions.sqlConAldaTor.ConnectionString,DetailList.Items[IN_DetailSelectionIndex].SubItems[5].Text);
+		editForm.RecordTitle = MainList.Items[IN_SelectedIndex].SubItems[0].Text;
+		editForm.SecondValue = MainList.Items[IN_SelectedIndex].SubItems[MainList.Columns.Count - 1].Text;
+		editForm.FirstValue = MainList.Items[IN_SelectedIndex].SubItems[MainList.Columns.Count + 1].Text;
+		if (editForm.ShowDialog() == DialogResult.OK)
 		{
 			ReloadRecords();
 			ReloadDetailItems();
@@ -591,8 +589,8 @@ public sealed partial class MainForm : WForm
 
 	private void AddEntryItem(object sender, EventArgs e)
 	{
-		RecordListForm AddInformationAWindow = new RecordListForm(true,WDatabaseOptions.sqlConAldaTor.ConnectionString,Convert.ToInt32(MainList.Items[MainList.SelectedItems[0].Index].SubItems[MainList.Columns.Count].Text),string.Empty,0,0m,0m,0);
-		AddInformationAWindow.ShowDialog();
+		RecordListForm recordListForm = new RecordListForm(true,WDatabaseOptions.sqlConAldaTor.ConnectionString,Convert.ToInt32(MainList.Items[MainList.SelectedItems[0].Index].SubItems[MainList.Columns.Count].Text),string.Empty,0,0m,0m,0);
+		recordListForm.ShowDialog();
 		LoadLines();
 		RefreshStatus();
 	}
