@@ -76,8 +76,7 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         int index = AuxList.SelectedItems[0].Index;
         RecordListForm recordListForm = new RecordListForm(false, WDatabaseOptions.sqlConAldaTor.ConnectionString, Convert.ToInt32(AuxList.Items[index].SubItems[6].Text), AuxList.Items[index].SubItems[0].Text, Convert.ToInt32(AuxList.Items[index].SubItems[1].Text), monthlyAmounts[(int)AuxList.Items[index].Tag], yearlyAmounts[(int)AuxList.Items[index].Tag], Convert.ToInt32(AuxList.Items[index].SubItems[5].Text));
-        DialogResult d = recordListForm.ShowDialog();
-        if (d == DialogResult.OK)
+        if (recordListForm.ShowDialog() == DialogResult.OK)
         {
             LoadLines();
             RefreshDisplay();
@@ -99,8 +98,7 @@ public sealed partial class MainForm : AldaTor.WForm
         entryEditor.recordTitle = MainList.Items[index].SubItems[0].Text;
         entryEditor.detailsText = MainList.Items[index].SubItems[MainList.Columns.Count - 1].Text;
         entryEditor.headerText = MainList.Items[index].SubItems[MainList.Columns.Count + 1].Text;
-        DialogResult dr = entryEditor.ShowDialog();
-        if (dr == DialogResult.OK)
+        if (entryEditor.ShowDialog() == DialogResult.OK)
         {
             ReloadSecondaryItems();
         }
@@ -283,8 +281,7 @@ public sealed partial class MainForm : AldaTor.WForm
         entryEditor.recordTitle = MainList.Items[indexMain].SubItems[0].Text;
         entryEditor.detailsText = MainList.Items[indexMain].SubItems[MainList.Columns.Count - 1].Text;
         entryEditor.headerText = MainList.Items[indexMain].SubItems[MainList.Columns.Count + 1].Text;
-        DialogResult dr = entryEditor.ShowDialog();
-        if (dr == DialogResult.OK)
+        if (entryEditor.ShowDialog() == DialogResult.OK)
         {
             ReloadSecondaryItems();
         }
@@ -303,8 +300,7 @@ public sealed partial class MainForm : AldaTor.WForm
         int index = ItemList.SelectedItems[0].Index;
         DetailDialog detailDialog = new DetailDialog(false, WDatabaseOptions.sqlConAldaTor.ConnectionString, ItemList.Items[index].SubItems[ItemList.Columns.Count].Text, key, IsLocked);
         detailDialog.SetCaption(ItemList.Items[index].SubItems[0].Text);
-        DialogResult d = detailDialog.ShowDialog();
-        if (d == DialogResult.OK)
+        if (detailDialog.ShowDialog() == DialogResult.OK)
         {
             ReloadDetailList();
             RefreshDisplay();
@@ -756,10 +752,8 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     bool InstallPrerequisites()
     {
-        bool installed = false;
         WInstallPrerequisites prerequisites = new WInstallPrerequisites();
-        installed = prerequisites.InstallPrerequisites(true);
-        return installed;
+        return prerequisites.InstallPrerequisites(true);
     }
     void CloseApplication(bool silent)
     {

@@ -426,14 +426,12 @@ public sealed partial class MainForm : WForm
 
 	private bool ConfirmAction()
 	{
-		DialogResult AnswerResult = TopMostMessageBox.Show(StringResolver.ResolveString(1740139276), StringResolver.ResolveString(1740115436), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-		return AnswerResult == DialogResult.Yes;
+		return TopMostMessageBox.Show(StringResolver.ResolveString(1740139276), StringResolver.ResolveString(1740115436), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
 	}
 
 	private bool ConfirmDeletion()
 	{
-		DialogResult AnswerResult = TopMostMessageBox.Show(StringResolver.ResolveString(1740139382), StringResolver.ResolveString(1740138685), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-		return AnswerResult == DialogResult.Yes;
+		return TopMostMessageBox.Show(StringResolver.ResolveString(1740139382), StringResolver.ResolveString(1740138685), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
 	}
 
 	private void DeleteRecord(object sender, EventArgs e)
