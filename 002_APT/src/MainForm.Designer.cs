@@ -101,7 +101,7 @@ public sealed partial class MainForm : WForm {
 		this.contextSeparator5 = new System.Windows.Forms.ToolStripSeparator();
 		this.CopyMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.showStatusThreeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.DuplicateMenu = new System.Windows.Forms.ToolStripMenuItem();
+		this.recordBatchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.recordBatchOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.recordBatchClosedMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator8 = new System.Windows.Forms.ToolStripSeparator();
@@ -689,7 +689,7 @@ public sealed partial class MainForm : WForm {
 			this.contextSeparator5,
 			this.CopyMenu,
 			this.showStatusThreeMenuItem,
-			this.DuplicateMenu,
+			this.recordBatchMenuItem,
 			this.contextSeparator6,
 			this.contextItem16
 		});
@@ -794,7 +794,7 @@ public sealed partial class MainForm : WForm {
 		this.showStatusThreeMenuItem.Size = new System.Drawing.Size(238, 22);
 		this.showStatusThreeMenuItem.Text = StringResolver.ResolveString(1740113842);
 		this.showStatusThreeMenuItem.Click += new System.EventHandler(this.OnShowStatusThreeClick);
-		this.DuplicateMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.recordBatchMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.recordBatchOpenMenuItem,
 			this.recordBatchClosedMenuItem,
@@ -803,9 +803,9 @@ public sealed partial class MainForm : WForm {
 			this.contextSeparator9,
 			this.recordDocumentMenuItem
 		});
-		this.DuplicateMenu.Name = StringResolver.ResolveString(1740113891);
-		this.DuplicateMenu.Size = new System.Drawing.Size(238, 22);
-		this.DuplicateMenu.Text = StringResolver.ResolveString(1740113856);
+		this.recordBatchMenuItem.Name = StringResolver.ResolveString(1740113891);
+		this.recordBatchMenuItem.Size = new System.Drawing.Size(238, 22);
+		this.recordBatchMenuItem.Text = StringResolver.ResolveString(1740113856);
 		this.recordBatchOpenMenuItem.Name = StringResolver.ResolveString(1740113878);
 		this.recordBatchOpenMenuItem.Size = new System.Drawing.Size(169, 22);
 		this.recordBatchOpenMenuItem.Text = StringResolver.ResolveString(1740113722);

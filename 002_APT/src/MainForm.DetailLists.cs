@@ -538,7 +538,7 @@ public sealed partial class MainForm : WForm
 	private void EnableRecordMenus()
 	{
 		DetailsMenu.Enabled = ItemList.SelectedItems.Count > 0;
-		EditMenu.Enabled = DeleteMenu.Enabled = CopyMenu.Enabled = DuplicateMenu.Enabled = MainList.Focused && MainList.SelectedItems.Count > 0;
+		EditMenu.Enabled = DeleteMenu.Enabled = CopyMenu.Enabled = recordBatchMenuItem.Enabled = MainList.Focused && MainList.SelectedItems.Count > 0;
 	}
 
 	private void EnableEntryMenus()

@@ -122,7 +122,7 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.ToolStripMenuItem statusFilterMenuItem;
     private System.Windows.Forms.ToolStripMenuItem onlyStatusMenuItem;
     private System.Windows.Forms.ToolStripSeparator contextSeparator5;
-    private System.Windows.Forms.ToolStripMenuItem DuplicateMenu;
+    private System.Windows.Forms.ToolStripMenuItem recordBatchMenuItem;
     private System.Windows.Forms.ToolStripSeparator contextSeparator6;
     private System.Windows.Forms.ToolStripMenuItem contextItem16;
     private System.Windows.Forms.ToolStripMenuItem coreStatusesMenuItem;
