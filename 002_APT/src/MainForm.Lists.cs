@@ -140,10 +140,10 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         switch (status)
         {
-            case "1": return contextItem18.Checked;
-            case "2": return contextItem19.Checked;
-            case "3": return contextItem20.Checked;
-            default: return contextItem21.Checked;
+            case "1": return statusOneMenuItem.Checked;
+            case "2": return statusTwoMenuItem.Checked;
+            case "3": return statusThreeMenuItem.Checked;
+            default: return otherStatusesMenuItem.Checked;
         }
     }
 
@@ -297,8 +297,8 @@ public sealed partial class MainForm : AldaTor.WForm
     /// </summary>
     void OnMainFormLoad(object sender, EventArgs e)
     {
-        licenseHostControl = new ToolStripControlHost(datePicker);
-        onDateMenuItem.DropDownItems.Add(licenseHostControl);
+        datePickerHost = new ToolStripControlHost(datePicker);
+        onDateMenuItem.DropDownItems.Add(datePickerHost);
         InitialiseForm();
         UpdateStatus();
         refreshTimer.Interval = 60000;
@@ -308,7 +308,7 @@ public sealed partial class MainForm : AldaTor.WForm
 
     void OnMainFormClosing(object sender, FormClosingEventArgs e)
     {
-        if (!isLoading)
+        if (!isClosing)
         {
             CloseApplication(false);
         }
@@ -319,7 +319,7 @@ public sealed partial class MainForm : AldaTor.WForm
         OnViewItemMenuClick(sender, e);
     }
 
-    void OnContextItem1Click(object sender, EventArgs e)
+    void OnRefreshItemsMenuItemClick(object sender, EventArgs e)
     {
         ReloadItemList();
     }
@@ -336,9 +336,9 @@ public sealed partial class MainForm : AldaTor.WForm
         WExtensionMethods.WSelectTabPage(detailTabs, attachmentsTab);
     }
 
-    void OnToolMenuItem14Click(object sender, EventArgs e)
+    void OnUserOptionsMenuItemClick(object sender, EventArgs e)
     {
-        toolMenuItem15.Checked = displayOption.ValBool;
+        displayOptionMenuItem.Checked = displayOption.ValBool;
     }
 
     /// <summary>

@@ -17,42 +17,42 @@ public sealed partial class MainForm : WForm {
 		this.mainMenu = new System.Windows.Forms.MenuStrip();
 		this.toolMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-		this.toolMenuItem14 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem15 = new System.Windows.Forms.ToolStripMenuItem();
+		this.userOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.displayOptionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-		this.toolMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+		this.addHelpContextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem19 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem20 = new System.Windows.Forms.ToolStripMenuItem();
+		this.optionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolSeparator3 = new System.Windows.Forms.ToolStripSeparator();
 		this.toolMenuItem21 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolSeparator4 = new System.Windows.Forms.ToolStripSeparator();
 		this.toolMenuItem22 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpLinkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem28 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
+		this.workcentresMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.restoreMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.backupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.versionCheckMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem16 = new System.Windows.Forms.ToolStripMenuItem();
+		this.supportPageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem33 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem17 = new System.Windows.Forms.ToolStripMenuItem();
+		this.websiteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toggleHelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem29 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem30 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem31 = new System.Windows.Forms.ToolStripMenuItem();
+		this.forumMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.documentationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem32 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+		this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.ItemList = new AldaTor.WListView();
 		this.mainListColumn1 = new System.Windows.Forms.ColumnHeader();
 		this.mainListColumn2 = new System.Windows.Forms.ColumnHeader();
 		this.mainListColumn3 = new System.Windows.Forms.ColumnHeader();
 		this.contextMenuA = new System.Windows.Forms.ContextMenuStrip(this.components);
-		this.contextItem1 = new System.Windows.Forms.ToolStripMenuItem();
+		this.refreshItemsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.ViewItemMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.OpenItemMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator10 = new System.Windows.Forms.ToolStripSeparator();
@@ -61,15 +61,15 @@ public sealed partial class MainForm : WForm {
 		this.contextSeparator11 = new System.Windows.Forms.ToolStripSeparator();
 		this.onDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.fromDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem45 = new System.Windows.Forms.ToolStripMenuItem();
+		this.untilDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator12 = new System.Windows.Forms.ToolStripSeparator();
 		this.contextSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem4 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem5 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem6 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem7 = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemBatchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemBatchOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemBatchClosedMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemBatchAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem8 = new System.Windows.Forms.ToolStripMenuItem();
+		this.itemDocumentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.fileMenu = new System.Windows.Forms.MenuItem();
 		this.editMenu = new System.Windows.Forms.MenuItem();
 		this.viewMenu = new System.Windows.Forms.MenuItem();
@@ -86,28 +86,28 @@ public sealed partial class MainForm : WForm {
 		this.EditMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.DeleteMenu = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem13 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem17 = new System.Windows.Forms.ToolStripMenuItem();
+		this.statusFilterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.coreStatusesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator7 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem18 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem19 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem20 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem21 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem14 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem22 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem23 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem24 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem25 = new System.Windows.Forms.ToolStripMenuItem();
+		this.statusOneMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.statusTwoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.statusThreeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.otherStatusesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.onlyStatusMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.onlyStatusOneMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.onlyStatusTwoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.onlyStatusThreeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.onlyOtherStatusesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator5 = new System.Windows.Forms.ToolStripSeparator();
 		this.CopyMenu = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem24 = new System.Windows.Forms.ToolStripMenuItem();
-		this.DuplicateMenu = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem26 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem27 = new System.Windows.Forms.ToolStripMenuItem();
+		this.showStatusThreeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.recordBatchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.recordBatchOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.recordBatchClosedMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator8 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem28 = new System.Windows.Forms.ToolStripMenuItem();
+		this.recordBatchAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator9 = new System.Windows.Forms.ToolStripSeparator();
-		this.contextItem29 = new System.Windows.Forms.ToolStripMenuItem();
+		this.recordDocumentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.contextSeparator6 = new System.Windows.Forms.ToolStripSeparator();
 		this.contextItem16 = new System.Windows.Forms.ToolStripMenuItem();
 		this.LaborCostLabel = new System.Windows.Forms.Label();
@@ -277,8 +277,8 @@ public sealed partial class MainForm : WForm {
 		this.fourthColumn7 = new System.Windows.Forms.ColumnHeader();
 		this.contextMenuG = new System.Windows.Forms.ContextMenuStrip(this.components);
 		this.attachMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem43 = new System.Windows.Forms.ToolStripMenuItem();
-		this.contextItem44 = new System.Windows.Forms.ToolStripMenuItem();
+		this.openActivityMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.showAttachmentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.fourthPanel = new System.Windows.Forms.Panel();
 		this.attachmentEntryBox = new System.Windows.Forms.TextBox();
 		this.attachmentStatusLabel = new System.Windows.Forms.Label();
@@ -339,9 +339,9 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.toolSeparator1,
-			this.toolMenuItem14,
+			this.userOptionsMenuItem,
 			this.toolSeparator2,
-			this.toolMenuItem5,
+			this.addHelpContextMenuItem,
 			this.toolMenuItem6
 		});
 		this.toolMenuItem1.Image = (System.Drawing.Image)ImageResources.aqm();
@@ -352,33 +352,33 @@ public sealed partial class MainForm : WForm {
 		this.toolSeparator1.Name = StringResolver.ResolveString(1740116936);
 		this.toolSeparator1.Size = new System.Drawing.Size(227, 6);
 		this.toolSeparator1.Visible = false;
-		this.toolMenuItem14.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.userOptionsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.toolMenuItem15
+			this.displayOptionMenuItem
 		});
-		this.toolMenuItem14.Image = (System.Drawing.Image)ImageResources.aqq();
-		this.toolMenuItem14.Name = StringResolver.ResolveString(1740116946);
-		this.toolMenuItem14.Size = new System.Drawing.Size(230, 22);
-		this.toolMenuItem14.Text = StringResolver.ResolveString(1740116796);
-		this.toolMenuItem14.Click += new System.EventHandler(this.OnToolMenuItem14Click);
-		this.toolMenuItem15.CheckOnClick = true;
-		this.toolMenuItem15.Name = StringResolver.ResolveString(1740116785);
-		this.toolMenuItem15.Size = new System.Drawing.Size(149, 22);
-		this.toolMenuItem15.Text = StringResolver.ResolveString(1740116758);
-		this.toolMenuItem15.Click += new System.EventHandler(this.OnSettingChanged);
+		this.userOptionsMenuItem.Image = (System.Drawing.Image)ImageResources.aqq();
+		this.userOptionsMenuItem.Name = StringResolver.ResolveString(1740116946);
+		this.userOptionsMenuItem.Size = new System.Drawing.Size(230, 22);
+		this.userOptionsMenuItem.Text = StringResolver.ResolveString(1740116796);
+		this.userOptionsMenuItem.Click += new System.EventHandler(this.OnUserOptionsMenuItemClick);
+		this.displayOptionMenuItem.CheckOnClick = true;
+		this.displayOptionMenuItem.Name = StringResolver.ResolveString(1740116785);
+		this.displayOptionMenuItem.Size = new System.Drawing.Size(149, 22);
+		this.displayOptionMenuItem.Text = StringResolver.ResolveString(1740116758);
+		this.displayOptionMenuItem.Click += new System.EventHandler(this.OnSettingChanged);
 		this.toolSeparator2.Name = StringResolver.ResolveString(1740116861);
 		this.toolSeparator2.Size = new System.Drawing.Size(227, 6);
-		this.toolMenuItem5.Name = StringResolver.ResolveString(1740116807);
-		this.toolMenuItem5.Size = new System.Drawing.Size(230, 22);
-		this.toolMenuItem5.Text = StringResolver.ResolveString(1740116136);
-		this.toolMenuItem5.Click += new System.EventHandler(this.OnAddHelpContextClicked);
+		this.addHelpContextMenuItem.Name = StringResolver.ResolveString(1740116807);
+		this.addHelpContextMenuItem.Size = new System.Drawing.Size(230, 22);
+		this.addHelpContextMenuItem.Text = StringResolver.ResolveString(1740116136);
+		this.addHelpContextMenuItem.Click += new System.EventHandler(this.OnAddHelpContextClicked);
 		this.toolMenuItem6.Name = StringResolver.ResolveString(1740116151);
 		this.toolMenuItem6.Size = new System.Drawing.Size(230, 22);
 		this.toolMenuItem6.Text = StringResolver.ResolveString(1740116102);
 		this.toolMenuItem6.Click += new System.EventHandler(this.OnSpacerClicked);
 		this.toolMenuItem19.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.toolMenuItem20,
+			this.optionsMenuItem,
 			this.toolSeparator3,
 			this.toolMenuItem21,
 			this.toolSeparator4,
@@ -388,10 +388,10 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem19.Name = StringResolver.ResolveString(1740116223);
 		this.toolMenuItem19.Size = new System.Drawing.Size(73, 20);
 		this.toolMenuItem19.Text = StringResolver.ResolveString(1740121934);
-		this.toolMenuItem20.Name = StringResolver.ResolveString(1740116174);
-		this.toolMenuItem20.Size = new System.Drawing.Size(258, 22);
-		this.toolMenuItem20.Text = StringResolver.ResolveString(1740116187);
-		this.toolMenuItem20.Click += new System.EventHandler(this.OnNewActivityClick);
+		this.optionsMenuItem.Name = StringResolver.ResolveString(1740116174);
+		this.optionsMenuItem.Size = new System.Drawing.Size(258, 22);
+		this.optionsMenuItem.Text = StringResolver.ResolveString(1740116187);
+		this.optionsMenuItem.Click += new System.EventHandler(this.OnOptionsClick);
 		this.toolSeparator3.Name = StringResolver.ResolveString(1740116030);
 		this.toolSeparator3.Size = new System.Drawing.Size(255, 6);
 		this.toolSeparator3.Visible = false;
@@ -408,25 +408,25 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem22.Visible = false;
 		this.toolMenuItem7.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.toolMenuItem8,
+			this.helpLinkMenuItem,
 			this.toolMenuItem9,
-			this.toolMenuItem10,
-			this.toolMenuItem28,
-			this.toolMenuItem11
+			this.restoreMenuItem,
+			this.backupMenuItem,
+			this.versionCheckMenuItem
 		});
 		this.toolMenuItem7.Image = (System.Drawing.Image)ImageResources.are();
 		this.toolMenuItem7.Name = StringResolver.ResolveString(1740116377);
 		this.toolMenuItem7.Size = new System.Drawing.Size(60, 20);
 		this.toolMenuItem7.Text = StringResolver.ResolveString(1740116448);
-		this.toolMenuItem8.Image = (System.Drawing.Image)ImageResources.aqi();
-		this.toolMenuItem8.Name = StringResolver.ResolveString(1740116468);
-		this.toolMenuItem8.Size = new System.Drawing.Size(156, 22);
-		this.toolMenuItem8.Text = StringResolver.ResolveString(1740116416);
-		this.toolMenuItem8.Click += new System.EventHandler(this.OnHelpLinkClick);
+		this.helpLinkMenuItem.Image = (System.Drawing.Image)ImageResources.aqi();
+		this.helpLinkMenuItem.Name = StringResolver.ResolveString(1740116468);
+		this.helpLinkMenuItem.Size = new System.Drawing.Size(156, 22);
+		this.helpLinkMenuItem.Text = StringResolver.ResolveString(1740116416);
+		this.helpLinkMenuItem.Click += new System.EventHandler(this.OnHelpLinkClick);
 		this.toolMenuItem9.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.toolMenuItem12,
-			this.toolMenuItem13
+			this.workcentresMenuItem
 		});
 		this.toolMenuItem9.Image = (System.Drawing.Image)ImageResources.ara();
 		this.toolMenuItem9.Name = StringResolver.ResolveString(1740116435);
@@ -437,35 +437,35 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem12.Size = new System.Drawing.Size(100, 22);
 		this.toolMenuItem12.Text = StringResolver.ResolveString(1740116330);
 		this.toolMenuItem12.Visible = false;
-		this.toolMenuItem13.Image = (System.Drawing.Image)ImageResources.arb();
-		this.toolMenuItem13.Name = StringResolver.ResolveString(1740116350);
-		this.toolMenuItem13.Size = new System.Drawing.Size(100, 22);
-		this.toolMenuItem13.Text = StringResolver.ResolveString(1740116298);
-		this.toolMenuItem13.Click += new System.EventHandler(this.OnOpenConnectionDialog);
-		this.toolMenuItem10.Image = (System.Drawing.Image)ImageResources.aqj();
-		this.toolMenuItem10.Name = StringResolver.ResolveString(1740116318);
-		this.toolMenuItem10.Size = new System.Drawing.Size(156, 22);
-		this.toolMenuItem10.Text = StringResolver.ResolveString(1740115622);
-		this.toolMenuItem10.Click += new System.EventHandler(this.OnRestoreClicked);
-		this.toolMenuItem28.Name = StringResolver.ResolveString(1740115596);
-		this.toolMenuItem28.Size = new System.Drawing.Size(156, 22);
-		this.toolMenuItem28.Text = StringResolver.ResolveString(1740115605);
-		this.toolMenuItem28.Click += new System.EventHandler(this.OnBackupClicked);
-		this.toolMenuItem11.Image = (System.Drawing.Image)ImageResources.aqz();
-		this.toolMenuItem11.Name = StringResolver.ResolveString(1740115690);
-		this.toolMenuItem11.Size = new System.Drawing.Size(156, 22);
-		this.toolMenuItem11.Text = StringResolver.ResolveString(1740119102);
-		this.toolMenuItem11.Click += new System.EventHandler(this.CheckVersionAndUpgrade);
+		this.workcentresMenuItem.Image = (System.Drawing.Image)ImageResources.arb();
+		this.workcentresMenuItem.Name = StringResolver.ResolveString(1740116350);
+		this.workcentresMenuItem.Size = new System.Drawing.Size(100, 22);
+		this.workcentresMenuItem.Text = StringResolver.ResolveString(1740116298);
+		this.workcentresMenuItem.Click += new System.EventHandler(this.OnOpenWorkcentresClick);
+		this.restoreMenuItem.Image = (System.Drawing.Image)ImageResources.aqj();
+		this.restoreMenuItem.Name = StringResolver.ResolveString(1740116318);
+		this.restoreMenuItem.Size = new System.Drawing.Size(156, 22);
+		this.restoreMenuItem.Text = StringResolver.ResolveString(1740115622);
+		this.restoreMenuItem.Click += new System.EventHandler(this.OnRestoreClicked);
+		this.backupMenuItem.Name = StringResolver.ResolveString(1740115596);
+		this.backupMenuItem.Size = new System.Drawing.Size(156, 22);
+		this.backupMenuItem.Text = StringResolver.ResolveString(1740115605);
+		this.backupMenuItem.Click += new System.EventHandler(this.OnBackupClicked);
+		this.versionCheckMenuItem.Image = (System.Drawing.Image)ImageResources.aqz();
+		this.versionCheckMenuItem.Name = StringResolver.ResolveString(1740115690);
+		this.versionCheckMenuItem.Size = new System.Drawing.Size(156, 22);
+		this.versionCheckMenuItem.Text = StringResolver.ResolveString(1740119102);
+		this.versionCheckMenuItem.Click += new System.EventHandler(this.CheckVersionAndUpgrade);
 		this.toolMenuItem2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.toolMenuItem3,
-			this.toolMenuItem16,
+			this.supportPageMenuItem,
 			this.toolMenuItem33,
-			this.toolMenuItem17,
+			this.websiteMenuItem,
 			this.toggleHelpMenuItem,
 			this.toolMenuItem29,
 			this.toolMenuItem32,
-			this.toolMenuItem4
+			this.aboutMenuItem
 		});
 		this.toolMenuItem2.Image = (System.Drawing.Image)ImageResources.aqn();
 		this.toolMenuItem2.Name = StringResolver.ResolveString(1740115699);
@@ -476,49 +476,49 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem3.Size = new System.Drawing.Size(180, 22);
 		this.toolMenuItem3.Text = StringResolver.ResolveString(1740115511);
 		this.toolMenuItem3.Click += new System.EventHandler(this.OnLicensingClicked);
-		this.toolMenuItem16.Image = (System.Drawing.Image)ImageResources.aqy();
-		this.toolMenuItem16.Name = StringResolver.ResolveString(1740115461);
-		this.toolMenuItem16.Size = new System.Drawing.Size(180, 22);
-		this.toolMenuItem16.Text = StringResolver.ResolveString(1740115472);
-		this.toolMenuItem16.Click += new System.EventHandler(this.OnOpenSupportPageClick);
+		this.supportPageMenuItem.Image = (System.Drawing.Image)ImageResources.aqy();
+		this.supportPageMenuItem.Name = StringResolver.ResolveString(1740115461);
+		this.supportPageMenuItem.Size = new System.Drawing.Size(180, 22);
+		this.supportPageMenuItem.Text = StringResolver.ResolveString(1740115472);
+		this.supportPageMenuItem.Click += new System.EventHandler(this.OnOpenSupportPageClick);
 		this.toolMenuItem33.Name = StringResolver.ResolveString(1740115558);
 		this.toolMenuItem33.Size = new System.Drawing.Size(180, 22);
 		this.toolMenuItem33.Text = StringResolver.ResolveString(1740115525);
 		this.toolMenuItem33.Click += new System.EventHandler(this.OnSynchroniseClick);
-		this.toolMenuItem17.Image = (System.Drawing.Image)ImageResources.aqo();
-		this.toolMenuItem17.Name = StringResolver.ResolveString(1740115538);
-		this.toolMenuItem17.Size = new System.Drawing.Size(180, 22);
-		this.toolMenuItem17.Text = StringResolver.ResolveString(1740115901);
-		this.toolMenuItem17.Click += new System.EventHandler(this.OnOpenBrowserClick);
+		this.websiteMenuItem.Image = (System.Drawing.Image)ImageResources.aqo();
+		this.websiteMenuItem.Name = StringResolver.ResolveString(1740115538);
+		this.websiteMenuItem.Size = new System.Drawing.Size(180, 22);
+		this.websiteMenuItem.Text = StringResolver.ResolveString(1740115901);
+		this.websiteMenuItem.Click += new System.EventHandler(this.OnOpenWebsiteClick);
 		this.toggleHelpMenuItem.Name = StringResolver.ResolveString(1740115847);
 		this.toggleHelpMenuItem.Size = new System.Drawing.Size(180, 22);
 		this.toggleHelpMenuItem.Text = StringResolver.ResolveString(1740115949);
 		this.toggleHelpMenuItem.Click += new System.EventHandler(this.OnToggleHelpClick);
 		this.toolMenuItem29.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.toolMenuItem30,
-			this.toolMenuItem31
+			this.forumMenuItem,
+			this.documentationMenuItem
 		});
 		this.toolMenuItem29.Name = StringResolver.ResolveString(1740115960);
 		this.toolMenuItem29.Size = new System.Drawing.Size(180, 22);
 		this.toolMenuItem29.Text = StringResolver.ResolveString(1740115933);
-		this.toolMenuItem30.Name = StringResolver.ResolveString(1740115753);
-		this.toolMenuItem30.Size = new System.Drawing.Size(180, 22);
-		this.toolMenuItem30.Text = StringResolver.ResolveString(1740115720);
-		this.toolMenuItem30.Click += new System.EventHandler(this.OnOpenForumClick);
-		this.toolMenuItem31.Name = StringResolver.ResolveString(1740115728);
-		this.toolMenuItem31.Size = new System.Drawing.Size(180, 22);
-		this.toolMenuItem31.Text = StringResolver.ResolveString(1740115782);
-		this.toolMenuItem31.Click += new System.EventHandler(this.OnOpenDocumentationClick);
+		this.forumMenuItem.Name = StringResolver.ResolveString(1740115753);
+		this.forumMenuItem.Size = new System.Drawing.Size(180, 22);
+		this.forumMenuItem.Text = StringResolver.ResolveString(1740115720);
+		this.forumMenuItem.Click += new System.EventHandler(this.OnOpenForumClick);
+		this.documentationMenuItem.Name = StringResolver.ResolveString(1740115728);
+		this.documentationMenuItem.Size = new System.Drawing.Size(180, 22);
+		this.documentationMenuItem.Text = StringResolver.ResolveString(1740115782);
+		this.documentationMenuItem.Click += new System.EventHandler(this.OnOpenDocumentationClick);
 		this.toolMenuItem32.Name = StringResolver.ResolveString(1740115109);
 		this.toolMenuItem32.Size = new System.Drawing.Size(180, 22);
 		this.toolMenuItem32.Text = StringResolver.ResolveString(1740115077);
 		this.toolMenuItem32.Click += new System.EventHandler(this.OnLicensingClick);
-		this.toolMenuItem4.Image = (System.Drawing.Image)ImageResources.bfs();
-		this.toolMenuItem4.Name = StringResolver.ResolveString(1740115182);
-		this.toolMenuItem4.Size = new System.Drawing.Size(180, 22);
-		this.toolMenuItem4.Text = StringResolver.ResolveString(1740115195);
-		this.toolMenuItem4.Click += new System.EventHandler(this.OnAboutClicked);
+		this.aboutMenuItem.Image = (System.Drawing.Image)ImageResources.bfs();
+		this.aboutMenuItem.Name = StringResolver.ResolveString(1740115182);
+		this.aboutMenuItem.Size = new System.Drawing.Size(180, 22);
+		this.aboutMenuItem.Text = StringResolver.ResolveString(1740115195);
+		this.aboutMenuItem.Click += new System.EventHandler(this.OnAboutClicked);
 		this.ItemList.AllowColumnReorder = true;
 		this.ItemList.AllowDrop = true;
 		this.ItemList.AllowRowReorder = true;
@@ -547,8 +547,8 @@ public sealed partial class MainForm : WForm {
 		this.ItemList.WRememberSort = true;
 		this.ItemList.WSortColumn = 0;
 		this.ItemList.WSorting = System.Windows.Forms.SortOrder.None;
-		this.ItemList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnColumnReorderedVd);
-		this.ItemList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnColumnWidthChangedVd);
+		this.ItemList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnItemListColumnReordered);
+		this.ItemList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnItemListColumnWidthChanged);
 		this.ItemList.SelectedIndexChanged += new System.EventHandler(this.OnTopListSelectionChanged);
 		this.ItemList.DoubleClick += new System.EventHandler(this.OnItemListDoubleClick);
 		this.mainListColumn1.Text = StringResolver.ResolveString(1740124012);
@@ -557,7 +557,7 @@ public sealed partial class MainForm : WForm {
 		this.mainListColumn3.Width = 250;
 		this.contextMenuA.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.contextItem1,
+			this.refreshItemsMenuItem,
 			this.ViewItemMenu,
 			this.OpenItemMenu,
 			this.contextSeparator10,
@@ -566,19 +566,19 @@ public sealed partial class MainForm : WForm {
 			this.contextSeparator11,
 			this.onDateMenuItem,
 			this.fromDateMenuItem,
-			this.contextItem45,
+			this.untilDateMenuItem,
 			this.contextSeparator12,
 			this.contextSeparator2,
-			this.contextItem4
+			this.itemBatchMenuItem
 		});
 		this.contextMenuA.Name = StringResolver.ResolveString(1740115053);
 		this.contextMenuA.ShowCheckMargin = true;
 		this.contextMenuA.ShowImageMargin = false;
 		this.contextMenuA.Size = new System.Drawing.Size(338, 210);
-		this.contextItem1.Name = StringResolver.ResolveString(1740115067);
-		this.contextItem1.Size = new System.Drawing.Size(337, 22);
-		this.contextItem1.Text = StringResolver.ResolveString(1740115014);
-		this.contextItem1.Click += new System.EventHandler(this.OnContextItem1Click);
+		this.refreshItemsMenuItem.Name = StringResolver.ResolveString(1740115067);
+		this.refreshItemsMenuItem.Size = new System.Drawing.Size(337, 22);
+		this.refreshItemsMenuItem.Text = StringResolver.ResolveString(1740115014);
+		this.refreshItemsMenuItem.Click += new System.EventHandler(this.OnRefreshItemsMenuItemClick);
 		this.ViewItemMenu.Enabled = false;
 		this.ViewItemMenu.Name = StringResolver.ResolveString(1740115027);
 		this.ViewItemMenu.Size = new System.Drawing.Size(337, 22);
@@ -610,43 +610,43 @@ public sealed partial class MainForm : WForm {
 		this.fromDateMenuItem.Size = new System.Drawing.Size(337, 22);
 		this.fromDateMenuItem.Text = StringResolver.ResolveString(1740114590);
 		this.fromDateMenuItem.Click += new System.EventHandler(this.OnFilterFromClick);
-		this.contextItem45.Name = StringResolver.ResolveString(1740114627);
-		this.contextItem45.Size = new System.Drawing.Size(337, 22);
-		this.contextItem45.Text = StringResolver.ResolveString(1740114468);
-		this.contextItem45.Click += new System.EventHandler(this.OnFilterUntilClick);
+		this.untilDateMenuItem.Name = StringResolver.ResolveString(1740114627);
+		this.untilDateMenuItem.Size = new System.Drawing.Size(337, 22);
+		this.untilDateMenuItem.Text = StringResolver.ResolveString(1740114468);
+		this.untilDateMenuItem.Click += new System.EventHandler(this.OnFilterUntilClick);
 		this.contextSeparator12.Name = StringResolver.ResolveString(1740114454);
 		this.contextSeparator12.Size = new System.Drawing.Size(334, 6);
 		this.contextSeparator2.Name = StringResolver.ResolveString(1740114555);
 		this.contextSeparator2.Size = new System.Drawing.Size(334, 6);
-		this.contextItem4.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.itemBatchMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.contextItem5,
-			this.contextItem6,
-			this.contextItem7,
+			this.itemBatchOpenMenuItem,
+			this.itemBatchClosedMenuItem,
+			this.itemBatchAllMenuItem,
 			this.contextSeparator3,
-			this.contextItem8
+			this.itemDocumentMenuItem
 		});
-		this.contextItem4.Name = StringResolver.ResolveString(1740114525);
-		this.contextItem4.Size = new System.Drawing.Size(337, 22);
-		this.contextItem4.Text = StringResolver.ResolveString(1740114862);
-		this.contextItem5.Name = StringResolver.ResolveString(1740114878);
-		this.contextItem5.Size = new System.Drawing.Size(204, 22);
-		this.contextItem5.Text = StringResolver.ResolveString(1740114844);
-		this.contextItem5.Click += new System.EventHandler(this.OnProcessKindTwoModeOne);
-		this.contextItem6.Name = StringResolver.ResolveString(1740114921);
-		this.contextItem6.Size = new System.Drawing.Size(204, 22);
-		this.contextItem6.Text = StringResolver.ResolveString(1740114891);
-		this.contextItem6.Click += new System.EventHandler(this.OnProcessKindTwoModeTwo);
-		this.contextItem7.Name = StringResolver.ResolveString(1740114899);
-		this.contextItem7.Size = new System.Drawing.Size(204, 22);
-		this.contextItem7.Text = StringResolver.ResolveString(1740114743);
-		this.contextItem7.Click += new System.EventHandler(this.OnProcessKindTwoModeThree);
+		this.itemBatchMenuItem.Name = StringResolver.ResolveString(1740114525);
+		this.itemBatchMenuItem.Size = new System.Drawing.Size(337, 22);
+		this.itemBatchMenuItem.Text = StringResolver.ResolveString(1740114862);
+		this.itemBatchOpenMenuItem.Name = StringResolver.ResolveString(1740114878);
+		this.itemBatchOpenMenuItem.Size = new System.Drawing.Size(204, 22);
+		this.itemBatchOpenMenuItem.Text = StringResolver.ResolveString(1740114844);
+		this.itemBatchOpenMenuItem.Click += new System.EventHandler(this.OnItemBatchOpenClicked);
+		this.itemBatchClosedMenuItem.Name = StringResolver.ResolveString(1740114921);
+		this.itemBatchClosedMenuItem.Size = new System.Drawing.Size(204, 22);
+		this.itemBatchClosedMenuItem.Text = StringResolver.ResolveString(1740114891);
+		this.itemBatchClosedMenuItem.Click += new System.EventHandler(this.OnItemBatchClosedClicked);
+		this.itemBatchAllMenuItem.Name = StringResolver.ResolveString(1740114899);
+		this.itemBatchAllMenuItem.Size = new System.Drawing.Size(204, 22);
+		this.itemBatchAllMenuItem.Text = StringResolver.ResolveString(1740114743);
+		this.itemBatchAllMenuItem.Click += new System.EventHandler(this.OnItemBatchAllClicked);
 		this.contextSeparator3.Name = StringResolver.ResolveString(1740114694);
 		this.contextSeparator3.Size = new System.Drawing.Size(201, 6);
-		this.contextItem8.Name = StringResolver.ResolveString(1740114792);
-		this.contextItem8.Size = new System.Drawing.Size(204, 22);
-		this.contextItem8.Text = StringResolver.ResolveString(1740114802);
-		this.contextItem8.Click += new System.EventHandler(this.OnShowReportBClicked);
+		this.itemDocumentMenuItem.Name = StringResolver.ResolveString(1740114792);
+		this.itemDocumentMenuItem.Size = new System.Drawing.Size(204, 22);
+		this.itemDocumentMenuItem.Text = StringResolver.ResolveString(1740114802);
+		this.itemDocumentMenuItem.Click += new System.EventHandler(this.OnShowItemDocumentClicked);
 		this.fileMenu.Index = 2;
 		this.fileMenu.Text = StringResolver.ResolveString(1740114093);
 		this.fileMenu.Visible = false;
@@ -684,12 +684,12 @@ public sealed partial class MainForm : WForm {
 			this.EditMenu,
 			this.DeleteMenu,
 			this.contextSeparator4,
-			this.contextItem13,
-			this.contextItem14,
+			this.statusFilterMenuItem,
+			this.onlyStatusMenuItem,
 			this.contextSeparator5,
 			this.CopyMenu,
-			this.toolMenuItem24,
-			this.DuplicateMenu,
+			this.showStatusThreeMenuItem,
+			this.recordBatchMenuItem,
 			this.contextSeparator6,
 			this.contextItem16
 		});
@@ -718,114 +718,114 @@ public sealed partial class MainForm : WForm {
 		this.DeleteMenu.Click += new System.EventHandler(this.DeleteRecord);
 		this.contextSeparator4.Name = StringResolver.ResolveString(1740114018);
 		this.contextSeparator4.Size = new System.Drawing.Size(235, 6);
-		this.contextItem13.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.statusFilterMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.contextItem17,
+			this.coreStatusesMenuItem,
 			this.contextSeparator7,
-			this.contextItem18,
-			this.contextItem19,
-			this.contextItem20,
-			this.contextItem21
+			this.statusOneMenuItem,
+			this.statusTwoMenuItem,
+			this.statusThreeMenuItem,
+			this.otherStatusesMenuItem
 		});
-		this.contextItem13.Name = StringResolver.ResolveString(1740113988);
-		this.contextItem13.Size = new System.Drawing.Size(238, 22);
-		this.contextItem13.Text = StringResolver.ResolveString(1740114062);
-		this.contextItem17.Name = StringResolver.ResolveString(1740114346);
-		this.contextItem17.Size = new System.Drawing.Size(195, 22);
-		this.contextItem17.Text = StringResolver.ResolveString(1740114359);
-		this.contextItem17.Click += new System.EventHandler(this.OnSelectCoreFilters);
+		this.statusFilterMenuItem.Name = StringResolver.ResolveString(1740113988);
+		this.statusFilterMenuItem.Size = new System.Drawing.Size(238, 22);
+		this.statusFilterMenuItem.Text = StringResolver.ResolveString(1740114062);
+		this.coreStatusesMenuItem.Name = StringResolver.ResolveString(1740114346);
+		this.coreStatusesMenuItem.Size = new System.Drawing.Size(195, 22);
+		this.coreStatusesMenuItem.Text = StringResolver.ResolveString(1740114359);
+		this.coreStatusesMenuItem.Click += new System.EventHandler(this.OnSelectCoreFilters);
 		this.contextSeparator7.Name = StringResolver.ResolveString(1740114321);
 		this.contextSeparator7.Size = new System.Drawing.Size(192, 6);
-		this.contextItem18.Checked = true;
-		this.contextItem18.CheckState = System.Windows.Forms.CheckState.Checked;
-		this.contextItem18.Name = StringResolver.ResolveString(1740114426);
-		this.contextItem18.Size = new System.Drawing.Size(195, 22);
-		this.contextItem18.Text = StringResolver.ResolveString(1740114373);
-		this.contextItem18.Click += new System.EventHandler(this.OnToggleFilterOne);
-		this.contextItem19.Checked = true;
-		this.contextItem19.CheckState = System.Windows.Forms.CheckState.Checked;
-		this.contextItem19.Name = StringResolver.ResolveString(1740114398);
-		this.contextItem19.Size = new System.Drawing.Size(195, 22);
-		this.contextItem19.Text = StringResolver.ResolveString(1740114218);
-		this.contextItem19.Click += new System.EventHandler(this.OnToggleFilterTwo);
-		this.contextItem20.Checked = true;
-		this.contextItem20.CheckState = System.Windows.Forms.CheckState.Checked;
-		this.contextItem20.Name = StringResolver.ResolveString(1740114232);
-		this.contextItem20.Size = new System.Drawing.Size(195, 22);
-		this.contextItem20.Text = StringResolver.ResolveString(1740114204);
-		this.contextItem20.Click += new System.EventHandler(this.OnToggleFilterThree);
-		this.contextItem21.Name = StringResolver.ResolveString(1740114276);
-		this.contextItem21.Size = new System.Drawing.Size(195, 22);
-		this.contextItem21.Text = StringResolver.ResolveString(1740114291);
-		this.contextItem21.Click += new System.EventHandler(this.OnToggleFilterFour);
-		this.contextItem14.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.statusOneMenuItem.Checked = true;
+		this.statusOneMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+		this.statusOneMenuItem.Name = StringResolver.ResolveString(1740114426);
+		this.statusOneMenuItem.Size = new System.Drawing.Size(195, 22);
+		this.statusOneMenuItem.Text = StringResolver.ResolveString(1740114373);
+		this.statusOneMenuItem.Click += new System.EventHandler(this.OnToggleFilterOne);
+		this.statusTwoMenuItem.Checked = true;
+		this.statusTwoMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+		this.statusTwoMenuItem.Name = StringResolver.ResolveString(1740114398);
+		this.statusTwoMenuItem.Size = new System.Drawing.Size(195, 22);
+		this.statusTwoMenuItem.Text = StringResolver.ResolveString(1740114218);
+		this.statusTwoMenuItem.Click += new System.EventHandler(this.OnToggleFilterTwo);
+		this.statusThreeMenuItem.Checked = true;
+		this.statusThreeMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+		this.statusThreeMenuItem.Name = StringResolver.ResolveString(1740114232);
+		this.statusThreeMenuItem.Size = new System.Drawing.Size(195, 22);
+		this.statusThreeMenuItem.Text = StringResolver.ResolveString(1740114204);
+		this.statusThreeMenuItem.Click += new System.EventHandler(this.OnToggleFilterThree);
+		this.otherStatusesMenuItem.Name = StringResolver.ResolveString(1740114276);
+		this.otherStatusesMenuItem.Size = new System.Drawing.Size(195, 22);
+		this.otherStatusesMenuItem.Text = StringResolver.ResolveString(1740114291);
+		this.otherStatusesMenuItem.Click += new System.EventHandler(this.OnToggleFilterFour);
+		this.onlyStatusMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.contextItem22,
-			this.contextItem23,
-			this.contextItem24,
-			this.contextItem25
+			this.onlyStatusOneMenuItem,
+			this.onlyStatusTwoMenuItem,
+			this.onlyStatusThreeMenuItem,
+			this.onlyOtherStatusesMenuItem
 		});
-		this.contextItem14.Name = StringResolver.ResolveString(1740114240);
-		this.contextItem14.Size = new System.Drawing.Size(238, 22);
-		this.contextItem14.Text = StringResolver.ResolveString(1740113568);
-		this.contextItem22.Name = StringResolver.ResolveString(1740113548);
-		this.contextItem22.Size = new System.Drawing.Size(160, 22);
-		this.contextItem22.Text = StringResolver.ResolveString(1740114373);
-		this.contextItem22.Click += new System.EventHandler(this.OnOnlyFilterOne);
-		this.contextItem23.Name = StringResolver.ResolveString(1740113563);
-		this.contextItem23.Size = new System.Drawing.Size(160, 22);
-		this.contextItem23.Text = StringResolver.ResolveString(1740114218);
-		this.contextItem23.Click += new System.EventHandler(this.OnOnlyFilterTwo);
-		this.contextItem24.Name = StringResolver.ResolveString(1740113635);
-		this.contextItem24.Size = new System.Drawing.Size(160, 22);
-		this.contextItem24.Text = StringResolver.ResolveString(1740114204);
-		this.contextItem24.Click += new System.EventHandler(this.OnOnlyFilterThree);
-		this.contextItem25.Name = StringResolver.ResolveString(1740113603);
-		this.contextItem25.Size = new System.Drawing.Size(160, 22);
-		this.contextItem25.Text = StringResolver.ResolveString(1740114291);
-		this.contextItem25.Click += new System.EventHandler(this.OnOnlyFilterFour);
+		this.onlyStatusMenuItem.Name = StringResolver.ResolveString(1740114240);
+		this.onlyStatusMenuItem.Size = new System.Drawing.Size(238, 22);
+		this.onlyStatusMenuItem.Text = StringResolver.ResolveString(1740113568);
+		this.onlyStatusOneMenuItem.Name = StringResolver.ResolveString(1740113548);
+		this.onlyStatusOneMenuItem.Size = new System.Drawing.Size(160, 22);
+		this.onlyStatusOneMenuItem.Text = StringResolver.ResolveString(1740114373);
+		this.onlyStatusOneMenuItem.Click += new System.EventHandler(this.OnOnlyFilterOne);
+		this.onlyStatusTwoMenuItem.Name = StringResolver.ResolveString(1740113563);
+		this.onlyStatusTwoMenuItem.Size = new System.Drawing.Size(160, 22);
+		this.onlyStatusTwoMenuItem.Text = StringResolver.ResolveString(1740114218);
+		this.onlyStatusTwoMenuItem.Click += new System.EventHandler(this.OnOnlyFilterTwo);
+		this.onlyStatusThreeMenuItem.Name = StringResolver.ResolveString(1740113635);
+		this.onlyStatusThreeMenuItem.Size = new System.Drawing.Size(160, 22);
+		this.onlyStatusThreeMenuItem.Text = StringResolver.ResolveString(1740114204);
+		this.onlyStatusThreeMenuItem.Click += new System.EventHandler(this.OnOnlyFilterThree);
+		this.onlyOtherStatusesMenuItem.Name = StringResolver.ResolveString(1740113603);
+		this.onlyOtherStatusesMenuItem.Size = new System.Drawing.Size(160, 22);
+		this.onlyOtherStatusesMenuItem.Text = StringResolver.ResolveString(1740114291);
+		this.onlyOtherStatusesMenuItem.Click += new System.EventHandler(this.OnOnlyFilterFour);
 		this.contextSeparator5.Name = StringResolver.ResolveString(1740113450);
 		this.contextSeparator5.Size = new System.Drawing.Size(235, 6);
 		this.CopyMenu.Name = StringResolver.ResolveString(1740113420);
 		this.CopyMenu.Size = new System.Drawing.Size(238, 22);
 		this.CopyMenu.Text = StringResolver.ResolveString(1740113508);
 		this.CopyMenu.Click += new System.EventHandler(this.OnDeleteSelectedClick);
-		this.toolMenuItem24.Name = StringResolver.ResolveString(1740113496);
-		this.toolMenuItem24.Size = new System.Drawing.Size(238, 22);
-		this.toolMenuItem24.Text = StringResolver.ResolveString(1740113842);
-		this.toolMenuItem24.Click += new System.EventHandler(this.OnRefreshClick);
-		this.DuplicateMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.showStatusThreeMenuItem.Name = StringResolver.ResolveString(1740113496);
+		this.showStatusThreeMenuItem.Size = new System.Drawing.Size(238, 22);
+		this.showStatusThreeMenuItem.Text = StringResolver.ResolveString(1740113842);
+		this.showStatusThreeMenuItem.Click += new System.EventHandler(this.OnShowStatusThreeClick);
+		this.recordBatchMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
-			this.contextItem26,
-			this.contextItem27,
+			this.recordBatchOpenMenuItem,
+			this.recordBatchClosedMenuItem,
 			this.contextSeparator8,
-			this.contextItem28,
+			this.recordBatchAllMenuItem,
 			this.contextSeparator9,
-			this.contextItem29
+			this.recordDocumentMenuItem
 		});
-		this.DuplicateMenu.Name = StringResolver.ResolveString(1740113891);
-		this.DuplicateMenu.Size = new System.Drawing.Size(238, 22);
-		this.DuplicateMenu.Text = StringResolver.ResolveString(1740113856);
-		this.contextItem26.Name = StringResolver.ResolveString(1740113878);
-		this.contextItem26.Size = new System.Drawing.Size(169, 22);
-		this.contextItem26.Text = StringResolver.ResolveString(1740113722);
-		this.contextItem26.Click += new System.EventHandler(this.OnProcessModeOneClicked);
-		this.contextItem27.Name = StringResolver.ResolveString(1740113671);
-		this.contextItem27.Size = new System.Drawing.Size(169, 22);
-		this.contextItem27.Text = StringResolver.ResolveString(1740114891);
-		this.contextItem27.Click += new System.EventHandler(this.OnProcessModeTwoClicked);
+		this.recordBatchMenuItem.Name = StringResolver.ResolveString(1740113891);
+		this.recordBatchMenuItem.Size = new System.Drawing.Size(238, 22);
+		this.recordBatchMenuItem.Text = StringResolver.ResolveString(1740113856);
+		this.recordBatchOpenMenuItem.Name = StringResolver.ResolveString(1740113878);
+		this.recordBatchOpenMenuItem.Size = new System.Drawing.Size(169, 22);
+		this.recordBatchOpenMenuItem.Text = StringResolver.ResolveString(1740113722);
+		this.recordBatchOpenMenuItem.Click += new System.EventHandler(this.OnRecordBatchOpenClicked);
+		this.recordBatchClosedMenuItem.Name = StringResolver.ResolveString(1740113671);
+		this.recordBatchClosedMenuItem.Size = new System.Drawing.Size(169, 22);
+		this.recordBatchClosedMenuItem.Text = StringResolver.ResolveString(1740114891);
+		this.recordBatchClosedMenuItem.Click += new System.EventHandler(this.OnRecordBatchClosedClicked);
 		this.contextSeparator8.Name = StringResolver.ResolveString(1740113767);
 		this.contextSeparator8.Size = new System.Drawing.Size(166, 6);
-		this.contextItem28.Name = StringResolver.ResolveString(1740113736);
-		this.contextItem28.Size = new System.Drawing.Size(169, 22);
-		this.contextItem28.Text = StringResolver.ResolveString(1740113746);
-		this.contextItem28.Click += new System.EventHandler(this.OnProcessModeThreeClicked);
+		this.recordBatchAllMenuItem.Name = StringResolver.ResolveString(1740113736);
+		this.recordBatchAllMenuItem.Size = new System.Drawing.Size(169, 22);
+		this.recordBatchAllMenuItem.Text = StringResolver.ResolveString(1740113746);
+		this.recordBatchAllMenuItem.Click += new System.EventHandler(this.OnRecordBatchAllClicked);
 		this.contextSeparator9.Name = StringResolver.ResolveString(1740113085);
 		this.contextSeparator9.Size = new System.Drawing.Size(166, 6);
-		this.contextItem29.Name = StringResolver.ResolveString(1740113030);
-		this.contextItem29.Size = new System.Drawing.Size(169, 22);
-		this.contextItem29.Text = StringResolver.ResolveString(1740113130);
-		this.contextItem29.Click += new System.EventHandler(this.OnShowReportAClicked);
+		this.recordDocumentMenuItem.Name = StringResolver.ResolveString(1740113030);
+		this.recordDocumentMenuItem.Size = new System.Drawing.Size(169, 22);
+		this.recordDocumentMenuItem.Text = StringResolver.ResolveString(1740113130);
+		this.recordDocumentMenuItem.Click += new System.EventHandler(this.OnShowRecordDocumentClicked);
 		this.contextSeparator6.Name = StringResolver.ResolveString(1740113100);
 		this.contextSeparator6.Size = new System.Drawing.Size(235, 6);
 		this.contextSeparator6.Visible = false;
@@ -1013,7 +1013,7 @@ public sealed partial class MainForm : WForm {
 		this.searchTextBox.Size = new System.Drawing.Size(128, 20);
 		this.searchTextBox.TabIndex = 1;
 		this.helpToolTip.SetToolTip(this.searchTextBox, StringResolver.ResolveString(1740112805));
-		this.searchTextBox.TextChanged += new System.EventHandler(this.OnEnableXeClicked);
+		this.searchTextBox.TextChanged += new System.EventHandler(this.OnSearchTextBoxTextChanged);
 		this.listColumn5.Text = StringResolver.ResolveString(1740112776);
 		this.listColumn5.Width = 50;
 		this.listColumn6.Text = StringResolver.ResolveString(1740112799);
@@ -1460,8 +1460,8 @@ public sealed partial class MainForm : WForm {
 		this.MainList.WRememberSort = true;
 		this.MainList.WSortColumn = 0;
 		this.MainList.WSorting = System.Windows.Forms.SortOrder.None;
-		this.MainList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnColumnReorderedAck);
-		this.MainList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnColumnWidthChangedAck);
+		this.MainList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnMainListColumnReordered);
+		this.MainList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnMainListColumnWidthChanged);
 		this.MainList.SelectedIndexChanged += new System.EventHandler(this.OnActivitySelectionChanged);
 		this.MainList.DoubleClick += new System.EventHandler(this.EditSelectedRecord);
 		this.summaryColumn1.Text = StringResolver.ResolveString(1740114077);
@@ -1536,9 +1536,9 @@ public sealed partial class MainForm : WForm {
 		this.DetailList.WRememberSort = true;
 		this.DetailList.WSortColumn = 0;
 		this.DetailList.WSorting = System.Windows.Forms.SortOrder.None;
-		this.DetailList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnColumnReorderedAdc);
-		this.DetailList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnColumnWidthChangedAdc);
-		this.DetailList.SelectedIndexChanged += new System.EventHandler(this.OnAddItemClick);
+		this.DetailList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnDetailListColumnReordered);
+		this.DetailList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnDetailListColumnWidthChanged);
+		this.DetailList.SelectedIndexChanged += new System.EventHandler(this.OnDetailListSelectionChanged);
 		this.DetailList.Click += new System.EventHandler(this.UpdateDetailMenus);
 		this.DetailList.DoubleClick += new System.EventHandler(this.EditDetailFromMenu);
 		this.firstColumn1.Text = StringResolver.ResolveString(1740112799);
@@ -1601,9 +1601,9 @@ public sealed partial class MainForm : WForm {
 		this.AuxList.WRememberSort = true;
 		this.AuxList.WSortColumn = 0;
 		this.AuxList.WSorting = System.Windows.Forms.SortOrder.None;
-		this.AuxList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnColumnReorderedAdk);
-		this.AuxList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnColumnWidthChangedAdk);
-		this.AuxList.SelectedIndexChanged += new System.EventHandler(this.OnEditItemClick);
+		this.AuxList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnAuxListColumnReordered);
+		this.AuxList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnAuxListColumnWidthChanged);
+		this.AuxList.SelectedIndexChanged += new System.EventHandler(this.OnAuxListSelectionChanged);
 		this.AuxList.Click += new System.EventHandler(this.UpdateAuxMenus);
 		this.AuxList.DoubleClick += new System.EventHandler(this.OnEditLineActivated);
 		this.secondColumn1.Text = StringResolver.ResolveString(1740142944);
@@ -1680,9 +1680,9 @@ public sealed partial class MainForm : WForm {
 		this.SecondaryList.WRememberSort = true;
 		this.SecondaryList.WSortColumn = 0;
 		this.SecondaryList.WSorting = System.Windows.Forms.SortOrder.None;
-		this.SecondaryList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnColumnReorderedAdu);
-		this.SecondaryList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnColumnWidthChangedAdu);
-		this.SecondaryList.SelectedIndexChanged += new System.EventHandler(this.OnDeleteItemClick);
+		this.SecondaryList.ColumnReordered += new System.Windows.Forms.ColumnReorderedEventHandler(this.OnSecondaryListColumnReordered);
+		this.SecondaryList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnSecondaryListColumnWidthChanged);
+		this.SecondaryList.SelectedIndexChanged += new System.EventHandler(this.OnSecondaryListSelectionChanged);
 		this.SecondaryList.Click += new System.EventHandler(this.UpdateSecondaryMenus);
 		this.SecondaryList.DoubleClick += new System.EventHandler(this.OnAdjustmentActivated);
 		this.thirdColumn1.Text = StringResolver.ResolveString(1740112799);
@@ -1878,7 +1878,7 @@ public sealed partial class MainForm : WForm {
 		this.EntryList.WSortColumn = 0;
 		this.EntryList.WSorting = System.Windows.Forms.SortOrder.None;
 		this.EntryList.ColumnWidthChanged += new System.Windows.Forms.ColumnWidthChangedEventHandler(this.OnNotesColumnResized);
-		this.EntryList.SelectedIndexChanged += new System.EventHandler(this.OnRefreshDetailsClick);
+		this.EntryList.SelectedIndexChanged += new System.EventHandler(this.OnEntryListSelectionChanged);
 		this.EntryList.DoubleClick += new System.EventHandler(this.OnNotesItemDoubleClick);
 		this.nestedColumn1.Text = StringResolver.ResolveString(1740112799);
 		this.nestedColumn1.Width = 75;
@@ -1900,7 +1900,7 @@ public sealed partial class MainForm : WForm {
 		this.nestedTextBox.Size = new System.Drawing.Size(159, 20);
 		this.nestedTextBox.TabIndex = 71;
 		this.nestedTextBox.Visible = false;
-		this.nestedTextBox.TextChanged += new System.EventHandler(this.OnRefreshNotesClick);
+		this.nestedTextBox.TextChanged += new System.EventHandler(this.OnNestedTextBoxTextChanged);
 		this.nestedLabel3.Location = new System.Drawing.Point(551, 5);
 		this.nestedLabel3.Name = StringResolver.ResolveString(1740142066);
 		this.nestedLabel3.Size = new System.Drawing.Size(32, 15);
@@ -1976,8 +1976,8 @@ public sealed partial class MainForm : WForm {
 		this.contextMenuG.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.attachMenuItem,
-			this.contextItem43,
-			this.contextItem44
+			this.openActivityMenuItem,
+			this.showAttachmentMenuItem
 		});
 		this.contextMenuG.Name = StringResolver.ResolveString(1740141237);
 		this.contextMenuG.Size = new System.Drawing.Size(189, 70);
@@ -1986,16 +1986,16 @@ public sealed partial class MainForm : WForm {
 		this.attachMenuItem.Text = StringResolver.ResolveString(1740141281);
 		this.attachMenuItem.Visible = false;
 		this.attachMenuItem.Click += new System.EventHandler(this.OnAttachmentItemDoubleClick);
-		this.contextItem43.Name = StringResolver.ResolveString(1740141298);
-		this.contextItem43.Size = new System.Drawing.Size(188, 22);
-		this.contextItem43.Text = StringResolver.ResolveString(1740141270);
-		this.contextItem43.Visible = false;
-		this.contextItem43.Click += new System.EventHandler(this.OnOpenAttachedActivityClick);
-		this.contextItem44.Name = StringResolver.ResolveString(1740141111);
-		this.contextItem44.Size = new System.Drawing.Size(188, 22);
-		this.contextItem44.Text = StringResolver.ResolveString(1740141074);
-		this.contextItem44.Visible = false;
-		this.contextItem44.Click += new System.EventHandler(this.OnShowAttachmentClick);
+		this.openActivityMenuItem.Name = StringResolver.ResolveString(1740141298);
+		this.openActivityMenuItem.Size = new System.Drawing.Size(188, 22);
+		this.openActivityMenuItem.Text = StringResolver.ResolveString(1740141270);
+		this.openActivityMenuItem.Visible = false;
+		this.openActivityMenuItem.Click += new System.EventHandler(this.OnOpenAttachedActivityClick);
+		this.showAttachmentMenuItem.Name = StringResolver.ResolveString(1740141111);
+		this.showAttachmentMenuItem.Size = new System.Drawing.Size(188, 22);
+		this.showAttachmentMenuItem.Text = StringResolver.ResolveString(1740141074);
+		this.showAttachmentMenuItem.Visible = false;
+		this.showAttachmentMenuItem.Click += new System.EventHandler(this.OnShowAttachmentClick);
 		this.fourthPanel.Controls.Add(this.attachmentEntryBox);
 		this.fourthPanel.Controls.Add(this.attachmentStatusLabel);
 		this.fourthPanel.Controls.Add(this.fourthLabel2);
@@ -2009,7 +2009,7 @@ public sealed partial class MainForm : WForm {
 		this.attachmentEntryBox.Size = new System.Drawing.Size(159, 20);
 		this.attachmentEntryBox.TabIndex = 71;
 		this.attachmentEntryBox.Visible = false;
-		this.attachmentEntryBox.TextChanged += new System.EventHandler(this.OnSaveNoteClick);
+		this.attachmentEntryBox.TextChanged += new System.EventHandler(this.OnAttachmentEntryBoxTextChanged);
 		this.attachmentStatusLabel.Location = new System.Drawing.Point(551, 5);
 		this.attachmentStatusLabel.Name = StringResolver.ResolveString(1740141479);
 		this.attachmentStatusLabel.Size = new System.Drawing.Size(32, 15);

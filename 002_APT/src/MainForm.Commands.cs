@@ -76,8 +76,7 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         int index = AuxList.SelectedItems[0].Index;
         RecordListForm recordListForm = new RecordListForm(false, WDatabaseOptions.sqlConAldaTor.ConnectionString, Convert.ToInt32(AuxList.Items[index].SubItems[6].Text), AuxList.Items[index].SubItems[0].Text, Convert.ToInt32(AuxList.Items[index].SubItems[1].Text), monthlyAmounts[(int)AuxList.Items[index].Tag], yearlyAmounts[(int)AuxList.Items[index].Tag], Convert.ToInt32(AuxList.Items[index].SubItems[5].Text));
-        DialogResult d = recordListForm.ShowDialog();
-        if (d == DialogResult.OK)
+        if (recordListForm.ShowDialog() == DialogResult.OK)
         {
             LoadLines();
             RefreshDisplay();
@@ -99,8 +98,7 @@ public sealed partial class MainForm : AldaTor.WForm
         entryEditor.recordTitle = MainList.Items[index].SubItems[0].Text;
         entryEditor.detailsText = MainList.Items[index].SubItems[MainList.Columns.Count - 1].Text;
         entryEditor.headerText = MainList.Items[index].SubItems[MainList.Columns.Count + 1].Text;
-        DialogResult dr = entryEditor.ShowDialog();
-        if (dr == DialogResult.OK)
+        if (entryEditor.ShowDialog() == DialogResult.OK)
         {
             ReloadSecondaryItems();
         }
@@ -117,8 +115,8 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void SetCoreFiltersOn()
     {
-        contextItem18.Checked = contextItem19.Checked = contextItem20.Checked = true;
-        contextItem21.Checked = false;
+        statusOneMenuItem.Checked = statusTwoMenuItem.Checked = statusThreeMenuItem.Checked = true;
+        otherStatusesMenuItem.Checked = false;
         ReloadItemList();
     }
     void OnSelectCoreFilters(object sender, EventArgs e)
@@ -127,45 +125,45 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnSelectAllFilters(object sender, EventArgs e)
     {
-        contextItem18.Checked = contextItem19.Checked = contextItem20.Checked = contextItem21.Checked = true;
+        statusOneMenuItem.Checked = statusTwoMenuItem.Checked = statusThreeMenuItem.Checked = otherStatusesMenuItem.Checked = true;
         ReloadItemList();
     }
     void OnToggleFilterOne(object sender, EventArgs e)
     {
-        contextItem18.Checked = !contextItem18.Checked;
+        statusOneMenuItem.Checked = !statusOneMenuItem.Checked;
         ReloadItemList();
     }
     void OnToggleFilterTwo(object sender, EventArgs e)
     {
-        contextItem19.Checked = !contextItem19.Checked;
+        statusTwoMenuItem.Checked = !statusTwoMenuItem.Checked;
         ReloadItemList();
     }
     void OnToggleFilterThree(object sender, EventArgs e)
     {
-        contextItem20.Checked = !contextItem20.Checked;
+        statusThreeMenuItem.Checked = !statusThreeMenuItem.Checked;
         ReloadItemList();
     }
     void OnToggleFilterFour(object sender, EventArgs e)
     {
-        contextItem21.Checked = !contextItem21.Checked;
+        otherStatusesMenuItem.Checked = !otherStatusesMenuItem.Checked;
         ReloadItemList();
     }
     void OnOnlyFilterOne(object sender, EventArgs e)
     {
-        contextItem18.Checked = true;
-        contextItem19.Checked = contextItem20.Checked = contextItem21.Checked = false;
+        statusOneMenuItem.Checked = true;
+        statusTwoMenuItem.Checked = statusThreeMenuItem.Checked = otherStatusesMenuItem.Checked = false;
         ReloadItemList();
     }
     void OnOnlyFilterTwo(object sender, EventArgs e)
     {
-        contextItem19.Checked = true;
-        contextItem18.Checked = contextItem20.Checked = contextItem21.Checked = false;
+        statusTwoMenuItem.Checked = true;
+        statusOneMenuItem.Checked = statusThreeMenuItem.Checked = otherStatusesMenuItem.Checked = false;
         ReloadItemList();
     }
     void SelectOnlyFilterThree()
     {
-        contextItem20.Checked = true;
-        contextItem18.Checked = contextItem19.Checked = contextItem21.Checked = false;
+        statusThreeMenuItem.Checked = true;
+        statusOneMenuItem.Checked = statusTwoMenuItem.Checked = otherStatusesMenuItem.Checked = false;
         ReloadItemList();
     }
     void OnOnlyFilterThree(object sender, EventArgs e)
@@ -174,14 +172,14 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnOnlyFilterFour(object sender, EventArgs e)
     {
-        contextItem21.Checked = true;
-        contextItem18.Checked = contextItem19.Checked = contextItem20.Checked = false;
+        otherStatusesMenuItem.Checked = true;
+        statusOneMenuItem.Checked = statusTwoMenuItem.Checked = statusThreeMenuItem.Checked = false;
         ReloadItemList();
     }
     void OnPlaceholderClicked(object sender, EventArgs e)
     {
     }
-    void OnEnableXeClicked(object sender, EventArgs e)
+    void OnSearchTextBoxTextChanged(object sender, EventArgs e)
     {
         allFilterRadio.Checked = true;
         ApplyFilter();
@@ -215,7 +213,7 @@ public sealed partial class MainForm : AldaTor.WForm
                     {
                         if (versions.AppUpgradeRequired || versions.AppUpgradeRecommended)
                         {
-                            if (!isLoading)
+                            if (!isClosing)
                             {
                                 ExitApplication(true, true);
                                 return;
@@ -283,8 +281,7 @@ public sealed partial class MainForm : AldaTor.WForm
         entryEditor.recordTitle = MainList.Items[indexMain].SubItems[0].Text;
         entryEditor.detailsText = MainList.Items[indexMain].SubItems[MainList.Columns.Count - 1].Text;
         entryEditor.headerText = MainList.Items[indexMain].SubItems[MainList.Columns.Count + 1].Text;
-        DialogResult dr = entryEditor.ShowDialog();
-        if (dr == DialogResult.OK)
+        if (entryEditor.ShowDialog() == DialogResult.OK)
         {
             ReloadSecondaryItems();
         }
@@ -303,8 +300,7 @@ public sealed partial class MainForm : AldaTor.WForm
         int index = ItemList.SelectedItems[0].Index;
         DetailDialog detailDialog = new DetailDialog(false, WDatabaseOptions.sqlConAldaTor.ConnectionString, ItemList.Items[index].SubItems[ItemList.Columns.Count].Text, key, IsLocked);
         detailDialog.SetCaption(ItemList.Items[index].SubItems[0].Text);
-        DialogResult d = detailDialog.ShowDialog();
-        if (d == DialogResult.OK)
+        if (detailDialog.ShowDialog() == DialogResult.OK)
         {
             ReloadDetailList();
             RefreshDisplay();
@@ -471,42 +467,42 @@ public sealed partial class MainForm : AldaTor.WForm
             entryViewer.ShowAll();
         }
     }
-    void OnProcessModeOneClicked(object sender, EventArgs e)
+    void OnRecordBatchOpenClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Primary, Defaults.FilterOptions.Open);
         ReloadItemList();
     }
-    void OnProcessModeTwoClicked(object sender, EventArgs e)
+    void OnRecordBatchClosedClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Primary, Defaults.FilterOptions.Closed);
         ReloadItemList();
     }
-    void OnProcessModeThreeClicked(object sender, EventArgs e)
+    void OnRecordBatchAllClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Primary, Defaults.FilterOptions.All);
     }
-    void OnProcessKindTwoModeOne(object sender, EventArgs e)
+    void OnItemBatchOpenClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Secondary, Defaults.FilterOptions.Open);
         ReloadItemList();
     }
-    void OnProcessKindTwoModeTwo(object sender, EventArgs e)
+    void OnItemBatchClosedClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Secondary, Defaults.FilterOptions.Closed);
         ReloadItemList();
     }
-    void OnProcessKindTwoModeThree(object sender, EventArgs e)
+    void OnItemBatchAllClicked(object sender, EventArgs e)
     {
         ProcessWithChosenDate(Defaults.ReportKind.Secondary, Defaults.FilterOptions.All);
         ReloadItemList();
     }
-    void OnShowReportAClicked(object sender, EventArgs e)
+    void OnShowRecordDocumentClicked(object sender, EventArgs e)
     {
         int index = MainList.SelectedItems[0].Index;
         ReportFileExporter exporter = new ReportFileExporter(Defaults.ReportKind.Primary, Convert.ToInt32(MainList.Items[index].SubItems[6].Text));
         exporter.OpenTempFile();
     }
-    void OnShowReportBClicked(object sender, EventArgs e)
+    void OnShowItemDocumentClicked(object sender, EventArgs e)
     {
         int index = ItemList.SelectedItems[0].Index;
         ReportFileExporter exporter = new ReportFileExporter(Defaults.ReportKind.Secondary, Convert.ToInt32(ItemList.Items[index].SubItems[3].Text));
@@ -530,7 +526,7 @@ public sealed partial class MainForm : AldaTor.WForm
         helpContexts.HelpContexts.Add(helpContext);
         helpContexts.SaveHelpContexts();
     }
-    void OnOpenConnectionDialog(object sender, EventArgs e)
+    void OnOpenWorkcentresClick(object sender, EventArgs e)
     {
         RecordListForm recordListForm = new RecordListForm(WDatabaseOptions.sqlConAldaTor.ConnectionString);
         recordListForm.ShowDialog();
@@ -569,49 +565,49 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnListResized(object sender, EventArgs e)
     {
-        ItemList.Size = new Size(contentPanel.Size.Width - ItemList.Location.X - retryCount, sidePanel.Location.Y - ItemList.Location.Y - retryCount);
-        savedSize1 = contentPanel.Size;
+        ItemList.Size = new Size(contentPanel.Size.Width - ItemList.Location.X - panelMargin, sidePanel.Location.Y - ItemList.Location.Y - panelMargin);
+        savedContentPanelSize = contentPanel.Size;
     }
     void OnSearchBoxResized(object sender, EventArgs e)
     {
-        searchTextBox.Size = new Size(contentPanel.Size.Width - searchTextBox.Location.X - retryCount, searchTextBox.Size.Height);
+        searchTextBox.Size = new Size(contentPanel.Size.Width - searchTextBox.Location.X - panelMargin, searchTextBox.Size.Height);
         filterStatusLabel.Location = new Point(contentPanel.Size.Width - filterStatusLabel.Size.Width, filterStatusLabel.Location.Y);
-        savedSize2 = sidePanel.Size;
+        savedSidePanelSize = sidePanel.Size;
     }
     void OnPanelResized(object sender, EventArgs e)
     {
         infoTextBox.Location = new Point(nestedPanel2.Size.Width - infoTextBox.Size.Width, infoTextBox.Location.Y);
-        savedSize4 = nestedPanel2.Size;
+        savedNestedPanel2Size = nestedPanel2.Size;
     }
     void OnControlResized(object sender, EventArgs e)
     {
-        savedSize5 = detailPanel.Size;
+        savedDetailPanelSize = detailPanel.Size;
     }
     void OnLowerPanelResized(object sender, EventArgs e)
     {
-        savedSize6 = nestedPanel3.Size;
+        savedNestedPanel3Size = nestedPanel3.Size;
     }
     void OnTabResized(object sender, EventArgs e)
     {
-        savedSize3 = nestedPanel1.Size;
+        savedNestedPanel1Size = nestedPanel1.Size;
     }
     void OnFormResized(object sender, EventArgs e)
     {
         if (!autoRefresh)
         {
-            contentPanel.Size = new Size(contentPanel.Size.Width, savedSize1.Height + (base.Size.Height - savedSize7.Height));
+            contentPanel.Size = new Size(contentPanel.Size.Width, savedContentPanelSize.Height + (base.Size.Height - savedFormSize.Height));
         }
     }
     void OnAboutClicked(object sender, EventArgs e)
     {
         WAbout about = new WAbout(WDatabaseOptions.OrganisationName, base.Icon);
         about.ShowDialog();
-        if (about.UpgradeSuccessfullyStarted && !isLoading)
+        if (about.UpgradeSuccessfullyStarted && !isClosing)
         {
             ExitApplication(true, true);
         }
     }
-    void OnColumnReorderedVd(object sender, ColumnReorderedEventArgs e)
+    void OnItemListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {
@@ -626,14 +622,14 @@ public sealed partial class MainForm : AldaTor.WForm
             ItemList.Refresh();
         }
     }
-    void OnColumnWidthChangedVd(object sender, ColumnWidthChangedEventArgs e)
+    void OnItemListColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
     {
         if (ItemList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
             ItemList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
-    void OnColumnReorderedAck(object sender, ColumnReorderedEventArgs e)
+    void OnMainListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {
@@ -648,14 +644,14 @@ public sealed partial class MainForm : AldaTor.WForm
             MainList.Refresh();
         }
     }
-    void OnColumnWidthChangedAck(object sender, ColumnWidthChangedEventArgs e)
+    void OnMainListColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
     {
         if (MainList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
             MainList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
-    void OnColumnReorderedAdc(object sender, ColumnReorderedEventArgs e)
+    void OnDetailListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {
@@ -670,14 +666,14 @@ public sealed partial class MainForm : AldaTor.WForm
             DetailList.Refresh();
         }
     }
-    void OnColumnWidthChangedAdc(object sender, ColumnWidthChangedEventArgs e)
+    void OnDetailListColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
     {
         if (DetailList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
             DetailList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
-    void OnColumnReorderedAdk(object sender, ColumnReorderedEventArgs e)
+    void OnAuxListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {
@@ -692,14 +688,14 @@ public sealed partial class MainForm : AldaTor.WForm
             AuxList.Refresh();
         }
     }
-    void OnColumnWidthChangedAdk(object sender, ColumnWidthChangedEventArgs e)
+    void OnAuxListColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
     {
         if (AuxList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
             AuxList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
-    void OnColumnReorderedAdu(object sender, ColumnReorderedEventArgs e)
+    void OnSecondaryListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {
@@ -714,14 +710,14 @@ public sealed partial class MainForm : AldaTor.WForm
             SecondaryList.Refresh();
         }
     }
-    void OnColumnWidthChangedAdu(object sender, ColumnWidthChangedEventArgs e)
+    void OnSecondaryListColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
     {
         if (SecondaryList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
             SecondaryList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
-    void OnColumnReorderedAej(object sender, ColumnReorderedEventArgs e)
+    void OnEntryListColumnReordered(object sender, ColumnReorderedEventArgs e)
     {
         if (!autoSizeEnabled)
         {
@@ -738,7 +734,7 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnBackgroundWork(object sender, DoWorkEventArgs e)
     {
-        session.ShowDialog();
+        splashForm.ShowDialog();
     }
     void OnBackupClicked(object sender, EventArgs e)
     {
@@ -752,18 +748,16 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     void OnSettingChanged(object sender, EventArgs e)
     {
-        displayOption.ValBool = toolMenuItem15.Checked;
+        displayOption.ValBool = displayOptionMenuItem.Checked;
     }
     bool InstallPrerequisites()
     {
-        bool installed = false;
         WInstallPrerequisites prerequisites = new WInstallPrerequisites();
-        installed = prerequisites.InstallPrerequisites(true);
-        return installed;
+        return prerequisites.InstallPrerequisites(true);
     }
     void CloseApplication(bool silent)
     {
-        isLoading = true;
+        isClosing = true;
         try
         {
             if (WDatabaseOptions.ConnectionConfirmed && WDatabaseOptions.OrganisationName != null && WDatabaseOptions.sqlConAldaTor.ConnectionString.Trim() != string.Empty && WDatabaseOptions.SqlConAldaTorOpen())

@@ -57,11 +57,11 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void ApplyHelpSetting()
     {
-        bool WoptionIsShownWHelptexts = UserOptionStore.HelpTextOption(UserOptionStore.HelpTextOption()).ValBool;
+        bool showHelpTexts = UserOptionStore.HelpTextOption(UserOptionStore.HelpTextOption()).ValBool;
 
-        toggleHelpMenuItem.Text = WoptionIsShownWHelptexts ? StringResolver.ResolveString(1740115949) : StringResolver.ResolveString(1740138437);
-        helpToolTip.Active = WoptionIsShownWHelptexts;
-        base.EnableWHelptexts(WoptionIsShownWHelptexts);
+        toggleHelpMenuItem.Text = showHelpTexts ? StringResolver.ResolveString(1740115949) : StringResolver.ResolveString(1740138437);
+        helpToolTip.Active = showHelpTexts;
+        base.EnableWHelptexts(showHelpTexts);
         UpdateHelpVisibility();
     }
 
@@ -113,13 +113,13 @@ public sealed partial class MainForm : AldaTor.WForm
         EnableRecordMenus();
     }
 
-    private void OnNewActivityClick(object sender, System.EventArgs e)
+    private void OnOptionsClick(object sender, System.EventArgs e)
     {
         OptionsForm optionsForm = new OptionsForm();
         optionsForm.ShowDialog();
     }
 
-    private void OnRefreshClick(object sender, System.EventArgs e)
+    private void OnShowStatusThreeClick(object sender, System.EventArgs e)
     {
         SelectOnlyFilterThree();
     }
@@ -128,14 +128,14 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         for (int index = 0; index < ((ListView)MainList).SelectedItems.Count; index++)
         {
-            using (SqlCommand sc1 = new SqlCommand(StringResolver.ResolveString(1740138448), AldaTor.WDatabaseOptions.sqlConAldaTor))
+            using (SqlCommand statusCommand = new SqlCommand(StringResolver.ResolveString(1740138448), AldaTor.WDatabaseOptions.sqlConAldaTor))
             {
-                sc1.CommandType = CommandType.StoredProcedure;
-                sc1.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = ((ListView)MainList).SelectedItems[index].SubItems[6].Text;
-                sc1.Parameters.Add(StringResolver.ResolveString(1740138296), SqlDbType.TinyInt).Value = Defaults.TwoCode + 1;
+                statusCommand.CommandType = CommandType.StoredProcedure;
+                statusCommand.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = ((ListView)MainList).SelectedItems[index].SubItems[6].Text;
+                statusCommand.Parameters.Add(StringResolver.ResolveString(1740138296), SqlDbType.TinyInt).Value = Defaults.TwoCode + 1;
                 if (AldaTor.WDatabaseOptions.SqlConAldaTorOpen())
                 {
-                    sc1.ExecuteNonQuery();
+                    statusCommand.ExecuteNonQuery();
                 }
             }
         }
@@ -149,7 +149,7 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         anyDateMenuItem.Checked = true;
 
-        onDateMenuItem.Checked = fromDateMenuItem.Checked = contextItem45.Checked = filterStatusLabel.Visible = false;
+        onDateMenuItem.Checked = fromDateMenuItem.Checked = untilDateMenuItem.Checked = filterStatusLabel.Visible = false;
         RefreshActivityList();
         filterStatusLabel.Text = string.Empty;
         UpdateHelpVisibility();
@@ -164,7 +164,7 @@ public sealed partial class MainForm : AldaTor.WForm
     private void ShowDayActivities(DateTime IN_FilterDate)
     {
         onDateMenuItem.Checked = filterStatusLabel.Visible = true;
-        anyDateMenuItem.Checked = fromDateMenuItem.Checked = contextItem45.Checked = false ;
+        anyDateMenuItem.Checked = fromDateMenuItem.Checked = untilDateMenuItem.Checked = false ;
         ApplyDateFilter(IN_FilterDate);
         filterStatusLabel.Text = StringResolver.ResolveString(1740114093);
 
@@ -184,7 +184,7 @@ public sealed partial class MainForm : AldaTor.WForm
     private void OnFilterFromClick(object sender, System.EventArgs e)
     {
         fromDateMenuItem.Checked = filterStatusLabel.Visible = true;
-        anyDateMenuItem.Checked = onDateMenuItem.Checked = contextItem45.Checked = false;
+        anyDateMenuItem.Checked = onDateMenuItem.Checked = untilDateMenuItem.Checked = false;
         allFilterRadio.Checked = true;
         ApplyDateFilter(datePicker.Value);
         filterStatusLabel.Text = StringResolver.ResolveString(1740138254);
@@ -192,7 +192,7 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void OnFilterUntilClick(object sender, System.EventArgs e)
     {
-        contextItem45.Checked=filterStatusLabel.Visible=true;
+        untilDateMenuItem.Checked=filterStatusLabel.Visible=true;
         fromDateMenuItem.Checked = anyDateMenuItem.Checked = onDateMenuItem.Checked=false;
         allFilterRadio.Checked = true;
         ApplyDateFilter(datePicker.Value);
@@ -252,7 +252,7 @@ public sealed partial class MainForm : AldaTor.WForm
     #endregion
 
     #region Launch website
-    private void OnOpenBrowserClick(object sender, System.EventArgs e)
+    private void OnOpenWebsiteClick(object sender, System.EventArgs e)
     {
         string website = StringResolver.ResolveString(1740138343);
         WebBrowser webBrowser1 = new WebBrowser();
@@ -301,18 +301,18 @@ public sealed partial class MainForm : AldaTor.WForm
     }
     #endregion
 
-    #region Command_Click
-    private void OnAddItemClick(object sender, System.EventArgs e)
+    #region List selection
+    private void OnDetailListSelectionChanged(object sender, System.EventArgs e)
     {
         EnableDetailMenus();
     }
 
-    private void OnEditItemClick(object sender, System.EventArgs e)
+    private void OnAuxListSelectionChanged(object sender, System.EventArgs e)
     {
         EnableAuxMenus();
     }
 
-    private void OnDeleteItemClick(object sender, System.EventArgs e)
+    private void OnSecondaryListSelectionChanged(object sender, System.EventArgs e)
     {
         EnableSecondaryMenus();
     }
@@ -335,7 +335,7 @@ public sealed partial class MainForm : AldaTor.WForm
         Process.Start(StringResolver.ResolveString(1740117135) + websiteDomain + StringResolver.ResolveString(1740137666));
     }
 
-    private void OnRefreshDetailsClick(object sender, System.EventArgs e)
+    private void OnEntryListSelectionChanged(object sender, System.EventArgs e)
     {
         EnableEntryMenus();
     }
@@ -377,7 +377,7 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         this.Cursor = Cursors.WaitCursor;
         ((ListView)MainList).SelectedItems.Clear();
-        contextItem21.Checked = true;
+        otherStatusesMenuItem.Checked = true;
         ReloadActivities();
         for (int index = 0; index < ((ListView)MainList).Items.Count; index++)
         {
@@ -417,14 +417,14 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         if (((ListView)AdjustmentList).SelectedItems.Count == 0)
         {
-            contextItem43.Visible = contextItem44.Visible = attachMenuItem.Visible = false;
+            openActivityMenuItem.Visible = showAttachmentMenuItem.Visible = attachMenuItem.Visible = false;
             return;
         }
-        contextItem43.Visible = contextItem44.Visible = ((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text != string.Empty;
+        openActivityMenuItem.Visible = showAttachmentMenuItem.Visible = ((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text != string.Empty;
         attachMenuItem.Visible = ((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text == string.Empty;
     }
 
-    private void OnRefreshNotesClick(object sender, System.EventArgs e)
+    private void OnNestedTextBoxTextChanged(object sender, System.EventArgs e)
     {
         ReloadEntryItems();
     }
@@ -436,7 +436,7 @@ public sealed partial class MainForm : AldaTor.WForm
 
     }
 
-    private void OnSaveNoteClick(object sender, System.EventArgs e)
+    private void OnAttachmentEntryBoxTextChanged(object sender, System.EventArgs e)
     {
         ReloadAdjustmentItems();
     }
