@@ -1,4 +1,4 @@
--- APT database for MariaDB: procedures the main window calls (sql-apt.md section A) and its two list loads.
+-- APT database for MariaDB: procedures the main window calls and its two list loads.
 -- Procedures and parameters named by a number are the hidden names the program sends (StringResolver stand-in).
 -- A T-SQL return value is the OUT parameter RETURN_VALUE.
 SET NAMES utf8mb4;

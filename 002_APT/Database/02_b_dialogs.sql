@@ -1,4 +1,4 @@
--- APT database for MariaDB: procedures the dialogs call (sql-apt.md section B).
+-- APT database for MariaDB: procedures the dialogs call.
 -- Where a parameter has a column's name, columns are written with a table alias (unqualified names are the parameters).
 SET NAMES utf8mb4;
 DELIMITER //

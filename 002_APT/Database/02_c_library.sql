@@ -1,4 +1,4 @@
--- APT database for MariaDB: the AldaTor library's procedures (sql-apt.md section C): version, session, backup.
+-- APT database for MariaDB: the AldaTor library's procedures: version, session, backup.
 SET NAMES utf8mb4;
 DELIMITER //
 
