@@ -537,7 +537,7 @@ namespace Tests
 
         private static string ShownSecondary(EntryEditorForm dialog)
         {
-            return string.Join("|", Get<DateTimePicker>(dialog, "referenzdatumDateTimePicker1").Value.ToString("yyyy-MM-dd"), Get<NumericUpDown>(dialog, "barkClathrateNumericUpDown").Value.ToString("0.00"),
+            return string.Join("|", Get<DateTimePicker>(dialog, "referenzdatumDateTimePicker1").Value.ToString("yyyy-MM-dd"), Get<NumericUpDown>(dialog, "staffelNumericUpDown").Value.ToString("0.00"),
                 Get<NumericUpDown>(dialog, "mengeNumericUpDown").Value.ToString("0.00"), Get<TextBox>(dialog, "bemerkungTextBox").Text, Get<TextBox>(dialog, "dateiTextBox").Text);
         }
 
@@ -550,7 +550,7 @@ namespace Tests
             Assert.Empty(Drive<EntryEditorForm>(() => Call(form, "OnEditRecordClicked"), dialog =>
             {
                 Get<DateTimePicker>(dialog, "referenzdatumDateTimePicker1").Value = new DateTime(2024, 5, 3);
-                Get<NumericUpDown>(dialog, "barkClathrateNumericUpDown").Value = 40m;
+                Get<NumericUpDown>(dialog, "staffelNumericUpDown").Value = 40m;
                 Get<NumericUpDown>(dialog, "mengeNumericUpDown").Value = 2.5m;
                 Get<TextBox>(dialog, "bemerkungTextBox").Text = "Rollers delivered";
                 Get<TextBox>(dialog, "dateiTextBox").Text = "R-5";
@@ -582,7 +582,7 @@ namespace Tests
             Assert.Empty(Drive<EntryEditorForm>(() => Call(form, "OnAdjustmentEditClicked"), dialog =>
             {
                 shown = ShownSecondary(dialog);
-                Get<NumericUpDown>(dialog, "barkClathrateNumericUpDown").Value = 65m;
+                Get<NumericUpDown>(dialog, "staffelNumericUpDown").Value = 65m;
                 Get<TextBox>(dialog, "bemerkungTextBox").Text = "Bearing replaced";
                 return Get<Button>(dialog, "uebernehmenButton");
             }));

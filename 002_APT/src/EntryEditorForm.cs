@@ -46,16 +46,16 @@ public sealed class EntryEditorForm : Form
 	private Label mengeLabel;
 	private GroupBox groupBoxMasseinheit;
 	private Label staafsLabel;
-	private NumericUpDown staikaNumericUpDown;
+	private NumericUpDown einheitNumericUpDown;
 	private Label einheitLabel;
 	private GroupBox groupBoxGrundstoff;
-	private Label carusoLabel;
+	private Label grundStaafsLabel;
 	private Label laenge1Label;
-	private NumericUpDown barkClathrateNumericUpDown;
-	private NumericUpDown langModulationNumericUpDown;
-	private NumericUpDown hypognathusNumericUpDown;
-	private NumericUpDown bodarkNumericUpDown;
-	private NumericUpDown cascadiaNumericUpDown;
+	private NumericUpDown staffelNumericUpDown;
+	private NumericUpDown grundStaafsNumericUpDown;
+	private NumericUpDown grundEinheitNumericUpDown;
+	private NumericUpDown gebuehrNumericUpDown;
+	private NumericUpDown staafsNumericUpDown;
 	private Label bemerkungLabel;
 	public EntryEditorForm(bool pNewEntry, string pConnectionString, string pDatenummer)
 	{
@@ -93,28 +93,28 @@ public sealed class EntryEditorForm : Form
 		this.mengeLabel = new System.Windows.Forms.Label();
 		this.groupBoxMasseinheit = new System.Windows.Forms.GroupBox();
 		this.staafsLabel = new System.Windows.Forms.Label();
-		this.staikaNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.einheitNumericUpDown = new System.Windows.Forms.NumericUpDown();
 		this.einheitLabel = new System.Windows.Forms.Label();
 		this.referenzdatumLabel = new System.Windows.Forms.Label();
 		this.groupBoxGrundstoff = new System.Windows.Forms.GroupBox();
-		this.cascadiaNumericUpDown = new System.Windows.Forms.NumericUpDown();
-		this.bodarkNumericUpDown = new System.Windows.Forms.NumericUpDown();
-		this.hypognathusNumericUpDown = new System.Windows.Forms.NumericUpDown();
-		this.langModulationNumericUpDown = new System.Windows.Forms.NumericUpDown();
-		this.barkClathrateNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.staafsNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.gebuehrNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.grundEinheitNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.grundStaafsNumericUpDown = new System.Windows.Forms.NumericUpDown();
+		this.staffelNumericUpDown = new System.Windows.Forms.NumericUpDown();
 		this.laenge1Label = new System.Windows.Forms.Label();
-		this.carusoLabel = new System.Windows.Forms.Label();
+		this.grundStaafsLabel = new System.Windows.Forms.Label();
 		this.sucheButton = new System.Windows.Forms.Button();
 		this.abbrechenButton = new AldaTor.WCancelButton();
 		((System.ComponentModel.ISupportInitialize)(this.mengeNumericUpDown)).BeginInit();
 		this.groupBoxMasseinheit.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)(this.staikaNumericUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.einheitNumericUpDown)).BeginInit();
 		this.groupBoxGrundstoff.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)(this.cascadiaNumericUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.bodarkNumericUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.hypognathusNumericUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.langModulationNumericUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(this.barkClathrateNumericUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.staafsNumericUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.gebuehrNumericUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.grundEinheitNumericUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.grundStaafsNumericUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.staffelNumericUpDown)).BeginInit();
 		this.SuspendLayout();
 		// 
 		// laenderkennziffernLabel
@@ -258,9 +258,9 @@ public sealed class EntryEditorForm : Form
 		// groupBoxMasseinheit
 		// 
 		this.groupBoxMasseinheit.BackColor = System.Drawing.SystemColors.Control;
-		this.groupBoxMasseinheit.Controls.Add(this.cascadiaNumericUpDown);
+		this.groupBoxMasseinheit.Controls.Add(this.staafsNumericUpDown);
 		this.groupBoxMasseinheit.Controls.Add(this.staafsLabel);
-		this.groupBoxMasseinheit.Controls.Add(this.staikaNumericUpDown);
+		this.groupBoxMasseinheit.Controls.Add(this.einheitNumericUpDown);
 		this.groupBoxMasseinheit.Controls.Add(this.einheitLabel);
 		this.groupBoxMasseinheit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.groupBoxMasseinheit.Location = new System.Drawing.Point(264, 112);
@@ -279,24 +279,24 @@ public sealed class EntryEditorForm : Form
 		this.staafsLabel.Text = "Staafs";
 		this.staafsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
-		// staikaNumericUpDown
+		// einheitNumericUpDown
 		// 
-		this.staikaNumericUpDown.DecimalPlaces = 2;
-		this.staikaNumericUpDown.Increment = new decimal(new int[] {
+		this.einheitNumericUpDown.DecimalPlaces = 2;
+		this.einheitNumericUpDown.Increment = new decimal(new int[] {
             25,
             0,
             0,
             131072});
-		this.staikaNumericUpDown.Location = new System.Drawing.Point(96, 24);
-		this.staikaNumericUpDown.Maximum = new decimal(new int[] {
+		this.einheitNumericUpDown.Location = new System.Drawing.Point(96, 24);
+		this.einheitNumericUpDown.Maximum = new decimal(new int[] {
             9999999,
             0,
             0,
             0});
-		this.staikaNumericUpDown.Name = "staikaNumericUpDown";
-		this.staikaNumericUpDown.Size = new System.Drawing.Size(128, 20);
-		this.staikaNumericUpDown.TabIndex = 4;
-		this.staikaNumericUpDown.ValueChanged += new System.EventHandler(this.staikaNumericUpDown_ValueChanged);
+		this.einheitNumericUpDown.Name = "einheitNumericUpDown";
+		this.einheitNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.einheitNumericUpDown.TabIndex = 4;
+		this.einheitNumericUpDown.ValueChanged += new System.EventHandler(this.einheitNumericUpDown_ValueChanged);
 		// 
 		// einheitLabel
 		// 
@@ -319,9 +319,9 @@ public sealed class EntryEditorForm : Form
 		// groupBoxGrundstoff
 		// 
 		this.groupBoxGrundstoff.BackColor = System.Drawing.SystemColors.Control;
-		this.groupBoxGrundstoff.Controls.Add(this.hypognathusNumericUpDown);
-		this.groupBoxGrundstoff.Controls.Add(this.langModulationNumericUpDown);
-		this.groupBoxGrundstoff.Controls.Add(this.carusoLabel);
+		this.groupBoxGrundstoff.Controls.Add(this.grundEinheitNumericUpDown);
+		this.groupBoxGrundstoff.Controls.Add(this.grundStaafsNumericUpDown);
+		this.groupBoxGrundstoff.Controls.Add(this.grundStaafsLabel);
 		this.groupBoxGrundstoff.Controls.Add(this.referenzdatumLabel);
 		this.groupBoxGrundstoff.Location = new System.Drawing.Point(8, 112);
 		this.groupBoxGrundstoff.Name = "groupBoxGrundstoff";
@@ -330,101 +330,101 @@ public sealed class EntryEditorForm : Form
 		this.groupBoxGrundstoff.TabStop = false;
 		this.groupBoxGrundstoff.Text = "Grundbetrag/Gebühr";
 		// 
-		// cascadiaNumericUpDown
+		// staafsNumericUpDown
 		// 
-		this.cascadiaNumericUpDown.DecimalPlaces = 2;
-		this.cascadiaNumericUpDown.Increment = new decimal(new int[] {
+		this.staafsNumericUpDown.DecimalPlaces = 2;
+		this.staafsNumericUpDown.Increment = new decimal(new int[] {
             25,
             0,
             0,
             131072});
-		this.cascadiaNumericUpDown.Location = new System.Drawing.Point(96, 48);
-		this.cascadiaNumericUpDown.Maximum = new decimal(new int[] {
+		this.staafsNumericUpDown.Location = new System.Drawing.Point(96, 48);
+		this.staafsNumericUpDown.Maximum = new decimal(new int[] {
             9999999,
             0,
             0,
             0});
-		this.cascadiaNumericUpDown.Name = "cascadiaNumericUpDown";
-		this.cascadiaNumericUpDown.Size = new System.Drawing.Size(128, 20);
-		this.cascadiaNumericUpDown.TabIndex = 6;
-		this.cascadiaNumericUpDown.ValueChanged += new System.EventHandler(this.cascadiaNumericUpDown_ValueChanged);
+		this.staafsNumericUpDown.Name = "staafsNumericUpDown";
+		this.staafsNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.staafsNumericUpDown.TabIndex = 6;
+		this.staafsNumericUpDown.ValueChanged += new System.EventHandler(this.staafsNumericUpDown_ValueChanged);
 		// 
-		// bodarkNumericUpDown
+		// gebuehrNumericUpDown
 		// 
-		this.bodarkNumericUpDown.DecimalPlaces = 2;
-		this.bodarkNumericUpDown.Increment = new decimal(new int[] {
+		this.gebuehrNumericUpDown.DecimalPlaces = 2;
+		this.gebuehrNumericUpDown.Increment = new decimal(new int[] {
             25,
             0,
             0,
             131072});
-		this.bodarkNumericUpDown.Location = new System.Drawing.Point(360, 80);
-		this.bodarkNumericUpDown.Maximum = new decimal(new int[] {
+		this.gebuehrNumericUpDown.Location = new System.Drawing.Point(360, 80);
+		this.gebuehrNumericUpDown.Maximum = new decimal(new int[] {
             9999999,
             0,
             0,
             0});
-		this.bodarkNumericUpDown.Name = "bodarkNumericUpDown";
-		this.bodarkNumericUpDown.Size = new System.Drawing.Size(128, 20);
-		this.bodarkNumericUpDown.TabIndex = 2;
-		this.bodarkNumericUpDown.ValueChanged += new System.EventHandler(this.bodarkNumericUpDown_ValueChanged);
+		this.gebuehrNumericUpDown.Name = "gebuehrNumericUpDown";
+		this.gebuehrNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.gebuehrNumericUpDown.TabIndex = 2;
+		this.gebuehrNumericUpDown.ValueChanged += new System.EventHandler(this.gebuehrNumericUpDown_ValueChanged);
 		// 
-		// hypognathusNumericUpDown
+		// grundEinheitNumericUpDown
 		// 
-		this.hypognathusNumericUpDown.DecimalPlaces = 2;
-		this.hypognathusNumericUpDown.Increment = new decimal(new int[] {
+		this.grundEinheitNumericUpDown.DecimalPlaces = 2;
+		this.grundEinheitNumericUpDown.Increment = new decimal(new int[] {
             25,
             0,
             0,
             131072});
-		this.hypognathusNumericUpDown.Location = new System.Drawing.Point(88, 24);
-		this.hypognathusNumericUpDown.Maximum = new decimal(new int[] {
+		this.grundEinheitNumericUpDown.Location = new System.Drawing.Point(88, 24);
+		this.grundEinheitNumericUpDown.Maximum = new decimal(new int[] {
             9999999,
             0,
             0,
             0});
-		this.hypognathusNumericUpDown.Name = "hypognathusNumericUpDown";
-		this.hypognathusNumericUpDown.Size = new System.Drawing.Size(128, 20);
-		this.hypognathusNumericUpDown.TabIndex = 3;
-		this.hypognathusNumericUpDown.ValueChanged += new System.EventHandler(this.hypognathusNumericUpDown_ValueChanged);
+		this.grundEinheitNumericUpDown.Name = "grundEinheitNumericUpDown";
+		this.grundEinheitNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.grundEinheitNumericUpDown.TabIndex = 3;
+		this.grundEinheitNumericUpDown.ValueChanged += new System.EventHandler(this.grundEinheitNumericUpDown_ValueChanged);
 		// 
-		// langModulationNumericUpDown
+		// grundStaafsNumericUpDown
 		// 
-		this.langModulationNumericUpDown.DecimalPlaces = 2;
-		this.langModulationNumericUpDown.Increment = new decimal(new int[] {
+		this.grundStaafsNumericUpDown.DecimalPlaces = 2;
+		this.grundStaafsNumericUpDown.Increment = new decimal(new int[] {
             25,
             0,
             0,
             131072});
-		this.langModulationNumericUpDown.Location = new System.Drawing.Point(88, 48);
-		this.langModulationNumericUpDown.Maximum = new decimal(new int[] {
+		this.grundStaafsNumericUpDown.Location = new System.Drawing.Point(88, 48);
+		this.grundStaafsNumericUpDown.Maximum = new decimal(new int[] {
             9999999,
             0,
             0,
             0});
-		this.langModulationNumericUpDown.Name = "langModulationNumericUpDown";
-		this.langModulationNumericUpDown.Size = new System.Drawing.Size(128, 20);
-		this.langModulationNumericUpDown.TabIndex = 5;
-		this.langModulationNumericUpDown.ValueChanged += new System.EventHandler(this.langModulationNumericUpDown_ValueChanged);
+		this.grundStaafsNumericUpDown.Name = "grundStaafsNumericUpDown";
+		this.grundStaafsNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.grundStaafsNumericUpDown.TabIndex = 5;
+		this.grundStaafsNumericUpDown.ValueChanged += new System.EventHandler(this.grundStaafsNumericUpDown_ValueChanged);
 		// 
-		// barkClathrateNumericUpDown
+		// staffelNumericUpDown
 		// 
-		this.barkClathrateNumericUpDown.DecimalPlaces = 2;
-		this.barkClathrateNumericUpDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-		this.barkClathrateNumericUpDown.Increment = new decimal(new int[] {
+		this.staffelNumericUpDown.DecimalPlaces = 2;
+		this.staffelNumericUpDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		this.staffelNumericUpDown.Increment = new decimal(new int[] {
             25,
             0,
             0,
             131072});
-		this.barkClathrateNumericUpDown.Location = new System.Drawing.Point(96, 80);
-		this.barkClathrateNumericUpDown.Maximum = new decimal(new int[] {
+		this.staffelNumericUpDown.Location = new System.Drawing.Point(96, 80);
+		this.staffelNumericUpDown.Maximum = new decimal(new int[] {
             9999999,
             0,
             0,
             0});
-		this.barkClathrateNumericUpDown.Name = "barkClathrateNumericUpDown";
-		this.barkClathrateNumericUpDown.Size = new System.Drawing.Size(128, 20);
-		this.barkClathrateNumericUpDown.TabIndex = 1;
-		this.barkClathrateNumericUpDown.ValueChanged += new System.EventHandler(this.barkClathrateNumericUpDown_ValueChanged);
+		this.staffelNumericUpDown.Name = "staffelNumericUpDown";
+		this.staffelNumericUpDown.Size = new System.Drawing.Size(128, 20);
+		this.staffelNumericUpDown.TabIndex = 1;
+		this.staffelNumericUpDown.ValueChanged += new System.EventHandler(this.staffelNumericUpDown_ValueChanged);
 		// 
 		// laenge1Label
 		// 
@@ -435,14 +435,14 @@ public sealed class EntryEditorForm : Form
 		this.laenge1Label.Text = "Gebühr";
 		this.laenge1Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
-		// carusoLabel
+		// grundStaafsLabel
 		// 
-		this.carusoLabel.Location = new System.Drawing.Point(8, 48);
-		this.carusoLabel.Name = "carusoLabel";
-		this.carusoLabel.Size = new System.Drawing.Size(64, 16);
-		this.carusoLabel.TabIndex = 120;
-		this.carusoLabel.Text = "Staafs";
-		this.carusoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		this.grundStaafsLabel.Location = new System.Drawing.Point(8, 48);
+		this.grundStaafsLabel.Name = "grundStaafsLabel";
+		this.grundStaafsLabel.Size = new System.Drawing.Size(64, 16);
+		this.grundStaafsLabel.TabIndex = 120;
+		this.grundStaafsLabel.Text = "Staafs";
+		this.grundStaafsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// sucheButton
 		// 
@@ -472,9 +472,9 @@ public sealed class EntryEditorForm : Form
 		// 
 		this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 		this.ClientSize = new System.Drawing.Size(528, 421);
-		this.Controls.Add(this.bodarkNumericUpDown);
+		this.Controls.Add(this.gebuehrNumericUpDown);
 		this.Controls.Add(this.laenge1Label);
-		this.Controls.Add(this.barkClathrateNumericUpDown);
+		this.Controls.Add(this.staffelNumericUpDown);
 		this.Controls.Add(this.mengeNumericUpDown);
 		this.Controls.Add(this.mengeLabel);
 		this.Controls.Add(this.groupBoxMasseinheit);
@@ -502,13 +502,13 @@ public sealed class EntryEditorForm : Form
 		this.Load += new System.EventHandler(this.EntryEditorForm_Load);
 		((System.ComponentModel.ISupportInitialize)(this.mengeNumericUpDown)).EndInit();
 		this.groupBoxMasseinheit.ResumeLayout(false);
-		((System.ComponentModel.ISupportInitialize)(this.staikaNumericUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.einheitNumericUpDown)).EndInit();
 		this.groupBoxGrundstoff.ResumeLayout(false);
-		((System.ComponentModel.ISupportInitialize)(this.cascadiaNumericUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.bodarkNumericUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.hypognathusNumericUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.langModulationNumericUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(this.barkClathrateNumericUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.staafsNumericUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.gebuehrNumericUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.grundEinheitNumericUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.grundStaafsNumericUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.staffelNumericUpDown)).EndInit();
 		this.ResumeLayout(false);
 		this.PerformLayout();
 
@@ -561,13 +561,13 @@ public sealed class EntryEditorForm : Form
                     if (num == 0)
                     {
                         this.referenzdatumDateTimePicker1.Value = System.Convert.ToDateTime(sqlCommand.Parameters["@ibuc_referenzdatum"].Value);
-                        this.barkClathrateNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_menge"].Value);
-                        this.hypognathusNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_staffel"].Value);
-                        this.langModulationNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_hypognathus"].Value);
-                        this.staikaNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_bark"].Value);
-                        this.cascadiaNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_cascadia"].Value);
+                        this.staffelNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_menge"].Value);
+                        this.grundEinheitNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_staffel"].Value);
+                        this.grundStaafsNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_hypognathus"].Value);
+                        this.einheitNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_bark"].Value);
+                        this.staafsNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_cascadia"].Value);
                         this.mengeNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_barkClathrate"].Value);
-                        this.bodarkNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_offset"].Value);
+                        this.gebuehrNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_offset"].Value);
                         this.bemerkungTextBox.Text = System.Convert.ToString(sqlCommand.Parameters["@ibuc_notiz"].Value);
                         this.dateiTextBox.Text = System.Convert.ToString(sqlCommand.Parameters["@ibuc_bauteilId"].Value);
                         AldaTor.WDatabaseOptions.SqlConAldaTorClose();
@@ -607,13 +607,13 @@ public sealed class EntryEditorForm : Form
 				sqlCommand.Parameters.Add("@ibuc_ID", System.Data.SqlDbType.Int).Value = convert2;
 			}
             sqlCommand.Parameters.Add("@ibuc_referenzdatum", System.Data.SqlDbType.DateTime).Value = this.referenzdatumDateTimePicker1.Value;
-			sqlCommand.Parameters.Add("@ibuc_menge", System.Data.SqlDbType.Money).Value = this.barkClathrateNumericUpDown.Value;
-            sqlCommand.Parameters.Add("@ibuc_staffel", System.Data.SqlDbType.Real).Value = this.hypognathusNumericUpDown.Value;
-            sqlCommand.Parameters.Add("@ibuc_hypognathus", System.Data.SqlDbType.Real).Value = this.langModulationNumericUpDown.Value;
-			sqlCommand.Parameters.Add("@ibuc_bark", System.Data.SqlDbType.Real).Value = this.staikaNumericUpDown.Value;
-            sqlCommand.Parameters.Add("@ibuc_cascadia", System.Data.SqlDbType.Real).Value = this.cascadiaNumericUpDown.Value;
+			sqlCommand.Parameters.Add("@ibuc_menge", System.Data.SqlDbType.Money).Value = this.staffelNumericUpDown.Value;
+            sqlCommand.Parameters.Add("@ibuc_staffel", System.Data.SqlDbType.Real).Value = this.grundEinheitNumericUpDown.Value;
+            sqlCommand.Parameters.Add("@ibuc_hypognathus", System.Data.SqlDbType.Real).Value = this.grundStaafsNumericUpDown.Value;
+			sqlCommand.Parameters.Add("@ibuc_bark", System.Data.SqlDbType.Real).Value = this.einheitNumericUpDown.Value;
+            sqlCommand.Parameters.Add("@ibuc_cascadia", System.Data.SqlDbType.Real).Value = this.staafsNumericUpDown.Value;
             sqlCommand.Parameters.Add("@ibuc_barkClathrate", System.Data.SqlDbType.Money).Value = this.mengeNumericUpDown.Value;
-			sqlCommand.Parameters.Add("@ibuc_offset", System.Data.SqlDbType.Money).Value = this.bodarkNumericUpDown.Value;
+			sqlCommand.Parameters.Add("@ibuc_offset", System.Data.SqlDbType.Money).Value = this.gebuehrNumericUpDown.Value;
 			sqlCommand.Parameters.Add("@ibuc_notiz", System.Data.SqlDbType.Text).Value = this.bemerkungTextBox.Text;
 			sqlCommand.Parameters.Add("@ibuc_bauteilId", System.Data.SqlDbType.Text).Value = this.dateiTextBox.Text;
 			AldaTor.WDatabaseOptions.SqlConAldaTorOpen();
@@ -632,32 +632,32 @@ public sealed class EntryEditorForm : Form
 		}
 	}
 	
-	private void bodarkNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	private void gebuehrNumericUpDown_ValueChanged(object sender, System.EventArgs e)
 	{
 		this.abbrechenButton.WUnsavedChangesExist = true;
 	}
 	
-	private void hypognathusNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	private void grundEinheitNumericUpDown_ValueChanged(object sender, System.EventArgs e)
 	{
 		this.abbrechenButton.WUnsavedChangesExist = true;
 	}
 	
-	private void langModulationNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	private void grundStaafsNumericUpDown_ValueChanged(object sender, System.EventArgs e)
 	{
 		this.abbrechenButton.WUnsavedChangesExist = true;
 	}
 	
-	private void barkClathrateNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	private void staffelNumericUpDown_ValueChanged(object sender, System.EventArgs e)
 	{
 		this.abbrechenButton.WUnsavedChangesExist = true;
 	}
 	
-	private void staikaNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	private void einheitNumericUpDown_ValueChanged(object sender, System.EventArgs e)
 	{
 		this.abbrechenButton.WUnsavedChangesExist = true;
 	}
 	
-	private void cascadiaNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+	private void staafsNumericUpDown_ValueChanged(object sender, System.EventArgs e)
 	{
 		this.abbrechenButton.WUnsavedChangesExist = true;
 	}
