@@ -101,7 +101,7 @@ namespace Tests
             Assert.Equal(interval, box.Value);
 
             box.Value = interval + 2;
-            TestProduct.Private<WCheckBox>(options, "exportSqlInstall").Checked = true;
+            TestProduct.Private<WCheckBox>(options, "applyFilter").Checked = true;
             using (new DialogAnswerer(DialogResult.OK))
                 TestProduct.Call(options, "okButton_Click", options, EventArgs.Empty);
             options.DialogResult = DialogResult.OK;
@@ -111,7 +111,7 @@ namespace Tests
             Assert.Equal(interval + 2, ConceptData.GetPriority());
             options = new OptionsForm();
             options.Show();
-            Assert.True(TestProduct.Private<WCheckBox>(options, "exportSqlInstall").Checked);
+            Assert.True(TestProduct.Private<WCheckBox>(options, "applyFilter").Checked);
             options.Close();
             form.Close();
         }

@@ -17,13 +17,13 @@ public sealed class OptionsForm : Form
     private WCheckBox automaticCheckUpdates;
     private WCheckBox installAutomatedUpdates;
     private GroupBox groupBox3;
-    private DatePicker documentsLocation;
-    private WCheckBox exportSqlInstall;
-    private GroupBox sqlExportOptions;
-    private WRadioButton isSqlViewsExistSet;
-    private WRadioButton isSqlViewsExistClear;
-    private WRadioButton isSqlViewsExistSkip;
-    private WRadioButton replaceSqlViews;
+    private DatePicker runDate;
+    private WCheckBox applyFilter;
+    private GroupBox filterGroupBox;
+    private WRadioButton filterSetExisting;
+    private WRadioButton filterClearExisting;
+    private WRadioButton expiredOnly;
+    private WRadioButton expiredOrSooner;
     private Button okButton;
 
     private bool isExpireUpdated;
@@ -52,23 +52,23 @@ public sealed class OptionsForm : Form
         ComponentResourceManager resources = new ComponentResourceManager(typeof(OptionsForm));
         this.cancelButton = new WCancelButton();
         this.automaticGroupBox = new GroupBox();
-        this.replaceSqlViews = new WRadioButton();
-        this.isSqlViewsExistSkip = new WRadioButton();
+        this.expiredOrSooner = new WRadioButton();
+        this.expiredOnly = new WRadioButton();
         this.label2 = new Label();
         this.autoExpireCheckInterval = new NumericUpDown();
         this.automaticCheckUpdates = new WCheckBox();
         this.installAutomatedUpdates = new WCheckBox();
         this.groupBox3 = new GroupBox();
-        this.documentsLocation = new DatePicker();
-        this.exportSqlInstall = new WCheckBox();
-        this.sqlExportOptions = new GroupBox();
-        this.isSqlViewsExistSet = new WRadioButton();
-        this.isSqlViewsExistClear = new WRadioButton();
+        this.runDate = new DatePicker();
+        this.applyFilter = new WCheckBox();
+        this.filterGroupBox = new GroupBox();
+        this.filterSetExisting = new WRadioButton();
+        this.filterClearExisting = new WRadioButton();
         this.okButton = new Button();
         this.automaticGroupBox.SuspendLayout();
         ((ISupportInitialize)(this.autoExpireCheckInterval)).BeginInit();
         this.groupBox3.SuspendLayout();
-        this.sqlExportOptions.SuspendLayout();
+        this.filterGroupBox.SuspendLayout();
         this.SuspendLayout();
         this.cancelButton.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
         this.cancelButton.DialogResult = DialogResult.Cancel;
@@ -82,8 +82,8 @@ public sealed class OptionsForm : Form
         this.cancelButton.UseVisualStyleBackColor = true;
         this.cancelButton.WRequestConfirmation = true;
         this.cancelButton.WUnsavedChangesExist = false;
-        this.automaticGroupBox.Controls.Add(this.replaceSqlViews);
-        this.automaticGroupBox.Controls.Add(this.isSqlViewsExistSkip);
+        this.automaticGroupBox.Controls.Add(this.expiredOrSooner);
+        this.automaticGroupBox.Controls.Add(this.expiredOnly);
         this.automaticGroupBox.Controls.Add(this.label2);
         this.automaticGroupBox.Controls.Add(this.autoExpireCheckInterval);
         this.automaticGroupBox.Controls.Add(this.automaticCheckUpdates);
@@ -94,27 +94,27 @@ public sealed class OptionsForm : Form
         this.automaticGroupBox.TabIndex = 5;
         this.automaticGroupBox.TabStop = false;
         this.automaticGroupBox.Text = StringResolver.ResolveString(1740121934);
-        this.replaceSqlViews.AutoSize = true;
-        this.replaceSqlViews.Enabled = false;
-        this.replaceSqlViews.Location = new Point(36, 87);
-        this.replaceSqlViews.Name = StringResolver.ResolveString(1740136653);
-        this.replaceSqlViews.Size = new Size(45, 17);
-        this.replaceSqlViews.TabIndex = 7;
-        this.replaceSqlViews.Text = StringResolver.ResolveString(1740136665);
-        this.replaceSqlViews.UseVisualStyleBackColor = true;
-        this.replaceSqlViews.WRememberCheckState = true;
-        this.replaceSqlViews.CheckedChanged += new EventHandler(this.replaceSqlViews_CheckedChanged);
-        this.isSqlViewsExistSkip.AutoSize = true;
-        this.isSqlViewsExistSkip.Checked = true;
-        this.isSqlViewsExistSkip.Enabled = false;
-        this.isSqlViewsExistSkip.Location = new Point(36, 65);
-        this.isSqlViewsExistSkip.Name = StringResolver.ResolveString(1740136658);
-        this.isSqlViewsExistSkip.Size = new Size(133, 17);
-        this.isSqlViewsExistSkip.TabIndex = 6;
-        this.isSqlViewsExistSkip.TabStop = true;
-        this.isSqlViewsExistSkip.Text = StringResolver.ResolveString(1740136506);
-        this.isSqlViewsExistSkip.UseVisualStyleBackColor = true;
-        this.isSqlViewsExistSkip.WRememberCheckState = true;
+        this.expiredOrSooner.AutoSize = true;
+        this.expiredOrSooner.Enabled = false;
+        this.expiredOrSooner.Location = new Point(36, 87);
+        this.expiredOrSooner.Name = StringResolver.ResolveString(1740136653);
+        this.expiredOrSooner.Size = new Size(45, 17);
+        this.expiredOrSooner.TabIndex = 7;
+        this.expiredOrSooner.Text = StringResolver.ResolveString(1740136665);
+        this.expiredOrSooner.UseVisualStyleBackColor = true;
+        this.expiredOrSooner.WRememberCheckState = true;
+        this.expiredOrSooner.CheckedChanged += new EventHandler(this.expiredOrSooner_CheckedChanged);
+        this.expiredOnly.AutoSize = true;
+        this.expiredOnly.Checked = true;
+        this.expiredOnly.Enabled = false;
+        this.expiredOnly.Location = new Point(36, 65);
+        this.expiredOnly.Name = StringResolver.ResolveString(1740136658);
+        this.expiredOnly.Size = new Size(133, 17);
+        this.expiredOnly.TabIndex = 6;
+        this.expiredOnly.TabStop = true;
+        this.expiredOnly.Text = StringResolver.ResolveString(1740136506);
+        this.expiredOnly.UseVisualStyleBackColor = true;
+        this.expiredOnly.WRememberCheckState = true;
         this.label2.Location = new Point(140, 84);
         this.label2.Name = StringResolver.ResolveString(1740124163);
         this.label2.Size = new Size(133, 23);
@@ -146,56 +146,56 @@ public sealed class OptionsForm : Form
         this.installAutomatedUpdates.Text = StringResolver.ResolveString(1740136836);
         this.installAutomatedUpdates.UseVisualStyleBackColor = true;
         this.installAutomatedUpdates.WRememberCheckState = true;
-        this.groupBox3.Controls.Add(this.documentsLocation);
+        this.groupBox3.Controls.Add(this.runDate);
         this.groupBox3.Location = new Point(13, 13);
         this.groupBox3.Name = StringResolver.ResolveString(1740125997);
         this.groupBox3.Size = new Size(279, 159);
         this.groupBox3.TabIndex = 6;
         this.groupBox3.TabStop = false;
         this.groupBox3.Text = StringResolver.ResolveString(1740136853);
-        this.documentsLocation.Location = new Point(15, 20);
-        this.documentsLocation.Name = StringResolver.ResolveString(1740137235);
-        this.documentsLocation.Size = new Size(184, 133);
-        this.documentsLocation.TabIndex = 0;
-        this.documentsLocation.InitialiseWithoutDate(true);
-        this.exportSqlInstall.AutoSize = true;
-        this.exportSqlInstall.Location = new Point(15, 19);
-        this.exportSqlInstall.Name = StringResolver.ResolveString(1740136928);
-        this.exportSqlInstall.Size = new Size(88, 17);
-        this.exportSqlInstall.TabIndex = 6;
-        this.exportSqlInstall.Text = StringResolver.ResolveString(1740113722);
-        this.exportSqlInstall.UseVisualStyleBackColor = true;
-        this.exportSqlInstall.WRememberCheckState = true;
-        this.exportSqlInstall.CheckedChanged += new EventHandler(this.exportSqlInstall_CheckedChanged);
-        this.sqlExportOptions.Controls.Add(this.isSqlViewsExistSet);
-        this.sqlExportOptions.Controls.Add(this.isSqlViewsExistClear);
-        this.sqlExportOptions.Controls.Add(this.exportSqlInstall);
-        this.sqlExportOptions.Location = new Point(13, 309);
-        this.sqlExportOptions.Name = StringResolver.ResolveString(1740125178);
-        this.sqlExportOptions.Size = new Size(278, 91);
-        this.sqlExportOptions.TabIndex = 7;
-        this.sqlExportOptions.TabStop = false;
-        this.sqlExportOptions.Text = StringResolver.ResolveString(1740136909);
-        this.isSqlViewsExistSet.AutoSize = true;
-        this.isSqlViewsExistSet.Enabled = false;
-        this.isSqlViewsExistSet.Location = new Point(37, 66);
-        this.isSqlViewsExistSet.Name = StringResolver.ResolveString(1740136896);
-        this.isSqlViewsExistSet.Size = new Size(69, 17);
-        this.isSqlViewsExistSet.TabIndex = 8;
-        this.isSqlViewsExistSet.Text = StringResolver.ResolveString(1740136744);
-        this.isSqlViewsExistSet.UseVisualStyleBackColor = true;
-        this.isSqlViewsExistSet.WRememberCheckState = true;
-        this.isSqlViewsExistClear.AutoSize = true;
-        this.isSqlViewsExistClear.Checked = true;
-        this.isSqlViewsExistClear.Enabled = false;
-        this.isSqlViewsExistClear.Location = new Point(36, 43);
-        this.isSqlViewsExistClear.Name = StringResolver.ResolveString(1740136763);
-        this.isSqlViewsExistClear.Size = new Size(72, 17);
-        this.isSqlViewsExistClear.TabIndex = 7;
-        this.isSqlViewsExistClear.TabStop = true;
-        this.isSqlViewsExistClear.Text = StringResolver.ResolveString(1740136704);
-        this.isSqlViewsExistClear.UseVisualStyleBackColor = true;
-        this.isSqlViewsExistClear.WRememberCheckState = true;
+        this.runDate.Location = new Point(15, 20);
+        this.runDate.Name = StringResolver.ResolveString(1740137235);
+        this.runDate.Size = new Size(184, 133);
+        this.runDate.TabIndex = 0;
+        this.runDate.InitialiseWithoutDate(true);
+        this.applyFilter.AutoSize = true;
+        this.applyFilter.Location = new Point(15, 19);
+        this.applyFilter.Name = StringResolver.ResolveString(1740136928);
+        this.applyFilter.Size = new Size(88, 17);
+        this.applyFilter.TabIndex = 6;
+        this.applyFilter.Text = StringResolver.ResolveString(1740113722);
+        this.applyFilter.UseVisualStyleBackColor = true;
+        this.applyFilter.WRememberCheckState = true;
+        this.applyFilter.CheckedChanged += new EventHandler(this.applyFilter_CheckedChanged);
+        this.filterGroupBox.Controls.Add(this.filterSetExisting);
+        this.filterGroupBox.Controls.Add(this.filterClearExisting);
+        this.filterGroupBox.Controls.Add(this.applyFilter);
+        this.filterGroupBox.Location = new Point(13, 309);
+        this.filterGroupBox.Name = StringResolver.ResolveString(1740125178);
+        this.filterGroupBox.Size = new Size(278, 91);
+        this.filterGroupBox.TabIndex = 7;
+        this.filterGroupBox.TabStop = false;
+        this.filterGroupBox.Text = StringResolver.ResolveString(1740136909);
+        this.filterSetExisting.AutoSize = true;
+        this.filterSetExisting.Enabled = false;
+        this.filterSetExisting.Location = new Point(37, 66);
+        this.filterSetExisting.Name = StringResolver.ResolveString(1740136896);
+        this.filterSetExisting.Size = new Size(69, 17);
+        this.filterSetExisting.TabIndex = 8;
+        this.filterSetExisting.Text = StringResolver.ResolveString(1740136744);
+        this.filterSetExisting.UseVisualStyleBackColor = true;
+        this.filterSetExisting.WRememberCheckState = true;
+        this.filterClearExisting.AutoSize = true;
+        this.filterClearExisting.Checked = true;
+        this.filterClearExisting.Enabled = false;
+        this.filterClearExisting.Location = new Point(36, 43);
+        this.filterClearExisting.Name = StringResolver.ResolveString(1740136763);
+        this.filterClearExisting.Size = new Size(72, 17);
+        this.filterClearExisting.TabIndex = 7;
+        this.filterClearExisting.TabStop = true;
+        this.filterClearExisting.Text = StringResolver.ResolveString(1740136704);
+        this.filterClearExisting.UseVisualStyleBackColor = true;
+        this.filterClearExisting.WRememberCheckState = true;
         this.okButton.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
         this.okButton.DialogResult = DialogResult.OK;
         this.okButton.Image = ((Image)(ImageResources.GetOkImage()));
@@ -211,7 +211,7 @@ public sealed class OptionsForm : Form
         this.AutoScaleMode = AutoScaleMode.Font;
         base.ClientSize = new Size(308, 445);
         base.Controls.Add(this.okButton);
-        base.Controls.Add(this.sqlExportOptions);
+        base.Controls.Add(this.filterGroupBox);
         base.Controls.Add(this.groupBox3);
         base.Controls.Add(this.automaticGroupBox);
         base.Controls.Add(this.cancelButton);
@@ -226,22 +226,22 @@ public sealed class OptionsForm : Form
         this.automaticGroupBox.PerformLayout();
         ((ISupportInitialize)(this.autoExpireCheckInterval)).EndInit();
         this.groupBox3.ResumeLayout(false);
-        this.sqlExportOptions.ResumeLayout(false);
-        this.sqlExportOptions.PerformLayout();
+        this.filterGroupBox.ResumeLayout(false);
+        this.filterGroupBox.PerformLayout();
         this.ResumeLayout(false);
     }
 
     private void OptionsForm_Load(object sender, EventArgs e)
     {
         this.cancelButton.Initialise(base.Name);
-        this.documentsLocation.InitialiseDate(base.Name);
+        this.runDate.InitialiseDate(base.Name);
         this.installAutomatedUpdates.InitialiseUserOptions(base.Name);
         this.automaticCheckUpdates.InitialiseUserOptions(base.Name);
-        this.isSqlViewsExistSkip.InitialiseUserOptions(base.Name);
-        this.replaceSqlViews.InitialiseUserOptions(base.Name);
-        this.exportSqlInstall.InitialiseUserOptions(base.Name);
-        this.isSqlViewsExistClear.InitialiseUserOptions(base.Name);
-        this.isSqlViewsExistSet.InitialiseUserOptions(base.Name);
+        this.expiredOnly.InitialiseUserOptions(base.Name);
+        this.expiredOrSooner.InitialiseUserOptions(base.Name);
+        this.applyFilter.InitialiseUserOptions(base.Name);
+        this.filterClearExisting.InitialiseUserOptions(base.Name);
+        this.filterSetExisting.InitialiseUserOptions(base.Name);
         this.autoExpireCheckInterval.Value = ConceptData.GetPriority();
     }
 
@@ -258,39 +258,39 @@ public sealed class OptionsForm : Form
         else
         {
             this.cancelButton.SaveOptions();
-            this.documentsLocation.SaveDate();
+            this.runDate.SaveDate();
             this.installAutomatedUpdates.SaveOptions();
             this.automaticCheckUpdates.SaveOptions();
-            this.isSqlViewsExistSkip.SaveOptions();
-            this.replaceSqlViews.SaveOptions();
-            this.exportSqlInstall.SaveOptions();
-            this.isSqlViewsExistClear.SaveOptions();
-            this.isSqlViewsExistSet.SaveOptions();
+            this.expiredOnly.SaveOptions();
+            this.expiredOrSooner.SaveOptions();
+            this.applyFilter.SaveOptions();
+            this.filterClearExisting.SaveOptions();
+            this.filterSetExisting.SaveOptions();
         }
     }
 
     private void automaticCheckUpdates_CheckedChanged(object sender, EventArgs e)
     {
-        if (this.automaticCheckUpdates.Checked && !this.isSqlViewsExistSkip.Checked && !this.replaceSqlViews.Checked)
+        if (this.automaticCheckUpdates.Checked && !this.expiredOnly.Checked && !this.expiredOrSooner.Checked)
         {
-            this.replaceSqlViews.Checked = true;
+            this.expiredOrSooner.Checked = true;
         }
-        this.isSqlViewsExistSkip.Enabled = (this.replaceSqlViews.Enabled = this.automaticCheckUpdates.Checked);
-        this.replaceSqlViews_CheckedChanged(sender, e);
+        this.expiredOnly.Enabled = (this.expiredOrSooner.Enabled = this.automaticCheckUpdates.Checked);
+        this.expiredOrSooner_CheckedChanged(sender, e);
     }
 
-    private void exportSqlInstall_CheckedChanged(object sender, EventArgs e)
+    private void applyFilter_CheckedChanged(object sender, EventArgs e)
     {
-        if (this.exportSqlInstall.Checked && !this.isSqlViewsExistClear.Checked && !this.isSqlViewsExistSet.Checked)
+        if (this.applyFilter.Checked && !this.filterClearExisting.Checked && !this.filterSetExisting.Checked)
         {
-            this.isSqlViewsExistClear.Checked = true;
+            this.filterClearExisting.Checked = true;
         }
-        this.isSqlViewsExistClear.Enabled = (this.isSqlViewsExistSet.Enabled = this.exportSqlInstall.Checked);
+        this.filterClearExisting.Enabled = (this.filterSetExisting.Enabled = this.applyFilter.Checked);
     }
 
-    private void replaceSqlViews_CheckedChanged(object sender, EventArgs e)
+    private void expiredOrSooner_CheckedChanged(object sender, EventArgs e)
     {
-        this.autoExpireCheckInterval.Enabled = (this.replaceSqlViews.Checked && this.automaticCheckUpdates.Checked);
+        this.autoExpireCheckInterval.Enabled = (this.expiredOrSooner.Checked && this.automaticCheckUpdates.Checked);
     }
 
     private void okButton_Click(object sender, EventArgs e)
@@ -303,9 +303,9 @@ public sealed class OptionsForm : Form
         }
         EntryViewer entryViewer = new EntryViewer();
         Defaults.FilterOptions filterOption = Defaults.FilterOptions.None;
-        if (this.exportSqlInstall.Checked)
+        if (this.applyFilter.Checked)
         {
-            if (this.isSqlViewsExistClear.Checked)
+            if (this.filterClearExisting.Checked)
             {
                 filterOption = Defaults.FilterOptions.ClearExisting;
             }
@@ -319,36 +319,36 @@ public sealed class OptionsForm : Form
             List<AppTheme.SettingsItem> items = appTheme.GetItems();
             if (items.Count > 0)
             {
-                List<int> list = new List<int>();
-                List<string> list2 = new List<string>();
+                List<int> itemIds = new List<int>();
+                List<string> itemNames = new List<string>();
                 foreach (AppTheme.SettingsItem item in items)
                 {
-                    list.Add(item.itemId);
-                    list2.Add(item.itemName);
+                    itemIds.Add(item.itemId);
+                    itemNames.Add(item.itemName);
                 }
-                ChangeRecord record = new ChangeRecord(WDatabaseOptions.sqlConAldaTor, Defaults.ReportKind.StartShiftUpdate, this.documentsLocation.GetDate(), filterOption, list, list2);
+                ChangeRecord record = new ChangeRecord(WDatabaseOptions.sqlConAldaTor, Defaults.ReportKind.StartShiftUpdate, this.runDate.GetDate(), filterOption, itemIds, itemNames);
                 entryViewer.AddEntry(record);
             }
         }
         if (this.automaticCheckUpdates.Checked)
         {
-            List<AppTheme.SettingsItem> expiredItems = appTheme.GetItems(Convert.ToInt32(this.autoExpireCheckInterval.Value), this.isSqlViewsExistSkip.Checked ? AppTheme.ItemMode.AutoExpiredUpdatesOnly : AppTheme.ItemMode.AutoExpiredOrSoonerCheckUpdates, this.documentsLocation.GetDate());
+            List<AppTheme.SettingsItem> expiredItems = appTheme.GetItems(Convert.ToInt32(this.autoExpireCheckInterval.Value), this.expiredOnly.Checked ? AppTheme.ItemMode.AutoExpiredUpdatesOnly : AppTheme.ItemMode.AutoExpiredOrSoonerCheckUpdates, this.runDate.GetDate());
             if (expiredItems.Count > 0)
             {
-                List<int> list3 = new List<int>();
-                List<string> list4 = new List<string>();
+                List<int> expiredIds = new List<int>();
+                List<string> expiredNames = new List<string>();
                 foreach (AppTheme.SettingsItem expiredItem in expiredItems)
                 {
-                    list3.Add(expiredItem.itemId);
-                    list4.Add(expiredItem.itemName);
+                    expiredIds.Add(expiredItem.itemId);
+                    expiredNames.Add(expiredItem.itemName);
                 }
-                ChangeRecord expiredRecord = new ChangeRecord(WDatabaseOptions.sqlConAldaTor, Defaults.ReportKind.ExpiredUpdate, this.documentsLocation.GetDate(), filterOption, list3, list4);
+                ChangeRecord expiredRecord = new ChangeRecord(WDatabaseOptions.sqlConAldaTor, Defaults.ReportKind.ExpiredUpdate, this.runDate.GetDate(), filterOption, expiredIds, expiredNames);
                 entryViewer.AddEntry(expiredRecord);
             }
         }
         if (entryViewer.GetEntries().Count == 0)
         {
-            MessageBox.Show(StringResolver.ResolveString(1740136127) + this.documentsLocation.GetDate().ToShortDateString() + StringResolver.ResolveString(1740136174), StringResolver.ResolveString(1740136166), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringResolver.ResolveString(1740136127) + this.runDate.GetDate().ToShortDateString() + StringResolver.ResolveString(1740136174), StringResolver.ResolveString(1740136166), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         entryViewer.ShowAll();
