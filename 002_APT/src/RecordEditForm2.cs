@@ -24,9 +24,9 @@ public sealed class  RecordEditForm2 : System.Windows.Forms.Form
 	private System.Windows.Forms.ContextMenuStrip cmnuStore;
 	private System.Windows.Forms.ToolStripMenuItem cmnuSetPosition;
 	public string Title;
-	private bool mblnPositionFlag;
-	private bool mblnUnitPriceFlag;
-	private bool mblnSellPriceFlag;
+	private bool mblnSellPriceChanging;
+	private bool mblnUnitPriceChanging;
+	private bool mblnPositionChanging;
 
 	public  RecordEditForm2(string store_cnnAldaTor)
 	{
@@ -387,11 +387,11 @@ public sealed class  RecordEditForm2 : System.Windows.Forms.Form
 	{
 		mcmdCancel.WUnsavedChangesExist = true;
 
-		if ( ! mblnUnitPriceFlag && ! mblnSellPriceFlag)
+		if ( ! mblnUnitPriceChanging && ! mblnPositionChanging)
 		{
-			mblnPositionFlag = true;
-			ModifyPosition();
-			mblnPositionFlag = false;
+			mblnSellPriceChanging = true;
+			UpdatePrices();
+			mblnSellPriceChanging = false;
 		}
 	}
 
@@ -399,11 +399,11 @@ public sealed class  RecordEditForm2 : System.Windows.Forms.Form
 	{
 		mcmdCancel.WUnsavedChangesExist = true;
 
-		if ( ! mblnPositionFlag && ! mblnSellPriceFlag)
+		if ( ! mblnSellPriceChanging && ! mblnPositionChanging)
 		{
-			mblnUnitPriceFlag = true;
-			ModifyPosition();
-			mblnUnitPriceFlag = false;
+			mblnUnitPriceChanging = true;
+			UpdatePrices();
+			mblnUnitPriceChanging = false;
 		}
 	}
 
@@ -411,25 +411,25 @@ public sealed class  RecordEditForm2 : System.Windows.Forms.Form
 	{
 		mcmdCancel.WUnsavedChangesExist = true;
 
-		mblnSellPriceFlag = true;
-		ModifyPosition();
-		mblnSellPriceFlag = false;
+		mblnPositionChanging = true;
+		UpdatePrices();
+		mblnPositionChanging = false;
 	}
 
-	private void  ModifyPosition()
+	private void  UpdatePrices()
 	{
-		if (mblnPositionFlag)
+		if (mblnSellPriceChanging)
 		{
 			if (mnudPosition.Value != 0)
 			{
 				mnudUnitPrice.Value = ((mnudSellPrice.Value - mnudPosition.Value) * 100) / mnudPosition.Value;
 			}
 		}
-		else if (mblnUnitPriceFlag)
+		else if (mblnUnitPriceChanging)
 		{
 			mnudSellPrice.Value = mnudPosition.Value + ((mnudPosition.Value * mnudUnitPrice.Value) / 100);
 		}
-		else if (mblnSellPriceFlag)
+		else if (mblnPositionChanging)
 		{
 			mnudSellPrice.Value = mnudPosition.Value + ((mnudPosition.Value * mnudUnitPrice.Value) / 100);
 		}
