@@ -22,8 +22,7 @@ public sealed class MoneyProcedureRunner
 		if (WDatabaseOptions.SqlConAldaTorOpen())
 		{
 			command.ExecuteNonQuery();
-			int num = Convert.ToInt32(command.Parameters["@sReturnDescription"].Value);
-			if (num == 0)
+			if (Convert.ToInt32(command.Parameters["@sReturnDescription"].Value) == 0)
 			{
 				this.resultAmount = Convert.ToDecimal(command.Parameters["@fValue"].Value);
 				this.resultBalance = Convert.ToDecimal(command.Parameters["@fVolume"].Value);
@@ -31,12 +30,12 @@ public sealed class MoneyProcedureRunner
 		}
 	}
 
-	public decimal gr()
+	public decimal GetAmount()
 	{
 		return this.resultAmount;
 	}
 
-	public decimal gs()
+	public decimal GetBalance()
 	{
 		return this.resultBalance;
 	}

@@ -151,16 +151,9 @@ namespace APT
             this.labelNotes.TextAlign = ContentAlignment.MiddleLeft;
             this.numericUpDownAmount.DecimalPlaces = 2;
             this.numericUpDownAmount.Font = new Font(StringResolver.ResolveString(1740122990), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            NumericUpDown down = this.numericUpDownAmount;
-            int[] numArray = new int[4];
-            numArray[0] = 0x19;
-            numArray[3] = 0x20000;
-            down.Increment = new decimal(numArray);
+            this.numericUpDownAmount.Increment = new decimal(new int[] { 0x19, 0, 0, 0x20000 });
             this.numericUpDownAmount.Location = new Point(0x92, 0x40);
-            NumericUpDown down2 = this.numericUpDownAmount;
-            int[] numArray2 = new int[4];
-            numArray2[0] = 0x98967f;
-            down2.Maximum = new decimal(numArray2);
+            this.numericUpDownAmount.Maximum = new decimal(new int[] { 0x98967f, 0, 0, 0 });
             this.numericUpDownAmount.Name = StringResolver.ResolveString(1740129222);
             this.numericUpDownAmount.Size = new Size(0x80, 20);
             this.numericUpDownAmount.TabIndex = 3;
@@ -209,15 +202,13 @@ namespace APT
             this.dateTimePickerDate.TabIndex = 1;
             this.dateTimePickerDate.Value = new DateTime(0x7d4, 12, 0x1d, 0, 0, 0, 0);
             this.dateTimePickerDate.ValueChanged += new EventHandler(this.dateTimePickerDate_ValueChanged);
-            System.Windows.Forms.ComboBox.ObjectCollection items = this.comboBoxPriority.Items;
-            object[] objArray1 = new object[6];
-            objArray1[0] = StringResolver.ResolveString(1740124976);
-            objArray1[1] = StringResolver.ResolveString(1740124989);
-            objArray1[2] = StringResolver.ResolveString(1740124956);
-            objArray1[3] = StringResolver.ResolveString(1740123617);
-            objArray1[4] = StringResolver.ResolveString(1740123632);
-            objArray1[5] = StringResolver.ResolveString(1740123589);
-            items.AddRange(objArray1);
+            this.comboBoxPriority.Items.AddRange(new object[] {
+            StringResolver.ResolveString(1740124976),
+            StringResolver.ResolveString(1740124989),
+            StringResolver.ResolveString(1740124956),
+            StringResolver.ResolveString(1740123617),
+            StringResolver.ResolveString(1740123632),
+            StringResolver.ResolveString(1740123589)});
             this.comboBoxPriority.Location = new Point(450, 0x28);
             this.comboBoxPriority.Name = StringResolver.ResolveString(1740129060);
             this.comboBoxPriority.Size = new Size(0x9b, 0x15);
@@ -323,14 +314,12 @@ namespace APT
         /// </summary>
         private decimal ToGross(decimal value)
         {
-            decimal num = this.netMode ? value : (value * ((this.markupRate / new decimal(100)) + 1M));
-            return num;
+            return this.netMode ? value : (value * ((this.markupRate / new decimal(100)) + 1M));
         }
 
         private decimal ToNet(decimal value)
         {
-            decimal num = this.netMode ? value : (value / ((this.markupRate / new decimal(100)) + 1M));
-            return num;
+            return this.netMode ? value : (value / ((this.markupRate / new decimal(100)) + 1M));
         }
 
         /// <summary>
@@ -348,15 +337,13 @@ namespace APT
                 {
                     command = new SqlCommand(StringResolver.ResolveString(1740128318), WDatabaseOptions.sqlConAldaTor);
                     command.CommandType = CommandType.StoredProcedure;
-                    int num = Convert.ToInt32(this.companyId);
-                    command.Parameters.Add(StringResolver.ResolveString(1740128122), SqlDbType.Int).Value = num;
+                    command.Parameters.Add(StringResolver.ResolveString(1740128122), SqlDbType.Int).Value = Convert.ToInt32(this.companyId);
                 }
                 else
                 {
                     command = new SqlCommand(StringResolver.ResolveString(1740128257), WDatabaseOptions.sqlConAldaTor);
                     command.CommandType = CommandType.StoredProcedure;
-                    int num2 = Convert.ToInt32(this.jobId);
-                    command.Parameters.Add(StringResolver.ResolveString(1740138131), SqlDbType.Int).Value = num2;
+                    command.Parameters.Add(StringResolver.ResolveString(1740138131), SqlDbType.Int).Value = Convert.ToInt32(this.jobId);
                 }
                 command.Parameters.Add(StringResolver.ResolveString(1740128360), SqlDbType.DateTime).Value = this.dateTimePickerDate.Value;
                 command.Parameters.Add(StringResolver.ResolveString(1740128372), SqlDbType.Money).Value = this.ToNet(this.numericUpDownAmount.Value);
@@ -458,8 +445,7 @@ namespace APT
                     if (WDatabaseOptions.SqlConAldaTorOpen())
                     {
                         command.ExecuteNonQuery();
-                        int num = Convert.ToInt32(command.Parameters[StringResolver.ResolveString(1740126819)].Value);
-                        if (num == 0)
+                        if (Convert.ToInt32(command.Parameters[StringResolver.ResolveString(1740126819)].Value) == 0)
                         {
                             // Setting the date fires UpdateTotals. The stored (net) amount is
                             // shown gross at the entry's own rate.
@@ -504,8 +490,8 @@ namespace APT
 
         /// <summary>
         /// Marks the form changed and rebuilds the period labels. It then builds a
-        /// MoneyProcedureRunner from the company, the chosen date and the job, and shows gr() in
-        /// labelAllocated and gs() in labelBalance, each prefixed with the currency symbol.
+        /// MoneyProcedureRunner from the company, the chosen date and the job, and shows its amount in
+        /// labelAllocated and its balance in labelBalance, each prefixed with the currency symbol.
         /// </summary>
         private void UpdateTotals()
         {
@@ -515,8 +501,8 @@ namespace APT
             // An empty jobId is passed as 0. A non-numeric companyId or jobId throws from
             // Convert.ToInt32.
             MoneyProcedureRunner runner = new MoneyProcedureRunner(Convert.ToInt32(this.companyId), this.dateTimePickerDate.Value, (this.jobId == string.Empty) ? 0 : Convert.ToInt32(this.jobId));
-            this.labelAllocated.Text = ConceptData.GetCurrencySymbol() + string.Format(StringResolver.ResolveString(1740139410), runner.gr());
-            this.labelBalance.Text = ConceptData.GetCurrencySymbol() + string.Format(StringResolver.ResolveString(1740139410), runner.gs());
+            this.labelAllocated.Text = ConceptData.GetCurrencySymbol() + string.Format(StringResolver.ResolveString(1740139410), runner.GetAmount());
+            this.labelBalance.Text = ConceptData.GetCurrencySymbol() + string.Format(StringResolver.ResolveString(1740139410), runner.GetBalance());
         }
 
         private void dateTimePickerDate_ValueChanged(object sender, EventArgs e)
