@@ -35,13 +35,13 @@ public sealed class ChangeRecord {
 	/// <summary>
 	/// Replaces the default empty lists with the caller's lists, which may be null.
 	/// </summary>
-	public ChangeRecord(SqlConnection prCon, Defaults.ReportKind prFileType, DateTime prStartDate, Defaults.FilterOptions prApp, List <int> prComputers, List <string> prPCNames)  {
+	public ChangeRecord(SqlConnection prCon, Defaults.ReportKind prKind, DateTime prStartDate, Defaults.FilterOptions prFilter, List <int> prItemIds, List <string> prItemNames)  {
 		this.connection		= prCon;
-		this.mode		= prFileType;
+		this.mode		= prKind;
 		this.startTime		= prStartDate;
-		this.filter		= prApp;
-		this.itemIds		= prComputers;
-		this.itemNames		= prPCNames;
+		this.filter		= prFilter;
+		this.itemIds		= prItemIds;
+		this.itemNames		= prItemNames;
 	}
 	#endregion
 

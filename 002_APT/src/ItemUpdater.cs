@@ -24,7 +24,7 @@ public sealed class ItemUpdater
 	/// <summary>
 	/// True when the kind's report template is there to render.
 	/// </summary>
-	public bool ALog;
+	public bool TemplateExists;
 
 	public ItemUpdater(string connection, Defaults.ReportKind kind, DateTime start, int id, Defaults.FilterOptions filterOption)
 	{
@@ -34,7 +34,7 @@ public sealed class ItemUpdater
 		this.itemId = id;
 		this.filter = filterOption;
 		this.template = kind == Defaults.ReportKind.Secondary ? ConceptData.GetSignature() : ConceptData.GetComment();
-		this.ALog = File.Exists(this.template);
+		this.TemplateExists = File.Exists(this.template);
 	}
 
 	public void Execute()

@@ -71,12 +71,12 @@ public sealed class ResultWindow : System.Windows.Forms.Form {
 	/// The lists are kept as passed, not copied, and ShowCurrentItem looks up names by the same
 	/// index the worker uses for IDs.
 	/// </summary>
-	public ResultWindow(string FrmMIFGenerating, ReportKind prCreationType, DateTime prStartDate, FilterOptions prApp, List<int> _MIFList, List<string> _PCNameList) {
+	public ResultWindow(string prConnectionString, ReportKind prCreationType, DateTime prStartDate, FilterOptions prFilter, List<int> prItemIds, List<string> prItemNames) {
 		this.reportKind	= prCreationType;
 		this.startDate	= prStartDate;
-		this.filter	= prApp;
-		this.itemIds	= _MIFList;
-		this.itemNames	= _PCNameList;
+		this.filter	= prFilter;
+		this.itemIds	= prItemIds;
+		this.itemNames	= prItemNames;
 
 		//
 		// Required for Windows Form Designer support
@@ -330,11 +330,11 @@ public sealed class ResultWindow : System.Windows.Forms.Form {
 		this.backgroundWorker.RunWorkerAsync();
 	}
 
-	private void ShowCurrentItem(int prProgressPercentage) {
+	private void ShowCurrentItem(int prIndex) {
 		//
 		// Show the item being processed
 		//
-		if (prProgressPercentage < this.itemNames.Count) {
+		if (prIndex < this.itemNames.Count) {
 			switch (this.reportKind) {
 			case ReportKind.Asidie : 
 				this.lblRunning.Text = "Computer : ";
@@ -346,7 +346,7 @@ public sealed class ResultWindow : System.Windows.Forms.Form {
 				this.lblRunning.Text = "";
 				break;
 			}
-			this.lblRunning.Text = this.lblRunning.Text + this.itemNames[prProgressPercentage];
+			this.lblRunning.Text = this.lblRunning.Text + this.itemNames[prIndex];
 		}
 	}
 
@@ -423,11 +423,11 @@ public sealed class ResultWindow : System.Windows.Forms.Form {
 
 		
 			// A fresh ItemUpdater is built for each ID from the shared connection string. Execute
-			// runs only when its ALog is true; otherwise the item is skipped but is still reported
+			// runs only when its report template exists; otherwise the item is skipped but is still reported
 			// as progress.
-			ItemUpdater lcWorker = new ItemUpdater(WDatabaseOptions.sqlConAldaTor.ConnectionString, reportKind, startDate, Convert.ToInt32(this.itemIds[i]), filter);
-			if (lcWorker.ALog) {
-				lcWorker.Execute();
+			ItemUpdater lcUpdater = new ItemUpdater(WDatabaseOptions.sqlConAldaTor.ConnectionString, reportKind, startDate, Convert.ToInt32(this.itemIds[i]), filter);
+			if (lcUpdater.TemplateExists) {
+				lcUpdater.Execute();
 			}
 			
 			//
