@@ -10,7 +10,7 @@ public sealed partial class ComboBoxLoader
 		this.PopulateCmb(Cmb);
 		if (Cmb.Items.Count == 0)
 		{
-			this.AddTempUsers(Cmb);
+			this.AddBlankItem(Cmb);
 			this.PopulateCmb(Cmb);
 		}
 	}
@@ -32,7 +32,7 @@ public sealed partial class ComboBoxLoader
 	/// <summary>
 	/// Gives an empty combo box one blank entry, so a first selection is always possible.
 	/// </summary>
-	private void AddTempUsers(WComboBox Cmb)
+	private void AddBlankItem(WComboBox Cmb)
 	{
 		this.loadedItems.Add(new ComboItem(string.Empty, 0));
 	}

@@ -13,7 +13,7 @@ sealed class ConceptData
     #region Common Application Variables
 
     // Database
-    private static bool bInitialiseErrorOccured = false;
+    private static bool bConceptLoaded = false;
 
     // Application Details
     private static string sEncryptedSN;
@@ -72,12 +72,12 @@ sealed class ConceptData
 
     public static bool GetIsLoaded()
     {
-        return bInitialiseErrorOccured;
+        return bConceptLoaded;
     }
 
     public static void SetIsLoaded(bool value)
     {
-        bInitialiseErrorOccured = value;
+        bConceptLoaded = value;
     }
 
     public static string GetLoginCode()
@@ -579,8 +579,8 @@ sealed class ConceptData
                 {
                     sqlCom.ExecuteNonQuery();
 
-                    bInitialiseErrorOccured = (System.Convert.ToInt32(sqlCom.Parameters["@ReturnValue"].Value) > 0);
-                    if (bInitialiseErrorOccured)
+                    bConceptLoaded = (System.Convert.ToInt32(sqlCom.Parameters["@ReturnValue"].Value) > 0);
+                    if (bConceptLoaded)
                     {
                         sEncryptedSN = System.Convert.ToString(sqlCom.Parameters["@sABSED"].Value);
 
@@ -632,7 +632,7 @@ sealed class ConceptData
                 }
                 catch
                 {
-                    bInitialiseErrorOccured = false;
+                    bConceptLoaded = false;
                 }
             }
 
@@ -702,7 +702,7 @@ sealed class ConceptData
                 int i = System.Convert.ToInt32(sqlCom.Parameters["@ReturnValue"].Value);
                 if (i == 0)
                 {
-                    bInitialiseErrorOccured = true;
+                    bConceptLoaded = true;
                 }
             }
         }

@@ -14,12 +14,12 @@ public sealed partial class OptionsForm2 : Form
 		this.formOperation = OptionsForm2.FormMode.Checker;
 	}
 
-	public OptionsForm2(OptionsForm2.FormMode Here)
+	public OptionsForm2(OptionsForm2.FormMode mode)
 	{
 		this.InitialiseComponent();
 		this.InitialiseControls();
 		this.databaseManagement.Initialise();
-		this.formOperation = Here;
+		this.formOperation = mode;
 	}
 
 	protected override void Dispose(bool disposing)

@@ -58,11 +58,11 @@ public sealed class UserOptionStore
 	public static WUserOption UserOption(string Name)
 	{
 		WUserOption option = new WUserOption();
-		foreach (WUserOption option2 in _userOptions)
+		foreach (WUserOption storedOption in _userOptions)
 		{
-			if (option2.Name == Name)
+			if (storedOption.Name == Name)
 			{
-				option = option2;
+				option = storedOption;
 				break;
 			}
 		}
