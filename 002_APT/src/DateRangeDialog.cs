@@ -19,9 +19,8 @@ public sealed class DateRangeDialog : Form
     public DateRangeDialog(Defaults.ReportKind kind) : base()
     {
         this.InitializeComponent();
-        Defaults.ReportKind selectedKind = kind;
 
-        switch (selectedKind)
+        switch (kind)
         {
             case Defaults.ReportKind.Multiple:
                 {

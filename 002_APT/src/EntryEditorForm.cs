@@ -35,7 +35,7 @@ public sealed class EntryEditorForm : Form
 	private IContainer components;
 
 	private bool isNewEntry;
-	private string DSridSaver;
+	private string datenummer;
 	public string recordTitle;
 	public string headerText;
 	public string detailsText;
@@ -62,7 +62,7 @@ public sealed class EntryEditorForm : Form
         InitializeComponent();
 		AldaTor.WDatabaseOptions.sqlConAldaTor.ConnectionString = pConnectionString;
         isNewEntry = pNewEntry;
-        DSridSaver = pDatenummer;
+        datenummer = pDatenummer;
     }
 
     protected override void Dispose(bool disposing)
@@ -528,10 +528,9 @@ public sealed class EntryEditorForm : Form
             {
                 this.Text = "Masse and Einheiten";
                 AldaTor.WDatabaseOptions.SqlConAldaTorOpen();
-                int convert = System.Convert.ToInt32(this.DSridSaver);
                 System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand("InhaltFuerMassEunitButtonClick", AldaTor.WDatabaseOptions.sqlConAldaTor);
                 sqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
-                sqlCommand.Parameters.Add("@ibuc_ID", System.Data.SqlDbType.Int).Value = convert;
+                sqlCommand.Parameters.Add("@ibuc_ID", System.Data.SqlDbType.Int).Value = System.Convert.ToInt32(this.datenummer);
                 sqlCommand.Parameters.Add("@oRetVal", System.Data.SqlDbType.Int);
                 sqlCommand.Parameters["@oRetVal"].Direction = System.Data.ParameterDirection.ReturnValue;
                 sqlCommand.Parameters.Add("@ibuc_referenzdatum", System.Data.SqlDbType.DateTime);
@@ -557,8 +556,7 @@ public sealed class EntryEditorForm : Form
                 if (AldaTor.WDatabaseOptions.SqlConAldaTorOpen())
                 {
                     sqlCommand.ExecuteNonQuery();
-                    int num = System.Convert.ToInt32(sqlCommand.Parameters["@oRetVal"].Value);
-                    if (num == 0)
+                    if (System.Convert.ToInt32(sqlCommand.Parameters["@oRetVal"].Value) == 0)
                     {
                         this.referenzdatumDateTimePicker1.Value = System.Convert.ToDateTime(sqlCommand.Parameters["@ibuc_referenzdatum"].Value);
                         this.staffelNumericUpDown.Value = System.Convert.ToDecimal(sqlCommand.Parameters["@ibuc_menge"].Value);
@@ -594,17 +592,15 @@ public sealed class EntryEditorForm : Form
 			System.Data.SqlClient.SqlCommand sqlCommand;
 			if (this.isNewEntry)
 			{
-                int convert = System.Convert.ToInt32(this.DSridSaver);
 				sqlCommand = new System.Data.SqlClient.SqlCommand("InhaltFuerEinzelstuecksaetzeEinfuegen", AldaTor.WDatabaseOptions.sqlConAldaTor);
 				sqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
-                sqlCommand.Parameters.Add("@ibuc_datenummer", System.Data.SqlDbType.Int).Value = convert;
+                sqlCommand.Parameters.Add("@ibuc_datenummer", System.Data.SqlDbType.Int).Value = System.Convert.ToInt32(this.datenummer);
 			}
 			else
 			{
-				int convert2 = System.Convert.ToInt32(this.DSridSaver);
                 sqlCommand = new System.Data.SqlClient.SqlCommand("InhaltFuerKlammern√ºbernehmenButtonClick", AldaTor.WDatabaseOptions.sqlConAldaTor);
 				sqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
-				sqlCommand.Parameters.Add("@ibuc_ID", System.Data.SqlDbType.Int).Value = convert2;
+				sqlCommand.Parameters.Add("@ibuc_ID", System.Data.SqlDbType.Int).Value = System.Convert.ToInt32(this.datenummer);
 			}
             sqlCommand.Parameters.Add("@ibuc_referenzdatum", System.Data.SqlDbType.DateTime).Value = this.referenzdatumDateTimePicker1.Value;
 			sqlCommand.Parameters.Add("@ibuc_menge", System.Data.SqlDbType.Money).Value = this.staffelNumericUpDown.Value;

@@ -101,7 +101,7 @@ public sealed class LoadingSplashForm : Form
 		this.timer.Interval = 10;
 		this.progressBar.Maximum = 1000000;
 		this.progressBar.Value = this.progressBar.Minimum;
-		this.step = Convert.ToInt32(this.progressBar.Maximum * this.timer.Interval / 2000);
+		this.step = this.progressBar.Maximum * this.timer.Interval / 2000;
 		this.timer.Enabled = true;
 	}
 
@@ -115,10 +115,10 @@ public sealed class LoadingSplashForm : Form
 			this.progressBar.RightToLeft = this.forward ? RightToLeft.No : RightToLeft.Yes;
 			this.progressBar.RightToLeftLayout = !this.forward;
 		}
-		this.percentComplete = Convert.ToInt32(100 * this.progressBar.Value / this.progressBar.Maximum);
+		this.percentComplete = 100 * this.progressBar.Value / this.progressBar.Maximum;
 		if (!this.hasCycled)
 		{
-			this.Opacity = Convert.ToDouble(Convert.ToDouble(this.progressBar.Value) / Convert.ToDouble(this.progressBar.Maximum));
+			this.Opacity = Convert.ToDouble(this.progressBar.Value) / Convert.ToDouble(this.progressBar.Maximum);
 		}
 		if (this.isCancelled && this.hasCycled)
 		{

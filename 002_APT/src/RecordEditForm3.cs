@@ -679,8 +679,7 @@ public sealed class RecordEditForm3 : System.Windows.Forms.Form
 
 				SqlCommand sql_command=new SqlCommand("ExpenseRemittance_SelectByID",AldaTor.WDatabaseOptions.sqlConAldaTor);
 				sql_command.CommandType=CommandType.StoredProcedure;
-				int id=Convert.ToInt32(partyId);
-				sql_command.Parameters.Add("@ExpenseRemittanceID",SqlDbType.Int).Value=id;
+				sql_command.Parameters.Add("@ExpenseRemittanceID",SqlDbType.Int).Value=Convert.ToInt32(partyId);
 				AldaTor.WDatabaseOptions.SqlConAldaTorOpen();
 				SqlDataReader result_reader=sql_command.ExecuteReader();
 				result_reader.Read();

@@ -88,8 +88,7 @@ public sealed class ReportCacheComponent : System.ComponentModel.Component, ICac
     public string GetCustomizedCacheKey(RequestContext request)
     {
         // This is always null, so the key never varies with the request.
-        string key = null;
-        return key;
+        return null;
     }
 
 }
