@@ -539,11 +539,11 @@ public sealed class RecordEditForm : Form
 
                 try
                 {
-                    System.Data.SqlClient.SqlCommand sqlCommand2 = new System.Data.SqlClient.SqlCommand("procWorkflowTestGetNewID", WDatabaseOptions.sqlConAldaTor);
+                    System.Data.SqlClient.SqlCommand newIdCommand = new System.Data.SqlClient.SqlCommand("procWorkflowTestGetNewID", WDatabaseOptions.sqlConAldaTor);
 
-                    sqlCommand2.CommandType = System.Data.CommandType.StoredProcedure;
+                    newIdCommand.CommandType = System.Data.CommandType.StoredProcedure;
                     WDatabaseOptions.SqlConAldaTorOpen();
-                    newID = sqlCommand2.ExecuteScalar().ToString();
+                    newID = newIdCommand.ExecuteScalar().ToString();
                 }
                 catch (Exception error)
                 {
@@ -557,13 +557,13 @@ public sealed class RecordEditForm : Form
 
                 try
                 {
-                    System.Data.SqlClient.SqlCommand sqlCommand1 = new System.Data.SqlClient.SqlCommand("procWorkflowAdd", WDatabaseOptions.sqlConAldaTor);
+                    System.Data.SqlClient.SqlCommand workflowCommand = new System.Data.SqlClient.SqlCommand("procWorkflowAdd", WDatabaseOptions.sqlConAldaTor);
 
-                    sqlCommand1.CommandType = System.Data.CommandType.StoredProcedure;
-                    sqlCommand1.Parameters.Add("@workflow_id", System.Data.SqlDbType.Int).Value = System.Convert.ToInt32(selectedWF);
+                    workflowCommand.CommandType = System.Data.CommandType.StoredProcedure;
+                    workflowCommand.Parameters.Add("@workflow_id", System.Data.SqlDbType.Int).Value = System.Convert.ToInt32(selectedWF);
                     WDatabaseOptions.SqlConAldaTorOpen();
 
-                    System.Data.SqlClient.SqlDataReader dataReader = sqlCommand1.ExecuteReader();
+                    System.Data.SqlClient.SqlDataReader dataReader = workflowCommand.ExecuteReader();
 
                     dataReader.Read();
                     numericUpDownID.Text = newID;
@@ -653,23 +653,23 @@ public sealed class RecordEditForm : Form
         {
             if (WConnectionStringDefined)
             {
-                System.Data.SqlClient.SqlCommand sqlCommand2 = new System.Data.SqlClient.SqlCommand("procWorkflowTestUpdateNotes", WDatabaseOptions.sqlConAldaTor);
+                System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand("procWorkflowTestUpdateNotes", WDatabaseOptions.sqlConAldaTor);
 
-                sqlCommand2.CommandType = System.Data.CommandType.StoredProcedure;
-                sqlCommand2.Parameters.Add("@workflow_id", System.Data.SqlDbType.Int).Value = System.Convert.ToInt32(selectedWF);
-                sqlCommand2.Parameters.Add("@Test_ID", System.Data.SqlDbType.Int).Value = System.Convert.ToInt32(numericUpDownID.Text);
-                sqlCommand2.Parameters.Add("@Class_Name", System.Data.SqlDbType.VarChar).Value = textBoxNotes.Text;
-                sqlCommand2.Parameters.Add("@Title", System.Data.SqlDbType.VarChar).Value = textBoxTitle.Text;
-                sqlCommand2.Parameters.Add("@DateLimitForActive", System.Data.SqlDbType.DateTime).Value = dateTimePickerDateLimitForActive.Value;
-                sqlCommand2.Parameters.Add("@Interface", System.Data.SqlDbType.TinyInt).Value = savedInterfaceType;
-                sqlCommand2.Parameters.Add("@Type", System.Data.SqlDbType.TinyInt).Value = comboBoxNewObjectWorkflowState.SelectedIndex + 1;
-                sqlCommand2.Parameters.Add("@Notes", System.Data.SqlDbType.Text).Value = textBoxClass.Text;
-                sqlCommand2.Parameters.Add("@ClaimMessage", System.Data.SqlDbType.Text).Value = textBoxClaimMessage.Text;
-                sqlCommand2.Parameters.Add("@MinDaysInactive", System.Data.SqlDbType.Int).Value = numericUpDownNDaysBeforeActive.Value;
-                sqlCommand2.Parameters.Add("@MaxDaysInactive", System.Data.SqlDbType.Int).Value = numericUpDownNDaysInactive.Value;
-                sqlCommand2.Parameters.Add("@IsIgnored", System.Data.SqlDbType.Bit).Value = checkBoxIgnore.Checked;
+                sqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
+                sqlCommand.Parameters.Add("@workflow_id", System.Data.SqlDbType.Int).Value = System.Convert.ToInt32(selectedWF);
+                sqlCommand.Parameters.Add("@Test_ID", System.Data.SqlDbType.Int).Value = System.Convert.ToInt32(numericUpDownID.Text);
+                sqlCommand.Parameters.Add("@Class_Name", System.Data.SqlDbType.VarChar).Value = textBoxNotes.Text;
+                sqlCommand.Parameters.Add("@Title", System.Data.SqlDbType.VarChar).Value = textBoxTitle.Text;
+                sqlCommand.Parameters.Add("@DateLimitForActive", System.Data.SqlDbType.DateTime).Value = dateTimePickerDateLimitForActive.Value;
+                sqlCommand.Parameters.Add("@Interface", System.Data.SqlDbType.TinyInt).Value = savedInterfaceType;
+                sqlCommand.Parameters.Add("@Type", System.Data.SqlDbType.TinyInt).Value = comboBoxNewObjectWorkflowState.SelectedIndex + 1;
+                sqlCommand.Parameters.Add("@Notes", System.Data.SqlDbType.Text).Value = textBoxClass.Text;
+                sqlCommand.Parameters.Add("@ClaimMessage", System.Data.SqlDbType.Text).Value = textBoxClaimMessage.Text;
+                sqlCommand.Parameters.Add("@MinDaysInactive", System.Data.SqlDbType.Int).Value = numericUpDownNDaysBeforeActive.Value;
+                sqlCommand.Parameters.Add("@MaxDaysInactive", System.Data.SqlDbType.Int).Value = numericUpDownNDaysInactive.Value;
+                sqlCommand.Parameters.Add("@IsIgnored", System.Data.SqlDbType.Bit).Value = checkBoxIgnore.Checked;
                 WDatabaseOptions.SqlConAldaTorOpen();
-                sqlCommand2.ExecuteNonQuery();
+                sqlCommand.ExecuteNonQuery();
             }
             else
             {
