@@ -18,8 +18,8 @@ public sealed class BlobExportForm : System.Windows.Forms.Form
 	private int BottomBorder=0;
 
 
-	private string CForm;
-	private Int32 CId;
+	private string recordId;
+	private Int32 queryNumber;
 
 
 	private System.Windows.Forms.Label FLabel;
@@ -28,13 +28,13 @@ public sealed class BlobExportForm : System.Windows.Forms.Form
 	#endregion
 
 	#region constructors
-	public BlobExportForm(string ConString,string CF, Int32 CI)
+	public BlobExportForm(string ConString,string recordIdText, Int32 queryNumberValue)
 	{
 		InitializeComponent();
 
 		AldaTor.WDatabaseOptions.sqlConAldaTor.ConnectionString=ConString ;
-		CForm=CF;
-		CId=CI;
+		recordId=recordIdText;
+		queryNumber=queryNumberValue;
 	}
 	#endregion
 
@@ -88,38 +88,38 @@ public sealed class BlobExportForm : System.Windows.Forms.Form
 		this.Name = StringResolver.ResolveString(1740132304);
 		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 		this.Text = StringResolver.ResolveString(1740132153);
-		this.Load += new System.EventHandler(this.WorkFlowVersionsForm_Load);
-		this.SizeChanged += new System.EventHandler(this.WorkFlowVersionsForm_SizeChanged);
+		this.Load += new System.EventHandler(this.BlobExportForm_Load);
+		this.SizeChanged += new System.EventHandler(this.BlobExportForm_SizeChanged);
 		this.ResumeLayout(false);
 
 
 	}
 	#endregion
 
-	#region WorkFlowVersionsForm_Load
-	private void WorkFlowVersionsForm_Load(object sender, System.EventArgs e)
+	#region BlobExportForm_Load
+	private void BlobExportForm_Load(object sender, System.EventArgs e)
 	{
 		if (File.Exists(StringResolver.ResolveString(1740132625)))
 		{
 			File.Delete(StringResolver.ResolveString(1740132625));
 		}
-		SqlCommand sc1 = new SqlCommand();
-		sc1.Connection = AldaTor.WDatabaseOptions.sqlConAldaTor ;
+		SqlCommand command = new SqlCommand();
+		command.Connection = AldaTor.WDatabaseOptions.sqlConAldaTor ;
 
-		switch (CId)
+		switch (queryNumber)
 		{
 			case 1:
-				sc1.CommandText = StringResolver.ResolveString(1740132710);
+				command.CommandText = StringResolver.ResolveString(1740132710);
 				break;
 
 			case 2:
-				sc1.CommandText = StringResolver.ResolveString(1740131999);
+				command.CommandText = StringResolver.ResolveString(1740131999);
 				break;
 		}
 
 
-		int id = Convert.ToInt32(CForm);
-		sc1.Parameters.Add(StringResolver.ResolveString(1740134150),  SqlDbType.Int,16).Value=id;
+		int id = Convert.ToInt32(recordId);
+		command.Parameters.Add(StringResolver.ResolveString(1740134150),  SqlDbType.Int,16).Value=id;
 
 
 		int bufferSize = 100;                // Size of the BLOB buffer.
@@ -129,12 +129,12 @@ public sealed class BlobExportForm : System.Windows.Forms.Form
 
 		try {
 			WDatabaseOptions.SqlConAldaTorOpen();
-			SqlDataReader dr1 = sc1.ExecuteReader(CommandBehavior.SequentialAccess);
+			SqlDataReader reader = command.ExecuteReader(CommandBehavior.SequentialAccess);
 
 
-			while (dr1.Read())
+			while (reader.Read())
 			{
-				FLabel.Text=StringResolver.ResolveString(1740132107)+ dr1.GetDateTime(0).ToString();
+				FLabel.Text=StringResolver.ResolveString(1740132107)+ reader.GetDateTime(0).ToString();
 
 				FileStream stream = new FileStream(StringResolver.ResolveString(1740132625),FileMode.OpenOrCreate,FileAccess.Write);
 				BinaryWriter w = new BinaryWriter(stream);
@@ -142,14 +142,14 @@ public sealed class BlobExportForm : System.Windows.Forms.Form
 				{
 					startIndex = 0;
 
-					retval = dr1.GetBytes(1, startIndex, outbyte, 0, bufferSize);
+					retval = reader.GetBytes(1, startIndex, outbyte, 0, bufferSize);
 					while (retval == bufferSize)
 					{
 						w.Write(outbyte);
 						w.Flush();
 						startIndex += bufferSize;
 						// Reposition to start of next buffer.
-						retval = dr1.GetBytes(1, startIndex, outbyte, 0, bufferSize);
+						retval = reader.GetBytes(1, startIndex, outbyte, 0, bufferSize);
 					}
 					w.Write(outbyte, 0, (int)retval);
 					w.Flush();
@@ -167,7 +167,7 @@ public sealed class BlobExportForm : System.Windows.Forms.Form
 
 
 			}
-			dr1.Close();
+			reader.Close();
 
 		}
 
@@ -186,9 +186,9 @@ public sealed class BlobExportForm : System.Windows.Forms.Form
 	#endregion
 
 
-	#region WorkFlowVersionsForm_SizeChanged
+	#region BlobExportForm_SizeChanged
 
-	private void WorkFlowVersionsForm_SizeChanged(object sender, System.EventArgs e)
+	private void BlobExportForm_SizeChanged(object sender, System.EventArgs e)
 	{
 		FLabel.Location =new Point(this.Width/2 - RightBorder - (FLabel.Width/2) , this.ClientSize.Height-FLabel.Height-BottomBorder);
 
