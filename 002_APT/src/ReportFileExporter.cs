@@ -6,14 +6,14 @@ using System.Data.SqlClient;
 
 public sealed class ReportFileExporter
 {
-    private Defaults.ReportKind _Reference;
-    private int _ReferenceID;
+    private Defaults.ReportKind _Kind;
+    private int _Id;
     private string TemporaryFile = WTemporaryFileLocation.Location + @"\temporary.pdf";
 
-    public ReportFileExporter(Defaults.ReportKind pReference, int pReferenceID)
+    public ReportFileExporter(Defaults.ReportKind pKind, int pId)
     {
-        _Reference = pReference;
-        _ReferenceID = pReferenceID;
+        _Kind = pKind;
+        _Id = pId;
     }
 
     public void DeleteTempFile() { if (File.Exists(TemporaryFile)) File.Delete(TemporaryFile); }
@@ -37,8 +37,8 @@ public sealed class ReportFileExporter
         {
             SqlCommand command = new SqlCommand("apt_Document_Select", WDatabaseOptions.sqlConAldaTor);
             command.CommandType = CommandType.StoredProcedure;
-            command.Parameters.Add("@Kind", SqlDbType.VarChar, 50).Value = _Reference.ToString();
-            command.Parameters.Add("@Id", SqlDbType.Int).Value = _ReferenceID;
+            command.Parameters.Add("@Kind", SqlDbType.VarChar, 50).Value = _Kind.ToString();
+            command.Parameters.Add("@Id", SqlDbType.Int).Value = _Id;
             if (WDatabaseOptions.SqlConAldaTorOpen())
             {
                 SqlDataReader reader = command.ExecuteReader();
