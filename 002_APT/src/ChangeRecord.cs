@@ -98,14 +98,6 @@ public sealed class ChangeRecord {
 		this.itemNames = value;
 	}
 
-	// The names EntryViewer reads the settings by.
-	public SqlConnection ConnectionAldaTor() { return GetConnection(); }
-	public Defaults.ReportKind SystemDatabaseType() { return GetMode(); }
-	public DateTime SystemDatabaseDate() { return GetStartTime(); }
-	public Defaults.FilterOptions DataSetType() { return GetFilter(); }
-	public List <int> PersonnelNumbers() { return GetItemIds(); }
-	public List <string> SysDatabases() { return GetItemNames(); }
-
 	#endregion
 
 }

@@ -16,18 +16,18 @@ public sealed class  EntryViewer
 	}
 
 	public EntryViewer(System.Data.SqlClient.SqlConnection store_connectionAldaTor,
-					Defaults.ReportKind store_systemDatabaseType,
-					System.DateTime store_systemDatabaseDate,
-					Defaults.FilterOptions store_dataSetType,
-					System.Collections.Generic.List<int> store_personnelNumbers,
-					System.Collections.Generic.List<string> store_sysDatabases)
+					Defaults.ReportKind store_reportKind,
+					System.DateTime store_startDate,
+					Defaults.FilterOptions store_filter,
+					System.Collections.Generic.List<int> store_itemIds,
+					System.Collections.Generic.List<string> store_itemNames)
 	{
 		ChangeRecord requestItem = new ChangeRecord(store_connectionAldaTor,
-										store_systemDatabaseType,
-										store_systemDatabaseDate,
-										store_dataSetType,
-										store_personnelNumbers,
-										store_sysDatabases);
+										store_reportKind,
+										store_startDate,
+										store_filter,
+										store_itemIds,
+										store_itemNames);
 		mRequestItems.Add(requestItem);
 	}
 
@@ -63,47 +63,47 @@ public sealed class  EntryViewer
 		ShowEntries();
 	}
 	public void AddNewEntry(System.Data.SqlClient.SqlConnection store_connectionAldaTor,
-					Defaults.ReportKind store_systemDatabaseType,
-					System.DateTime store_systemDatabaseDate,
-					Defaults.FilterOptions store_dataSetType,
-					System.Collections.Generic.List<int> store_personnelNumbers,
-					System.Collections.Generic.List<string> store_sysDatabases)
+					Defaults.ReportKind store_reportKind,
+					System.DateTime store_startDate,
+					Defaults.FilterOptions store_filter,
+					System.Collections.Generic.List<int> store_itemIds,
+					System.Collections.Generic.List<string> store_itemNames)
 	{
 		ChangeRecord requestItem = new ChangeRecord(store_connectionAldaTor,
-										store_systemDatabaseType,
-										store_systemDatabaseDate,
-										store_dataSetType,
-										store_personnelNumbers,
-										store_sysDatabases);
+										store_reportKind,
+										store_startDate,
+										store_filter,
+										store_itemIds,
+										store_itemNames);
 		mRequestItems.Add(requestItem);
 		ShowEntries();
 	}
 
 	private void  ShowEntries()
 	{
-		string aldaTorConnection;
-		Defaults.ReportKind databaseType;
-		System.DateTime databaseDate;
-		Defaults.FilterOptions dataSetType;
-		System.Collections.Generic.List<int> personnelNumbers;
-		System.Collections.Generic.List<string> sysDatabases;
+		string connectionString;
+		Defaults.ReportKind reportKind;
+		System.DateTime startDate;
+		Defaults.FilterOptions filter;
+		System.Collections.Generic.List<int> itemIds;
+		System.Collections.Generic.List<string> itemNames;
 
 		foreach (ChangeRecord item in mRequestItems)
 		{
-			aldaTorConnection = item.ConnectionAldaTor().ConnectionString;
-			databaseType = item.SystemDatabaseType();
-			databaseDate = item.SystemDatabaseDate();
-			dataSetType = item.DataSetType();
-			personnelNumbers = item.PersonnelNumbers();
-			sysDatabases = item.SysDatabases();
+			connectionString = item.GetConnection().ConnectionString;
+			reportKind = item.GetMode();
+			startDate = item.GetStartTime();
+			filter = item.GetFilter();
+			itemIds = item.GetItemIds();
+			itemNames = item.GetItemNames();
 
-			ResultWindow duplicationShell = new ResultWindow(aldaTorConnection,
-										databaseType,
-										databaseDate,
-										dataSetType,
-										personnelNumbers,
-										sysDatabases);
-			duplicationShell.Show();
+			ResultWindow resultWindow = new ResultWindow(connectionString,
+										reportKind,
+										startDate,
+										filter,
+										itemIds,
+										itemNames);
+			resultWindow.Show();
 
 		}
 	}
