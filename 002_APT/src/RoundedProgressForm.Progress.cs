@@ -38,12 +38,12 @@ public sealed partial class RoundedProgressForm
 		this.ShowInTaskbar = false;
 		this.StartPosition = FormStartPosition.CenterScreen;
 		this.TopMost = true;
-		this.Shown += new EventHandler(this.RoundedProgressForm_Load);
+		this.Shown += new EventHandler(this.RoundedProgressForm_Shown);
 		this.ResumeLayout(false);
 		this.PerformLayout();
 	}
 
-	private void RoundedProgressForm_Load(object sender, EventArgs e)
+	private void RoundedProgressForm_Shown(object sender, EventArgs e)
 	{
 		this.stepSize = 5;
 		this.timer1.Enabled = true;
