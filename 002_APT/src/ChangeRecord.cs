@@ -35,13 +35,13 @@ public sealed class ChangeRecord {
 	/// <summary>
 	/// Replaces the default empty lists with the caller's lists, which may be null.
 	/// </summary>
-	public ChangeRecord(SqlConnection prCon, Defaults.ReportKind prFileType, DateTime prStartDate, Defaults.FilterOptions prApp, List <int> prComputers, List <string> prPCNames)  {
+	public ChangeRecord(SqlConnection prCon, Defaults.ReportKind prKind, DateTime prStartDate, Defaults.FilterOptions prFilter, List <int> prItemIds, List <string> prItemNames)  {
 		this.connection		= prCon;
-		this.mode		= prFileType;
+		this.mode		= prKind;
 		this.startTime		= prStartDate;
-		this.filter		= prApp;
-		this.itemIds		= prComputers;
-		this.itemNames		= prPCNames;
+		this.filter		= prFilter;
+		this.itemIds		= prItemIds;
+		this.itemNames		= prItemNames;
 	}
 	#endregion
 
@@ -97,14 +97,6 @@ public sealed class ChangeRecord {
 	public void SetItemIds(List <string> value) {
 		this.itemNames = value;
 	}
-
-	// The names EntryViewer reads the settings by.
-	public SqlConnection ConnectionAldaTor() { return GetConnection(); }
-	public Defaults.ReportKind SystemDatabaseType() { return GetMode(); }
-	public DateTime SystemDatabaseDate() { return GetStartTime(); }
-	public Defaults.FilterOptions DataSetType() { return GetFilter(); }
-	public List <int> PersonnelNumbers() { return GetItemIds(); }
-	public List <string> SysDatabases() { return GetItemNames(); }
 
 	#endregion
 
