@@ -20,11 +20,11 @@ namespace AldaTor
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.ecDatabase = new System.Windows.Forms.Label();
-            this.edtDatabase = new System.Windows.Forms.Label();
             this.ecServer = new System.Windows.Forms.Label();
+            this.edtDatabase = new System.Windows.Forms.Label();
             this.edtServer = new System.Windows.Forms.Label();
             this.ecPath = new System.Windows.Forms.Label();
-            this.SaveFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.edtPath = new System.Windows.Forms.TextBox();
             this.btnBrowse = new System.Windows.Forms.Button();
             this.lblBusyIndicator = new System.Windows.Forms.Label();
@@ -68,23 +68,23 @@ namespace AldaTor
             this.ecDatabase.TabIndex = 2;
             this.ecDatabase.Text = "Database";
             // 
-            // edtDatabase
-            // 
-            this.edtDatabase.AutoSize = true;
-            this.edtDatabase.Location = new System.Drawing.Point(9, 31);
-            this.edtDatabase.Name = "edtDatabase";
-            this.edtDatabase.Size = new System.Drawing.Size(41, 13);
-            this.edtDatabase.TabIndex = 3;
-            this.edtDatabase.Text = "Server";
-            // 
             // ecServer
             // 
             this.ecServer.AutoSize = true;
-            this.ecServer.Location = new System.Drawing.Point(71, 9);
+            this.ecServer.Location = new System.Drawing.Point(9, 31);
             this.ecServer.Name = "ecServer";
-            this.ecServer.Size = new System.Drawing.Size(89, 13);
-            this.ecServer.TabIndex = 4;
-            this.ecServer.Text = "AldaTor2008";
+            this.ecServer.Size = new System.Drawing.Size(41, 13);
+            this.ecServer.TabIndex = 3;
+            this.ecServer.Text = "Server";
+            // 
+            // edtDatabase
+            // 
+            this.edtDatabase.AutoSize = true;
+            this.edtDatabase.Location = new System.Drawing.Point(71, 9);
+            this.edtDatabase.Name = "edtDatabase";
+            this.edtDatabase.Size = new System.Drawing.Size(89, 13);
+            this.edtDatabase.TabIndex = 4;
+            this.edtDatabase.Text = "AldaTor2008";
             // 
             // edtServer
             // 
@@ -104,9 +104,9 @@ namespace AldaTor
             this.ecPath.TabIndex = 6;
             this.ecPath.Text = "File Path";
             // 
-            // SaveFileDialog1
+            // openFileDialog1
             // 
-            this.SaveFileDialog1.FileName = "SaveFileDialog1";
+            this.openFileDialog1.FileName = "SaveFileDialog1";
             // 
             // edtPath
             // 
@@ -194,8 +194,8 @@ namespace AldaTor
             this.Controls.Add(this.btnBrowse);
             this.Controls.Add(this.ecPath);
             this.Controls.Add(this.edtServer);
-            this.Controls.Add(this.ecServer);
             this.Controls.Add(this.edtDatabase);
+            this.Controls.Add(this.ecServer);
             this.Controls.Add(this.ecDatabase);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
@@ -203,7 +203,7 @@ namespace AldaTor
             this.Name = "frmWDatabaseBackupRestore_Simple";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Database backup to file";
-            this.Load += new System.EventHandler(this.frmBackDatabaseFileSimple_Load);
+            this.Load += new System.EventHandler(this.frmWDatabaseBackupRestore_Simple_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -214,11 +214,11 @@ namespace AldaTor
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Label ecDatabase;
-        private System.Windows.Forms.Label edtDatabase;
         private System.Windows.Forms.Label ecServer;
+        private System.Windows.Forms.Label edtDatabase;
         private System.Windows.Forms.Label edtServer;
         private System.Windows.Forms.Label ecPath;
-        private System.Windows.Forms.OpenFileDialog SaveFileDialog1;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.TextBox edtPath;
         private System.Windows.Forms.Button btnBrowse;
         private System.Windows.Forms.Label lblBusyIndicator;

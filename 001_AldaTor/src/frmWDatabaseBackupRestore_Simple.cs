@@ -122,11 +122,11 @@ namespace AldaTor
         {
             this.sqlCon = new SqlConnection(SQLCon);
 
-            // ecServer shows the database name and edtServer the data source; for "Data
+            // edtDatabase shows the database name and edtServer the data source; for "Data
             // Source=(local)\MSSQL;Initial Catalog=AldaTor2008" they show "AldaTor2008" and
             // "(local)\MSSQL".
-            ecServer.Text = sqlCon.Database.ToString();
-            edtServer.Text = sqlCon.DataSource.ToString();
+            edtDatabase.Text = sqlCon.Database;
+            edtServer.Text = sqlCon.DataSource;
 
             // result screen
             if (this.Operation == WDatabaseBackupRestoreOperation.Operation.Backup)
@@ -174,11 +174,11 @@ namespace AldaTor
             this.backupResult = BackupResultValue.Error;
             if (this.Operation == WDatabaseBackupRestoreOperation.Operation.Backup)
             {
-                var opt = new ConnectionContext();
+                var connectionContext = new ConnectionContext();
                 // A backup runs only if ConnectionContext.IsOperationPossible accepts the path and
                 // mode. In safe mode it also receives WDatabaseOptions.sqlConAldaTor; in unsafe
                 // mode it receives null.
-                if (opt.IsOperationPossible(edtPath.Text, rdoBtnDestroyBackupWithoutWarning.Checked, ConnectionContext.BackupSourceKind.ServicesServer, ConnectionContext.BackupFlag.None, ConnectionContext.BackupOption.None, "Backup database",
+                if (connectionContext.IsOperationPossible(edtPath.Text, rdoBtnDestroyBackupWithoutWarning.Checked, ConnectionContext.BackupSourceKind.ServicesServer, ConnectionContext.BackupFlag.None, ConnectionContext.BackupOption.None, "Backup database",
                     rdoBtnDestroyBackupWithoutWarning.Checked == false ? WDatabaseOptions.sqlConAldaTor : null))
                 {
                     this.backupResult = MakeBackupRestore(rdoBtnDestroyBackupWithoutWarning.Checked);
@@ -186,7 +186,7 @@ namespace AldaTor
             }
             else //restore?
             {
-                var opt = new ConnectionContext();
+                var connectionContext = new ConnectionContext();
                 // A restore overwrites the current database, so it needs an explicit Yes. The
                 // default button is No, so pressing Enter declines.
                 DialogResult result = TopMostMessageBox.Show("If you now press yes, you will never be able to recover your current database!\nAre you sure you want to restore the database from a backup file and overwrite the current database?", "Restore database backup", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
@@ -233,7 +233,7 @@ namespace AldaTor
         private BackupResultValue MakeBackupRestore(bool startActualDBmove)
         {
             WLog.Step("In MakeBackupRestore");
-            var orgCur = this.Cursor;
+            var originalCursor = this.Cursor;
             this.Cursor = Cursors.WaitCursor;
             lblBusyIndicator.Visible = true;
             // Refresh paints the wait cursor and busy label now, because the blocking call below
@@ -243,12 +243,12 @@ namespace AldaTor
             backupResult = BackupResultValue.Error;
             // Any result other than OK from BackupRestoreDatabase leaves backupResult at Error,
             // with no message shown here.
-            var okay = WDatabaseBackupRestore.BackupRestoreResult.Error;
+            var operationResult = WDatabaseBackupRestore.BackupRestoreResult.Error;
             try
             {
-                var dm = new WDatabaseBackupRestore(sqlCon.ConnectionString, edtPath.Text, rdoBtnDestroyBackupWithoutWarning.Checked, this.Operation);
-                okay = dm.BackupRestoreDatabase();
-                if (okay == WDatabaseBackupRestore.BackupRestoreResult.OK)
+                var backupRestore = new WDatabaseBackupRestore(sqlCon.ConnectionString, edtPath.Text, rdoBtnDestroyBackupWithoutWarning.Checked, this.Operation);
+                operationResult = backupRestore.BackupRestoreDatabase();
+                if (operationResult == WDatabaseBackupRestore.BackupRestoreResult.OK)
                 {
                     WLog.Step("Backup / restore done!");
                     //registry write
@@ -263,14 +263,14 @@ namespace AldaTor
                     WLog.Step("Backup / restore settings saved");
                 }
             }
-            catch (Exception g)
+            catch (Exception ex)
             {
                 // An exception is logged and shown through WError, and the result stays Error.
-                AldaTor.WLog.Step("Exception 1: " + g.Message);
+                AldaTor.WLog.Step("Exception 1: " + ex.Message);
                 if (sqlCon.State == ConnectionState.Open) sqlCon.Close();
                 lblBusyIndicator.Visible = spinner.Visible = false;
-                this.Cursor = orgCur;
-                WError.Show(System.Environment.StackTrace, g, 1000);
+                this.Cursor = originalCursor;
+                WError.Show(System.Environment.StackTrace, ex, 1000);
             }
             finally
             {
@@ -279,14 +279,14 @@ namespace AldaTor
                 WLog.Step("Exception 0: start progress cleanup");
                 if (sqlCon.State == ConnectionState.Open) sqlCon.Close();
                 lblBusyIndicator.Visible = spinner.Visible = false;
-                this.Cursor = orgCur;
+                this.Cursor = originalCursor;
                 WLog.Step("Exception 1: start progress cleanup - done");
             }
             WLog.Step("Exit MakeBackupRestore with: " + backupResult.ToString());
             return backupResult;
         }
 
-        private void frmBackDatabaseFileSimple_Load(object sender, EventArgs e)
+        private void frmWDatabaseBackupRestore_Simple_Load(object sender, EventArgs e)
         {
         }
 
