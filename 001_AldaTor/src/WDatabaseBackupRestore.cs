@@ -53,7 +53,7 @@ namespace AldaTor
 			WLog.Step("Database backup/restore start");
 
 			// Set up local variables
-			BackupRestoreResult BackupRestoreError = BackupRestoreResult.Error;
+			BackupRestoreResult operationResult = BackupRestoreResult.Error;
 
 
 			//Connection to Database
@@ -101,10 +101,10 @@ namespace AldaTor
 							if(this.m_bToLocalPC == true)
 							{							
 							//Stream out the BLOb into a physical file.
-							using (FileStream pdfFile = new FileStream(
+							using (FileStream backupFile = new FileStream(
 								this.m_strFileName,
 								FileMode.Create, FileAccess.Write))
-							using (BinaryWriter writer = new BinaryWriter(pdfFile))
+							using (BinaryWriter writer = new BinaryWriter(backupFile))
 							{
 							long startIndex = 0;
 
@@ -146,7 +146,7 @@ namespace AldaTor
 							insSqlConnection.Close();				
 						}
 
-						BackupRestoreError = BackupRestoreResult.Success;
+						operationResult = BackupRestoreResult.Success;
 
 						// Message box shouldn't be displayed if this function is being called from an automatic back up function
 						if (DisplayResult == true)
@@ -172,8 +172,8 @@ namespace AldaTor
 							insSqlConnection.Close();				
 						}
 					}			
-							WLog.Step("back up/restore result =" + BackupRestoreError.ToString());
-							return BackupRestoreError;
+							WLog.Step("back up/restore result =" + operationResult.ToString());
+							return operationResult;
 						}		
 		#endregion
 	}
