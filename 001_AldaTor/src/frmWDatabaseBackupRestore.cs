@@ -43,19 +43,19 @@ namespace AldaTor
         }
                 
         SqlConnection sqlConn;
-        Operation loadWindow;
+        Operation operation;
 
 
         #endregion
 
         /// <summary>
-        /// loadWindow must be set before the form is shown, because the Load handler wired in
+        /// operation must be set before the form is shown, because the Load handler wired in
         /// InitializeComponent reads it.
         /// </summary>
         public frmWDatabaseBackupRestore(SqlConnection SqlCon, Operation doOperation)
         {
             sqlConn = SqlCon;
-            loadWindow = doOperation;
+            operation = doOperation;
 
             InitializeComponent();
         }
@@ -281,7 +281,7 @@ namespace AldaTor
             // added again to the window height.
             int OffSet = 10;
 
-            if (loadWindow == Operation.Restore)
+            if (operation == Operation.Restore)
             {
                 groupWhichBackup.Visible = radioWhichBackup.Visible = true;
                 // With the group at its design Y of 237 and height of 112, the buttons land at 237
