@@ -85,33 +85,33 @@ namespace AldaTor
         {
             get { return regKeyExists; }
         }
-        private void createRegistryKey(Hive c, string e, string x)
+        private void createRegistryKey(Hive hive, string productID, string key)
         {
             try
             {
-                rk = c == Hive.User ? Registry.CurrentUser : Registry.LocalMachine;
-                rk.CreateSubKey("SOFTWARE" + "\\" + e + "\\" + x);
-                rk = rk.OpenSubKey("SOFTWARE" + "\\" + e + "\\" + x, true);
+                rk = hive == Hive.User ? Registry.CurrentUser : Registry.LocalMachine;
+                rk.CreateSubKey("SOFTWARE" + "\\" + productID + "\\" + key);
+                rk = rk.OpenSubKey("SOFTWARE" + "\\" + productID + "\\" + key, true);
             }
             catch (Exception)
             {
 
             }
         }
-        private void createRegistryKey(Hive c, string e)
+        private void createRegistryKey(Hive hive, string key)
         {
             try
             {
-                rk = c == Hive.User ? Registry.CurrentUser : Registry.LocalMachine;
-                if (c == Hive.User)
+                rk = hive == Hive.User ? Registry.CurrentUser : Registry.LocalMachine;
+                if (hive == Hive.User)
                 {
-                    rk.CreateSubKey(e);
-                    rk = rk.OpenSubKey(e, true);
+                    rk.CreateSubKey(key);
+                    rk = rk.OpenSubKey(key, true);
                     regKeyExists = rk != null;
                 }
                 else
                 {
-                    rk = rk.OpenSubKey(e, false);
+                    rk = rk.OpenSubKey(key, false);
                     if (rk == null)
                     {
                         regKeyExists = false;
@@ -190,15 +190,15 @@ namespace AldaTor
         }
 
         /// <summary>Return a list of the subkeynames</summary>
-        /// <returns>strl</returns>
+        /// <returns>subKeyNames</returns>
         public List<string> GetSubKeyNames()
         {
-            List<string> strl = new List<string>();
-            foreach (string str in rk.GetSubKeyNames())
+            List<string> subKeyNames = new List<string>();
+            foreach (string subKeyName in rk.GetSubKeyNames())
             {
-                strl.Add(str);
+                subKeyNames.Add(subKeyName);
             }
-            return strl;
+            return subKeyNames;
         }
     }
 }
