@@ -131,8 +131,7 @@ namespace AldaTor
         {
             // Uses pooling true and BecomesMain.Yes, so the result also replaces the shared
             // connection's string.
-            String BuildConnectionStringRet = BuildConnectionString(ServerName, DatabaseName, WindowsAuthentication, UserID, Password, true, BecomesMain.Yes);
-            return BuildConnectionStringRet;
+            return BuildConnectionString(ServerName, DatabaseName, WindowsAuthentication, UserID, Password, true, BecomesMain.Yes);
         }
 
 
@@ -143,8 +142,7 @@ namespace AldaTor
         {
             // Takes the pooling flag from the caller, but still uses BecomesMain.Yes and so
             // overwrites the shared connection's string.
-            String BuildConnectionStringRet = BuildConnectionString(ServerName, DatabaseName, WindowsAuthentication, UserID, Password, Pooling, BecomesMain.Yes);
-            return BuildConnectionStringRet;
+            return BuildConnectionString(ServerName, DatabaseName, WindowsAuthentication, UserID, Password, Pooling, BecomesMain.Yes);
         }
 
         /// <summary>
@@ -154,9 +152,7 @@ namespace AldaTor
         /// </summary>
         public static System.Data.SqlClient.SqlConnection BuildSQLConnection(String ServerName, String DatabaseName, Boolean WindowsAuthentication, String UserID, String Password, BecomesMain parBecomesMain)
         {
-            System.Data.SqlClient.SqlConnection tempConnect = new
-                System.Data.SqlClient.SqlConnection(BuildConnectionString(ServerName, DatabaseName, WindowsAuthentication, UserID, Password, parBecomesMain == BecomesMain.Yes, parBecomesMain));
-            return tempConnect;
+            return new System.Data.SqlClient.SqlConnection(BuildConnectionString(ServerName, DatabaseName, WindowsAuthentication, UserID, Password, parBecomesMain == BecomesMain.Yes, parBecomesMain));
         }
 
 
@@ -166,9 +162,7 @@ namespace AldaTor
         /// </summary>
         public static System.Data.SqlClient.SqlConnection BuildSQLConnection(String ServerName, String DatabaseName, Boolean WindowsAuthentication, String UserID, String Password, Boolean Pooling, BecomesMain parBecomesMain)
         {
-            System.Data.SqlClient.SqlConnection tempConnect = new
-                System.Data.SqlClient.SqlConnection(BuildConnectionString(ServerName, DatabaseName, WindowsAuthentication, UserID, Password, Pooling, parBecomesMain));
-            return tempConnect;
+            return new System.Data.SqlClient.SqlConnection(BuildConnectionString(ServerName, DatabaseName, WindowsAuthentication, UserID, Password, Pooling, parBecomesMain));
         }
 
 
@@ -255,7 +249,7 @@ namespace AldaTor
             {
                 WRegistry LocalRegistry = new WRegistry(WRegistry.Hive.User, WProduct.ProductIDs[0].Name, String.Empty);
 
-                object RegEntry = LocalRegistry.GetData(RegVal_DBSetupWizardHasRun.ToString()); // Must exist
+                object RegEntry = LocalRegistry.GetData(RegVal_DBSetupWizardHasRun); // Must exist
 
                 if (RegEntry == null)
                     RetVal = false;
@@ -274,7 +268,7 @@ namespace AldaTor
         /// Stops and/or starts the SQL Server service that belongs to conn's instance, on the
         /// machine named in conn.DataSource.
         /// </summary>
-        private static void EnableSQLExpressInstanceForCLR_ControlSQLService(System.Data.SqlClient.SqlConnection conn, SQLServiceActions parFlag)
+        private static void EnableSQLExpressInstanceForCLR_ControlSQLService(System.Data.SqlClient.SqlConnection conn, SQLServiceActions action)
         {
             string ServerName = conn.DataSource;
             string InstanceName = String.Empty;
@@ -302,7 +296,7 @@ namespace AldaTor
 
             // Each action looks only for Running or Stopped, so a service in a pending state
             // matches neither check and is only logged.
-            switch (parFlag)
+            switch (action)
             {
                 case SQLServiceActions.MakeSureServiceStarted:
                     {
@@ -655,7 +649,7 @@ namespace AldaTor
                 }
 
                 // Make sure the database installation wizard (our one) doesn't start up automatically
-                WRegistry LocalRegistry = new WRegistry(WRegistry.Hive.User, WProduct.ProductIDs[0].Name, String.Empty, RegVal_DBSetupWizardHasRun.ToString(), true, Microsoft.Win32.RegistryValueKind.DWord);
+                WRegistry LocalRegistry = new WRegistry(WRegistry.Hive.User, WProduct.ProductIDs[0].Name, String.Empty, RegVal_DBSetupWizardHasRun, true, Microsoft.Win32.RegistryValueKind.DWord);
             }
             catch (System.Exception)
             {
