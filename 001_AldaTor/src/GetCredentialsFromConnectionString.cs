@@ -19,18 +19,18 @@ namespace AldaTor
             //EXAMPLE OF A CONNECTION STRING
             //Data Source=(local)\\MSSQL;Initial Catalog=AldaTor2008;User ID=<user>;Password=<password>;Connect Timeout=0"
             string SectionValue = string.Empty;
-            string[] SectionNames = ConnectionString.Split(';');
-            foreach (string singleSectionName in SectionNames)
+            string[] Sections = ConnectionString.Split(';');
+            foreach (string SingleSection in Sections)
             {
                 // The keyword is matched case-insensitively anywhere in a segment, and the first
                 // matching segment wins; with no match the result is an empty string.
-                int n = singleSectionName.ToLower().IndexOf(SectionName.ToLower());
-                if (n > -1)
+                int KeywordIndex = SingleSection.ToLower().IndexOf(SectionName.ToLower());
+                if (KeywordIndex > -1)
                 {
                     // Skips the keyword and the one character after it. For "Initial
-                    // Catalog=AldaTor2008" and "initial catalog", n is 0, so the value starts at
-                    // 16 with length 28 - 15 - 1 = 12, giving "AldaTor2008".
-                    SectionValue = singleSectionName.Substring(n + SectionName.Length + 1, singleSectionName.Length - n - SectionName.Length - 1);
+                    // Catalog=AldaTor2008" and "initial catalog", KeywordIndex is 0, so the value
+                    // starts at 16 with length 28 - 15 - 1 = 12, giving "AldaTor2008".
+                    SectionValue = SingleSection.Substring(KeywordIndex + SectionName.Length + 1, SingleSection.Length - KeywordIndex - SectionName.Length - 1);
                     break;
                 }
             }
