@@ -16,7 +16,7 @@ namespace AldaTor
         /// Set once by Dispose(bool) so the final write-back happens only once; Free throws once it
         /// is set.
         /// </summary>
-        bool flagDispose;
+        bool disposed;
         string name;
         Type type;
         bool varBool;
@@ -126,7 +126,7 @@ namespace AldaTor
         /// </summary>
         public void Free()
         {
-            if (this.flagDispose)
+            if (this.disposed)
                 throw new ObjectDisposedException("WUserOption");
         }
         public void Dispose()
@@ -141,9 +141,9 @@ namespace AldaTor
         protected virtual void Dispose(bool disposedStatus)
         {
             // The flag is set before writing, so calling Dispose twice writes the value only once.
-            if (!this.flagDispose)
+            if (!this.disposed)
             {
-                this.flagDispose = true;
+                this.disposed = true;
                 this.WriteOption();
             }
         }
@@ -175,10 +175,10 @@ namespace AldaTor
             // the field then keeps whatever it already held.
             if (WProduct.ProductIDs.Count >0 && WDatabaseOptions.OrganisationName != null && WDatabaseOptions.OrganisationName.Trim() != string.Empty)
             {
-                object ob = this.GetOptionValue();
+                object storedValue = this.GetOptionValue();
                 // A missing value reads as null and takes the default; a stored "True" converts to
                 // true.
-                varBool = ob == null ? defaultValue : Convert.ToBoolean(ob);
+                varBool = storedValue == null ? defaultValue : Convert.ToBoolean(storedValue);
             }
             return returnValue;
         }
@@ -192,9 +192,9 @@ namespace AldaTor
 
             if (WProduct.ProductIDs.Count >0 && WDatabaseOptions.OrganisationName != null && WDatabaseOptions.OrganisationName.Trim() != string.Empty)
             {
-                object ob = this.GetOptionValue();
+                object storedValue = this.GetOptionValue();
                 // A stored "42" becomes 42; text that is not a number makes Convert.ToInt32 throw.
-                varInt = ob == null ? defaultValue : Convert.ToInt32(ob);
+                varInt = storedValue == null ? defaultValue : Convert.ToInt32(storedValue);
             }
             return returnValue;
         }
@@ -208,10 +208,10 @@ namespace AldaTor
 
             if (WProduct.ProductIDs.Count >0 && WDatabaseOptions.OrganisationName != null && WDatabaseOptions.OrganisationName.Trim() != string.Empty)
             {
-                object ob = this.GetOptionValue();
+                object storedValue = this.GetOptionValue();
                 // Convert.ToString keeps text as it is, so a stored empty string stays empty
                 // rather than taking the default.
-                varString = ob == null ? defaultValue : Convert.ToString(ob);
+                varString = storedValue == null ? defaultValue : Convert.ToString(storedValue);
             }
             return returnValue;
         }
@@ -219,19 +219,19 @@ namespace AldaTor
         {
             // write out the *current user reg entry only*, remember that we can never write to HKLM
             // select the right value to write out
-            object ob;
+            object valueToWrite;
             // Any type other than Bool or Int falls to the default case and writes the string
             // field.
             switch (this.type)
             {
                 case Type.Bool:
-                    ob = this.varBool;
+                    valueToWrite = this.varBool;
                     break;
                 case Type.Int:
-                    ob = this.varInt;
+                    valueToWrite = this.varInt;
                     break;
                 default :
-                    ob = this.varString;
+                    valueToWrite = this.varString;
                     break;
             }
             // Nothing is written without a product id, an organisation name and an option name,
@@ -244,7 +244,7 @@ namespace AldaTor
                     WProduct.ProductIDs[0].Name, 
                     DBRegistryEntry.RegKeyOrganisations + @"\" + WDatabaseOptions.OrganisationName + @"\" + WProduct.Options,
                     this.name,
-                    ob);
+                    valueToWrite);
             }
         }
 #endregion
