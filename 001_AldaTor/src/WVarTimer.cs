@@ -21,7 +21,7 @@ namespace AldaTor
       Minutes,
       Hours
     }
-    private List<int> CIntervals; //list of intervals to tick through
+    private List<int> IntervalList; //list of intervals to tick through
     private int OngoingInterval; //subsequent ticks
     private int IntervalCount; //sentinel to know the end of the list
     //protected variables
@@ -41,7 +41,7 @@ namespace AldaTor
     public WVarTimer(VarTimItervalUnit Unit, List<int> Intervals)
     {
       myUnit = Unit;
-      CIntervals = Intervals;
+      IntervalList = Intervals;
       OngoingInterval = 0;
       setTick();
     }
@@ -57,7 +57,7 @@ namespace AldaTor
     public WVarTimer(VarTimItervalUnit Unit, List<int> Intervals, int Ongoing)
     {
       myUnit = Unit;
-      CIntervals = Intervals;
+      IntervalList = Intervals;
       OngoingInterval = Ongoing;
       setTick();
     }
@@ -117,15 +117,15 @@ namespace AldaTor
 
     private void setTick()
     {
-      if (IntervalCount < CIntervals.Count && !skipIntervalList)
+      if (IntervalCount < IntervalList.Count && !skipIntervalList)
       {
         // use the values specified in the list of intervals
         switch (myUnit)
         {
-            case VarTimItervalUnit.Hours: this.currentInterval = this.Interval = CIntervals[IntervalCount] * 3600000; break;
-            case VarTimItervalUnit.Minutes: this.currentInterval = this.Interval = CIntervals[IntervalCount] * 60000; break;
-            case VarTimItervalUnit.Seconds: this.currentInterval = this.Interval = CIntervals[IntervalCount] * 1000; break;
-            default: this.currentInterval = this.Interval = CIntervals[IntervalCount]; break;
+            case VarTimItervalUnit.Hours: this.currentInterval = this.Interval = IntervalList[IntervalCount] * 3600000; break;
+            case VarTimItervalUnit.Minutes: this.currentInterval = this.Interval = IntervalList[IntervalCount] * 60000; break;
+            case VarTimItervalUnit.Seconds: this.currentInterval = this.Interval = IntervalList[IntervalCount] * 1000; break;
+            default: this.currentInterval = this.Interval = IntervalList[IntervalCount]; break;
         }
         IntervalCount++;
       }
