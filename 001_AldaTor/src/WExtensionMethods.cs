@@ -180,9 +180,9 @@ namespace AldaTor
             ShowTabPage(tp);
         }
 
-        private static void ShowTabPage(TabPage page, bool sh)
+        private static void ShowTabPage(TabPage page, bool show)
         {
-            if (sh == true)
+            if (show == true)
             {
                 ShowTabPage(page);
             }
@@ -191,10 +191,10 @@ namespace AldaTor
                 HideTabPage(page);
             }
         }
-        public static void WShowTabPage(this TabControl tabControl, TabPage tp, bool sh)
+        public static void WShowTabPage(this TabControl tabControl, TabPage tp, bool show)
         {
             myTabControl = tabControl;
-            ShowTabPage(tp, sh);
+            ShowTabPage(tp, show);
         }
 
         private static void ShowTabPage(TabPage page, int index)
