@@ -133,14 +133,14 @@ namespace AldaTor
             {
                 try
                 {
-                    WRegistry rdo = new WRegistry(WRegistry.Hive.User, WProduct.ProductIDs[0].Name, RegKeyOrganisations + "\\" + _organisation);
-                    rdo.WriteData(Reg_Server(), this.server);
+                    WRegistry orgReg = new WRegistry(WRegistry.Hive.User, WProduct.ProductIDs[0].Name, RegKeyOrganisations + "\\" + _organisation);
+                    orgReg.WriteData(Reg_Server(), this.server);
                     // The flag is stored as a DWord, and setRegistryEntry reads it back with
                     // Convert.ToBoolean, where any nonzero value is true.
-                    rdo.WriteData(Reg_AuthWindows(), this.authWindows, Microsoft.Win32.RegistryValueKind.DWord);
-                    rdo.WriteData(Reg_UserName(), this.userName);
-                    rdo.WriteData(Reg_Password(), encryptPassword(this.password));
-                    rdo.WriteData(Reg_Database(), this.database);
+                    orgReg.WriteData(Reg_AuthWindows(), this.authWindows, Microsoft.Win32.RegistryValueKind.DWord);
+                    orgReg.WriteData(Reg_UserName(), this.userName);
+                    orgReg.WriteData(Reg_Password(), encryptPassword(this.password));
+                    orgReg.WriteData(Reg_Database(), this.database);
 
                     this.connectionString = buildConnectionString();
                     this.sqlConn = buildSqlConn();
@@ -292,7 +292,7 @@ namespace AldaTor
 
         static string encryptPassword(string PasswordEncrypt)
         {
-            string PasswordencryptTemp = string.Empty;
+            string EncryptedPassword = string.Empty;
             WCrypt ce = new WCrypt();
             
             // The key is the current domain name plus a fixed table string, and decryptPassword
@@ -301,7 +301,7 @@ namespace AldaTor
             // Encrypts the password, then the domain, then the encrypted user name as one string,
             // so the domain acts as an end marker: with password abc and domain DOM the plaintext
             // starts abcDOM, and decryptPassword cuts at DOM to get abc back.
-            PasswordencryptTemp = ce.Encryption(PasswordEncrypt + Environment.UserDomainName + ce.Encryption(
+            EncryptedPassword = ce.Encryption(PasswordEncrypt + Environment.UserDomainName + ce.Encryption(
                         Environment.UserName,
                         WCrypt.CryptoOperation.Encrypt,
                         cryptoKey),
@@ -309,7 +309,7 @@ namespace AldaTor
                 cryptoKey);
            
             
-            return PasswordencryptTemp;
+            return EncryptedPassword;
         }
 
         static string decryptPassword(string PasswordDecrypt)
