@@ -33,7 +33,7 @@ namespace AldaTor
         /// </summary>
         WDatabaseBackupRestoreOperation.Operation Operation;
         string productID;
-        string SQLCon;
+        string SQLConString;
         /// <summary>
         /// Built in PreInitialize to read Database and DataSource for the labels and to hand its
         /// ConnectionString to MakeBackupRestore; this form never opens it, and only closes it if
@@ -58,7 +58,7 @@ namespace AldaTor
             // This constructor always means backup; the other one takes the operation explicitly.
             this.Operation = WDatabaseBackupRestoreOperation.Operation.Backup;
 
-            this.SQLCon = sqlConString;
+            this.SQLConString = sqlConString;
             // InitializeComponent must run before PreInitialize, which writes to the labels and
             // text box it creates.
             this.InitializeComponent();
@@ -80,7 +80,7 @@ namespace AldaTor
             this.productID = ProductID;
             this.Operation = parOperation;
 
-            this.SQLCon = sqlConString;
+            this.SQLConString = sqlConString;
             this.InitializeComponent();
 
             this.Icon = myIcon;
@@ -120,7 +120,7 @@ namespace AldaTor
         }
         private void PreInitialize()
         {
-            this.sqlCon = new SqlConnection(SQLCon);
+            this.sqlCon = new SqlConnection(SQLConString);
 
             // edtDatabase shows the database name and edtServer the data source; for "Data
             // Source=(local)\MSSQL;Initial Catalog=AldaTor2008" they show "AldaTor2008" and
