@@ -13,12 +13,12 @@ namespace AldaTor
         }
         public bool InstallPrerequisites(bool Prompt)
         {
-            bool r = false;
+            bool success = false;
 
             ArrayList myPrereqs = new ArrayList();
 
-            r = true;
-            return r;
+            success = true;
+            return success;
         }
     }
 }
