@@ -216,18 +216,18 @@ namespace AldaTor
             ConnectionTemp.ConnectionString = sqlConn.ConnectionString;
 
             // Alter the Database entry to be off a different Database
-            Int32 DbIndex1 = ConnectionTemp.ConnectionString.IndexOf(StringTable.bm(-933312083));
+            Int32 DbEntryIndex = ConnectionTemp.ConnectionString.IndexOf(StringTable.bm(-933312083));
             // Each search starts at the previous hit, so the markers must appear in this order. If
             // the first marker is missing, -1 is passed as the start index and IndexOf throws
             // ArgumentOutOfRangeException.
-            Int32 DbIndex2 = ConnectionTemp.ConnectionString.IndexOf(StringTable.bm(-933312069), DbIndex1);
-            Int32 DbIndex3 = ConnectionTemp.ConnectionString.IndexOf(StringTable.bm(-933312077), DbIndex2);
+            Int32 DbValueStartIndex = ConnectionTemp.ConnectionString.IndexOf(StringTable.bm(-933312069), DbEntryIndex);
+            Int32 DbValueEndIndex = ConnectionTemp.ConnectionString.IndexOf(StringTable.bm(-933312077), DbValueStartIndex);
 
-            // Removes the text strictly between DbIndex2 and DbIndex3 and puts DatabaseName there.
-            // For example, with DbIndex2 = 29 and DbIndex3 = 36, characters 30 to 35 (six of them)
-            // are removed and the name is inserted at 30.
-            ConnectionTemp.ConnectionString = ConnectionTemp.ConnectionString.Remove(DbIndex2 + 1, DbIndex3 - DbIndex2 - 1);
-            ConnectionTemp.ConnectionString = ConnectionTemp.ConnectionString.Insert(DbIndex2 + 1, DatabaseName);
+            // Removes the text strictly between DbValueStartIndex and DbValueEndIndex and puts
+            // DatabaseName there. For example, with DbValueStartIndex = 29 and DbValueEndIndex = 36,
+            // characters 30 to 35 (six of them) are removed and the name is inserted at 30.
+            ConnectionTemp.ConnectionString = ConnectionTemp.ConnectionString.Remove(DbValueStartIndex + 1, DbValueEndIndex - DbValueStartIndex - 1);
+            ConnectionTemp.ConnectionString = ConnectionTemp.ConnectionString.Insert(DbValueStartIndex + 1, DatabaseName);
 
             String TempConString = ConnectionTemp.ConnectionString;
             ConnectionTemp.Dispose();
