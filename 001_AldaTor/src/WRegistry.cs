@@ -25,39 +25,39 @@ namespace AldaTor
         public const string WPRegistryValue_UserOptions = "UserOptions";
 
         /// <summary>Standard constructor</summary>
-        public WRegistry(Hive IsUser, string Key)
+        public WRegistry(Hive hive, string Key)
         {
-            createRegistryKey(IsUser, Key);
+            createRegistryKey(hive, Key);
         }
 
         /// <summary>Standard constructor</summary>
-        public WRegistry(Hive IsUser, string ProductID, string Key)
+        public WRegistry(Hive hive, string ProductID, string Key)
         {
-            createRegistryKey(IsUser, ProductID, Key);
+            createRegistryKey(hive, ProductID, Key);
         }
 
         /// <summary>Write to the Microsoft Windows registry</summary>
-        /// <param name="IsUser">Either the  user hive or computer hive</param>
+        /// <param name="hive">Either the  user hive or computer hive</param>
         /// <param name="ProductID">The product ID</param>
         /// <param name="Key">Registry key</param>
         /// <param name="Value">Registry value</param>
         /// <param name="WriteData">Data to be written</param>
-        public WRegistry(Hive IsUser, string ProductID, string Key, string Value, object WriteData)
+        public WRegistry(Hive hive, string ProductID, string Key, string Value, object WriteData)
         {
-            createRegistryKey(IsUser, ProductID, Key);
+            createRegistryKey(hive, ProductID, Key);
             rk.SetValue(Value, WriteData);
         }
 
         /// <summary>Write to the Microsoft Windows registry</summary>
-        /// <param name="IsUser">Either the  user hive or computer hive</param>
+        /// <param name="hive">Either the  user hive or computer hive</param>
         /// <param name="ProductID">The product ID</param>
         /// <param name="Key">Registry key</param>
         /// <param name="Value">Registry value</param>
         /// <param name="WriteData">Data to be written</param>
         /// <param name="valueKind">Kind of value in private data</param>
-        public WRegistry(Hive IsUser, string ProductID, string Key, string Value, object WriteData, RegistryValueKind valueKind)
+        public WRegistry(Hive hive, string ProductID, string Key, string Value, object WriteData, RegistryValueKind valueKind)
         {
-            createRegistryKey(IsUser, ProductID, Key);
+            createRegistryKey(hive, ProductID, Key);
             rk.SetValue(Value, WriteData, valueKind);
         }
 
@@ -65,9 +65,9 @@ namespace AldaTor
         /// <param name="ProductID"></param>
         /// <param name="Key"></param>
         /// <param name="Value"></param>
-        public WRegistry(Hive IsUser, string ProductID, string Key, string Value)
+        public WRegistry(Hive hive, string ProductID, string Key, string Value)
         {
-            createRegistryKey(IsUser, ProductID, Key);
+            createRegistryKey(hive, ProductID, Key);
             registryObject = rk.GetValue(Value);
         }
 
