@@ -25,39 +25,39 @@ namespace AldaTor
         public const string WPRegistryValue_UserOptions = "UserOptions";
 
         /// <summary>Standard constructor</summary>
-        public WRegistry(Hive IsUser, string Key)
+        public WRegistry(Hive hive, string Key)
         {
-            createRegistryKey(IsUser, Key);
+            createRegistryKey(hive, Key);
         }
 
         /// <summary>Standard constructor</summary>
-        public WRegistry(Hive IsUser, string ProductID, string Key)
+        public WRegistry(Hive hive, string ProductID, string Key)
         {
-            createRegistryKey(IsUser, ProductID, Key);
+            createRegistryKey(hive, ProductID, Key);
         }
 
         /// <summary>Write to the Microsoft Windows registry</summary>
-        /// <param name="IsUser">Either the  user hive or computer hive</param>
+        /// <param name="hive">Either the  user hive or computer hive</param>
         /// <param name="ProductID">The product ID</param>
         /// <param name="Key">Registry key</param>
         /// <param name="Value">Registry value</param>
         /// <param name="WriteData">Data to be written</param>
-        public WRegistry(Hive IsUser, string ProductID, string Key, string Value, object WriteData)
+        public WRegistry(Hive hive, string ProductID, string Key, string Value, object WriteData)
         {
-            createRegistryKey(IsUser, ProductID, Key);
+            createRegistryKey(hive, ProductID, Key);
             rk.SetValue(Value, WriteData);
         }
 
         /// <summary>Write to the Microsoft Windows registry</summary>
-        /// <param name="IsUser">Either the  user hive or computer hive</param>
+        /// <param name="hive">Either the  user hive or computer hive</param>
         /// <param name="ProductID">The product ID</param>
         /// <param name="Key">Registry key</param>
         /// <param name="Value">Registry value</param>
         /// <param name="WriteData">Data to be written</param>
         /// <param name="valueKind">Kind of value in private data</param>
-        public WRegistry(Hive IsUser, string ProductID, string Key, string Value, object WriteData, RegistryValueKind valueKind)
+        public WRegistry(Hive hive, string ProductID, string Key, string Value, object WriteData, RegistryValueKind valueKind)
         {
-            createRegistryKey(IsUser, ProductID, Key);
+            createRegistryKey(hive, ProductID, Key);
             rk.SetValue(Value, WriteData, valueKind);
         }
 
@@ -65,9 +65,9 @@ namespace AldaTor
         /// <param name="ProductID"></param>
         /// <param name="Key"></param>
         /// <param name="Value"></param>
-        public WRegistry(Hive IsUser, string ProductID, string Key, string Value)
+        public WRegistry(Hive hive, string ProductID, string Key, string Value)
         {
-            createRegistryKey(IsUser, ProductID, Key);
+            createRegistryKey(hive, ProductID, Key);
             registryObject = rk.GetValue(Value);
         }
 
@@ -85,33 +85,33 @@ namespace AldaTor
         {
             get { return regKeyExists; }
         }
-        private void createRegistryKey(Hive c, string e, string x)
+        private void createRegistryKey(Hive hive, string productID, string key)
         {
             try
             {
-                rk = c == Hive.User ? Registry.CurrentUser : Registry.LocalMachine;
-                rk.CreateSubKey("SOFTWARE" + "\\" + e + "\\" + x);
-                rk = rk.OpenSubKey("SOFTWARE" + "\\" + e + "\\" + x, true);
+                rk = hive == Hive.User ? Registry.CurrentUser : Registry.LocalMachine;
+                rk.CreateSubKey("SOFTWARE" + "\\" + productID + "\\" + key);
+                rk = rk.OpenSubKey("SOFTWARE" + "\\" + productID + "\\" + key, true);
             }
             catch (Exception)
             {
 
             }
         }
-        private void createRegistryKey(Hive c, string e)
+        private void createRegistryKey(Hive hive, string key)
         {
             try
             {
-                rk = c == Hive.User ? Registry.CurrentUser : Registry.LocalMachine;
-                if (c == Hive.User)
+                rk = hive == Hive.User ? Registry.CurrentUser : Registry.LocalMachine;
+                if (hive == Hive.User)
                 {
-                    rk.CreateSubKey(e);
-                    rk = rk.OpenSubKey(e, true);
+                    rk.CreateSubKey(key);
+                    rk = rk.OpenSubKey(key, true);
                     regKeyExists = rk != null;
                 }
                 else
                 {
-                    rk = rk.OpenSubKey(e, false);
+                    rk = rk.OpenSubKey(key, false);
                     if (rk == null)
                     {
                         regKeyExists = false;
@@ -190,15 +190,15 @@ namespace AldaTor
         }
 
         /// <summary>Return a list of the subkeynames</summary>
-        /// <returns>strl</returns>
+        /// <returns>subKeyNames</returns>
         public List<string> GetSubKeyNames()
         {
-            List<string> strl = new List<string>();
-            foreach (string str in rk.GetSubKeyNames())
+            List<string> subKeyNames = new List<string>();
+            foreach (string subKeyName in rk.GetSubKeyNames())
             {
-                strl.Add(str);
+                subKeyNames.Add(subKeyName);
             }
-            return strl;
+            return subKeyNames;
         }
     }
 }
