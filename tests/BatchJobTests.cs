@@ -86,7 +86,7 @@ namespace Tests
         public void BatchRunWithoutATemplateRunsNothing()
         {
             MainForm form = TestProduct.StartProgram();
-            ConceptData.SetComment("");
+            ConceptData.SetRecordTemplate("");
             TestProduct.Private<RadioButton>(form, "ShowAllRadio").Checked = true;
             TestProduct.Private<ListView>(form, "MainList").Items[0].Selected = true;
             using (new DialogAnswerer(DialogResult.OK))

@@ -94,7 +94,7 @@ namespace Tests
         public void OptionsFormOpensWithTheCompanyIntervalAndSavesIt()
         {
             MainForm form = TestProduct.StartProgram();
-            int interval = ConceptData.GetPriority();
+            int interval = ConceptData.GetExpiryCheckInterval();
             OptionsForm options = new OptionsForm();
             options.Show();
             NumericUpDown box = TestProduct.Private<NumericUpDown>(options, "autoExpireCheckInterval");
@@ -108,7 +108,7 @@ namespace Tests
             options.Close();
 
             ConceptData.TryLoadConcept();
-            Assert.Equal(interval + 2, ConceptData.GetPriority());
+            Assert.Equal(interval + 2, ConceptData.GetExpiryCheckInterval());
             options = new OptionsForm();
             options.Show();
             Assert.True(TestProduct.Private<WCheckBox>(options, "applyFilter").Checked);

@@ -170,12 +170,12 @@ sealed class ConceptData
         sDispCode = value;
     }
 
-    public static decimal GetTotalAmount()
+    public static decimal GetMarkupRate()
     {
         return dmBaseDecimal;
     }
 
-    public static void SetTotalAmount(decimal value)
+    public static void SetMarkupRate(decimal value)
     {
         dmBaseDecimal = value;
     }
@@ -240,12 +240,12 @@ sealed class ConceptData
         nNoOfDecPGIM = value;
     }
 
-    public static int GetPriority()
+    public static int GetExpiryCheckInterval()
     {
         return nNoOfDecPRetM;
     }
 
-    public static void SetPriority(int value)
+    public static void SetExpiryCheckInterval(int value)
     {
         nNoOfDecPRetM = value;
     }
@@ -490,22 +490,22 @@ sealed class ConceptData
         bNominalPRTTradingFigures = value;
     }
 
-    public static string GetComment()
+    public static string GetRecordTemplate()
     {
         return sCompApprovalPassword;
     }
 
-    public static void SetComment(string value)
+    public static void SetRecordTemplate(string value)
     {
         sCompApprovalPassword = value;
     }
 
-    public static string GetSignature()
+    public static string GetItemTemplate()
     {
         return sJobPosition;
     }
 
-    public static void SetSignature(string value)
+    public static void SetItemTemplate(string value)
     {
         sJobPosition = value;
     }

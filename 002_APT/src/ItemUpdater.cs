@@ -7,7 +7,7 @@ using CrystalDecisions.Shared;
 
 /// <summary>
 /// Makes one item's document of a batch run (see ResultWindow): renders the report template the
-/// user chose for the kind (items: ConceptData.GetSignature(), records: GetComment()) for the item,
+/// user chose for the kind (items: ConceptData.GetItemTemplate(), records: GetRecordTemplate()) for the item,
 /// the run's date and filter, and stores it with them (apt_Document_Insert), where the report job
 /// (ReportFileExporter) finds it. It opens a connection of its own from the connection string,
 /// because ResultWindow runs it on a worker thread.
@@ -33,7 +33,7 @@ public sealed class ItemUpdater
 		this.startDate = start;
 		this.itemId = id;
 		this.filter = filterOption;
-		this.template = kind == Defaults.ReportKind.Secondary ? ConceptData.GetSignature() : ConceptData.GetComment();
+		this.template = kind == Defaults.ReportKind.Secondary ? ConceptData.GetItemTemplate() : ConceptData.GetRecordTemplate();
 		this.TemplateExists = File.Exists(this.template);
 	}
 

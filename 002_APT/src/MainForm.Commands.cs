@@ -436,8 +436,8 @@ public sealed partial class MainForm : AldaTor.WForm
         switch (reportKind)
         {
             case Defaults.ReportKind.Primary:
-                ConceptData.SetComment(PickFileIfMissing(ConceptData.GetComment()));
-                if (ConceptData.GetComment().Trim().Length > 0)
+                ConceptData.SetRecordTemplate(PickFileIfMissing(ConceptData.GetRecordTemplate()));
+                if (ConceptData.GetRecordTemplate().Trim().Length > 0)
                 {
                     for (int i = 0; i < MainList.SelectedItems.Count; i++)
                     {
@@ -450,8 +450,8 @@ public sealed partial class MainForm : AldaTor.WForm
                 }
                 break;
             case Defaults.ReportKind.Secondary:
-                ConceptData.SetSignature(PickFileIfMissing(ConceptData.GetSignature()));
-                if (ConceptData.GetSignature().Trim().Length > 0)
+                ConceptData.SetItemTemplate(PickFileIfMissing(ConceptData.GetItemTemplate()));
+                if (ConceptData.GetItemTemplate().Trim().Length > 0)
                 {
                     for (int i = 0; i < ItemList.SelectedItems.Count; i++)
                     {

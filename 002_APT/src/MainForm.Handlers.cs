@@ -204,7 +204,7 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         new AppTheme();
         List<int> IDs=new List<int>();
-        foreach (AppTheme.SettingsItem Occasions in pendingSelection.GetOccasionsBetweenDate(ConceptData.GetPriority(), WorkflowFilter, IN_TimeFilter))
+        foreach (AppTheme.SettingsItem Occasions in pendingSelection.GetOccasionsBetweenDate(ConceptData.GetExpiryCheckInterval(), WorkflowFilter, IN_TimeFilter))
         {
             IDs.Add(Occasions.itemId);
         }

@@ -242,7 +242,7 @@ public sealed class OptionsForm : Form
         this.applyFilter.InitialiseUserOptions(base.Name);
         this.filterClearExisting.InitialiseUserOptions(base.Name);
         this.filterSetExisting.InitialiseUserOptions(base.Name);
-        this.autoExpireCheckInterval.Value = ConceptData.GetPriority();
+        this.autoExpireCheckInterval.Value = ConceptData.GetExpiryCheckInterval();
     }
 
     private void OptionsForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -298,7 +298,7 @@ public sealed class OptionsForm : Form
         AppTheme appTheme = new AppTheme();
         if (this.isExpireUpdated)
         {
-            ConceptData.SetPriority(Convert.ToInt32(this.autoExpireCheckInterval.Value));
+            ConceptData.SetExpiryCheckInterval(Convert.ToInt32(this.autoExpireCheckInterval.Value));
             ConceptData.SaveConcept();
         }
         EntryViewer entryViewer = new EntryViewer();

@@ -414,8 +414,8 @@ namespace APT
                     // When this differs from the current value, ValueChanged fires and
                     // UpdateTotals fills the period, allocated and balance labels.
                     this.dateTimePickerDate.Value = DateTime.Today;
-                    // In adding mode the rate is ConceptData.GetTotalAmount scaled by 100.
-                    this.markupRate = ConceptData.GetTotalAmount() * new decimal(100);
+                    // In adding mode the rate is ConceptData.GetMarkupRate scaled by 100.
+                    this.markupRate = ConceptData.GetMarkupRate() * new decimal(100);
                     this.labelBalance.Text = ConceptData.GetCurrencySymbol() + string.Format(StringResolver.ResolveString(1740139661), 0);
                 }
                 else
