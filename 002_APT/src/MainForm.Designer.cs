@@ -28,7 +28,7 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem21 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolSeparator4 = new System.Windows.Forms.ToolStripSeparator();
 		this.toolMenuItem22 = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
+		this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.helpLinkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
@@ -36,7 +36,7 @@ public sealed partial class MainForm : WForm {
 		this.restoreMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.backupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.versionCheckMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
 		this.supportPageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolMenuItem33 = new System.Windows.Forms.ToolStripMenuItem();
@@ -326,8 +326,8 @@ public sealed partial class MainForm : WForm {
 		{
 			this.toolMenuItem1,
 			this.toolMenuItem19,
-			this.toolMenuItem7,
-			this.toolMenuItem2
+			this.toolsMenuItem,
+			this.helpMenuItem
 		});
 		this.mainMenu.Location = new System.Drawing.Point(0, 0);
 		this.mainMenu.Name = StringResolver.ResolveString(1740116914);
@@ -406,7 +406,7 @@ public sealed partial class MainForm : WForm {
 		this.toolMenuItem22.Size = new System.Drawing.Size(258, 22);
 		this.toolMenuItem22.Text = StringResolver.ResolveString(1740116365);
 		this.toolMenuItem22.Visible = false;
-		this.toolMenuItem7.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.toolsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.helpLinkMenuItem,
 			this.toolMenuItem9,
@@ -414,10 +414,10 @@ public sealed partial class MainForm : WForm {
 			this.backupMenuItem,
 			this.versionCheckMenuItem
 		});
-		this.toolMenuItem7.Image = (System.Drawing.Image)ImageResources.are();
-		this.toolMenuItem7.Name = StringResolver.ResolveString(1740116377);
-		this.toolMenuItem7.Size = new System.Drawing.Size(60, 20);
-		this.toolMenuItem7.Text = StringResolver.ResolveString(1740116448);
+		this.toolsMenuItem.Image = (System.Drawing.Image)ImageResources.are();
+		this.toolsMenuItem.Name = StringResolver.ResolveString(1740116377);
+		this.toolsMenuItem.Size = new System.Drawing.Size(60, 20);
+		this.toolsMenuItem.Text = StringResolver.ResolveString(1740116448);
 		this.helpLinkMenuItem.Image = (System.Drawing.Image)ImageResources.aqi();
 		this.helpLinkMenuItem.Name = StringResolver.ResolveString(1740116468);
 		this.helpLinkMenuItem.Size = new System.Drawing.Size(156, 22);
@@ -456,7 +456,7 @@ public sealed partial class MainForm : WForm {
 		this.versionCheckMenuItem.Size = new System.Drawing.Size(156, 22);
 		this.versionCheckMenuItem.Text = StringResolver.ResolveString(1740119102);
 		this.versionCheckMenuItem.Click += new System.EventHandler(this.CheckVersionAndUpgrade);
-		this.toolMenuItem2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+		this.helpMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
 		{
 			this.toolMenuItem3,
 			this.supportPageMenuItem,
@@ -467,10 +467,10 @@ public sealed partial class MainForm : WForm {
 			this.toolMenuItem32,
 			this.aboutMenuItem
 		});
-		this.toolMenuItem2.Image = (System.Drawing.Image)ImageResources.aqn();
-		this.toolMenuItem2.Name = StringResolver.ResolveString(1740115699);
-		this.toolMenuItem2.Size = new System.Drawing.Size(56, 20);
-		this.toolMenuItem2.Text = StringResolver.ResolveString(1740115671);
+		this.helpMenuItem.Image = (System.Drawing.Image)ImageResources.aqn();
+		this.helpMenuItem.Name = StringResolver.ResolveString(1740115699);
+		this.helpMenuItem.Size = new System.Drawing.Size(56, 20);
+		this.helpMenuItem.Text = StringResolver.ResolveString(1740115671);
 		this.toolMenuItem3.Image = (System.Drawing.Image)ImageResources.aqp();
 		this.toolMenuItem3.Name = StringResolver.ResolveString(1740115496);
 		this.toolMenuItem3.Size = new System.Drawing.Size(180, 22);

@@ -87,14 +87,14 @@ public sealed partial class MainForm : AldaTor.WForm
     private System.Windows.Forms.MenuItem legacyMenuItem18;
     private System.ComponentModel.BackgroundWorker saveWorker;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem1;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem2;
+    private System.Windows.Forms.ToolStripMenuItem helpMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem3;
     private System.Windows.Forms.ToolStripMenuItem aboutMenuItem;
     private System.Windows.Forms.ToolStripMenuItem addHelpContextMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolSeparator1;
     private System.Windows.Forms.ToolStripSeparator toolSeparator2;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem6;
-    private System.Windows.Forms.ToolStripMenuItem toolMenuItem7;
+    private System.Windows.Forms.ToolStripMenuItem toolsMenuItem;
     private System.Windows.Forms.ToolStripMenuItem helpLinkMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolMenuItem9;
     private System.Windows.Forms.ToolStripMenuItem restoreMenuItem;
