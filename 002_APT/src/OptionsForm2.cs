@@ -170,15 +170,4 @@ public sealed partial class OptionsForm2 : Form
 	private Panel panel3;
 	private Button button10;
 	private double fontScale = 1.0;
-	private bool flag1;
-	private int value1;
-	private int value2;
-	private bool flag2;
-	private bool flag3;
-	private int value3;
-	private int value4;
-	private bool flag4;
-	private bool flag5;
-	private int value5;
-	private int value6;
 }
