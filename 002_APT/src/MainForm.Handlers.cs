@@ -47,12 +47,12 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void UpdateHelpVisibility()
     {
-        helpText.Visible = ((ListView)ItemList).Items.Count <= 2 && searchTextBox.Text.Trim() == string.Empty;
-        activityListHelp.Visible = ((ListView)MainList).Items.Count <= 2 && searchBox.Text.Trim() == string.Empty;
-        firstHelpText.Visible = ((ListView)DetailList).Items.Count <= 2;
-        childListHelp.Visible = ((ListView)AuxList).Items.Count <= 2;
-        archiveListHelp.Visible = ((ListView)SecondaryList).Items.Count <= 2;
-        nestedHelpText.Visible = ((ListView)EntryList).Items.Count <= 2;
+        helpText.Visible = ItemList.Items.Count <= 2 && searchTextBox.Text.Trim() == string.Empty;
+        activityListHelp.Visible = MainList.Items.Count <= 2 && searchBox.Text.Trim() == string.Empty;
+        firstHelpText.Visible = DetailList.Items.Count <= 2;
+        childListHelp.Visible = AuxList.Items.Count <= 2;
+        archiveListHelp.Visible = SecondaryList.Items.Count <= 2;
+        nestedHelpText.Visible = EntryList.Items.Count <= 2;
     }
 
     private void ApplyHelpSetting()
@@ -87,10 +87,10 @@ public sealed partial class MainForm : AldaTor.WForm
     #region Activities
     private void ShowSelectedActivity()
     {
-        if (((ListView)MainList).SelectedItems.Count > 0)
+        if (MainList.SelectedItems.Count > 0)
         {
-            int index = ((ListView)MainList).SelectedItems[0].Index;
-            detailTextBox.Text = ((ListView)MainList).Items[index].SubItems[8].Text;
+            int index = MainList.SelectedItems[0].Index;
+            detailTextBox.Text = MainList.Items[index].SubItems[8].Text;
             RefreshSummary();
             ReloadDetailItems();
             LoadLines();
@@ -102,7 +102,7 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void OnActivitySelectionChanged(object sender, System.EventArgs e)
     {
-        if (((ListView)MainList).SelectedItems.Count == 0)
+        if (MainList.SelectedItems.Count == 0)
         {
             ClearActivityDetails();
         }
@@ -126,12 +126,12 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void OnDeleteSelectedClick(object sender, System.EventArgs e)
     {
-        for (int index = 0; index < ((ListView)MainList).SelectedItems.Count; index++)
+        for (int index = 0; index < MainList.SelectedItems.Count; index++)
         {
             using (SqlCommand statusCommand = new SqlCommand(StringResolver.ResolveString(1740138448), AldaTor.WDatabaseOptions.sqlConAldaTor))
             {
                 statusCommand.CommandType = CommandType.StoredProcedure;
-                statusCommand.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = ((ListView)MainList).SelectedItems[index].SubItems[6].Text;
+                statusCommand.Parameters.Add(StringResolver.ResolveString(1740112086), SqlDbType.Int).Value = MainList.SelectedItems[index].SubItems[6].Text;
                 statusCommand.Parameters.Add(StringResolver.ResolveString(1740138296), SqlDbType.TinyInt).Value = Defaults.TwoCode + 1;
                 if (AldaTor.WDatabaseOptions.SqlConAldaTorOpen())
                 {
@@ -219,9 +219,9 @@ public sealed partial class MainForm : AldaTor.WForm
     private void OnDetailTitleChanged(object e, System.EventArgs es)
     {
         ((Control)detailPanel).Visible = detailSplitter.Visible = detailTextBox.Text.Trim() != string.Empty;
-        if (((ListView)MainList).SelectedItems.Count > 0)
+        if (MainList.SelectedItems.Count > 0)
         {
-            ((ListView)MainList).SelectedItems[0].EnsureVisible();
+            MainList.SelectedItems[0].EnsureVisible();
         }
     }
     #endregion
@@ -287,7 +287,7 @@ public sealed partial class MainForm : AldaTor.WForm
     {
         if (!isRefreshing && !isBusy)
         {
-            if (((ListView)ItemList).SelectedItems.Count == 0)
+            if (ItemList.SelectedItems.Count == 0)
             {
                 ResetItemDetails();
             }
@@ -342,7 +342,7 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void OnNotesItemDoubleClick(object sender, System.EventArgs e)
     {
-        OpenDetailFor(((ListView)EntryList).SelectedItems[0].SubItems[4].Text);
+        OpenDetailFor(EntryList.SelectedItems[0].SubItems[4].Text);
     }
 
     private void OnFilterBarResize(object sender, System.EventArgs e)
@@ -354,37 +354,37 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void OnAttachmentColumnResized(object sender, ColumnWidthChangedEventArgs e)
     {
-        if (((ListView)AdjustmentList).Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
+        if (AdjustmentList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
-            ((ListView)AdjustmentList).Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
+            AdjustmentList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
 
     private void OnNotesColumnResized(object sender, ColumnWidthChangedEventArgs e)
     {
-        if (((ListView)EntryList).Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
+        if (EntryList.Columns[e.ColumnIndex].Width < AppTheme.defaultFontSize)
         {
-            ((ListView)EntryList).Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
+            EntryList.Columns[e.ColumnIndex].Width = AppTheme.defaultFontSize;
         }
     }
 
     private void OnAttachmentItemDoubleClick(object sender, System.EventArgs e)
     {
-        OpenDetailFor(((ListView)AdjustmentList).SelectedItems[0].SubItems[7].Text);
+        OpenDetailFor(AdjustmentList.SelectedItems[0].SubItems[7].Text);
     }
 
     private void SelectActivityById(string activityId)
     {
         this.Cursor = Cursors.WaitCursor;
-        ((ListView)MainList).SelectedItems.Clear();
+        MainList.SelectedItems.Clear();
         otherStatusesMenuItem.Checked = true;
         ReloadActivities();
-        for (int index = 0; index < ((ListView)MainList).Items.Count; index++)
+        for (int index = 0; index < MainList.Items.Count; index++)
         {
-            if (((ListView)MainList).Items[index].SubItems[6].Text == activityId)
+            if (MainList.Items[index].SubItems[6].Text == activityId)
             {
-                ((ListView)MainList).Items[index].Selected = true;
-                ((ListView)MainList).Items[index].EnsureVisible();
+                MainList.Items[index].Selected = true;
+                MainList.Items[index].EnsureVisible();
                 break;
             }
         }
@@ -394,34 +394,34 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void OnOpenAttachedActivityClick(object sender, System.EventArgs e)
     {
-        SelectActivityById(((ListView)AdjustmentList).SelectedItems[0].SubItems[7].Text);
+        SelectActivityById(AdjustmentList.SelectedItems[0].SubItems[7].Text);
     }
 
     private void OnAttachmentDoubleClick(object sender, System.EventArgs e)
     {
-        if (((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text != string.Empty)
+        if (AdjustmentList.SelectedItems[0].SubItems[3].Text != string.Empty)
         {
-            SelectActivityById(((ListView)AdjustmentList).SelectedItems[0].SubItems[7].Text);
+            SelectActivityById(AdjustmentList.SelectedItems[0].SubItems[7].Text);
             return;
         }
-        OpenDetailFor(((ListView)AdjustmentList).SelectedItems[0].SubItems[7].Text);
+        OpenDetailFor(AdjustmentList.SelectedItems[0].SubItems[7].Text);
     }
 
     private void OnShowAttachmentClick(object sender, System.EventArgs e)
     {
-        ReportFileExporter exporter = new ReportFileExporter(default(Defaults.ReportKind), Convert.ToInt32(((ListView)AdjustmentList).SelectedItems[0].SubItems[7].Text));
+        ReportFileExporter exporter = new ReportFileExporter(default(Defaults.ReportKind), Convert.ToInt32(AdjustmentList.SelectedItems[0].SubItems[7].Text));
         exporter.OpenTempFile();
     }
 
     private void OnAttachmentSelectionChanged(object sender, System.EventArgs e)
     {
-        if (((ListView)AdjustmentList).SelectedItems.Count == 0)
+        if (AdjustmentList.SelectedItems.Count == 0)
         {
             openActivityMenuItem.Visible = showAttachmentMenuItem.Visible = attachMenuItem.Visible = false;
             return;
         }
-        openActivityMenuItem.Visible = showAttachmentMenuItem.Visible = ((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text != string.Empty;
-        attachMenuItem.Visible = ((ListView)AdjustmentList).SelectedItems[0].SubItems[3].Text == string.Empty;
+        openActivityMenuItem.Visible = showAttachmentMenuItem.Visible = AdjustmentList.SelectedItems[0].SubItems[3].Text != string.Empty;
+        attachMenuItem.Visible = AdjustmentList.SelectedItems[0].SubItems[3].Text == string.Empty;
     }
 
     private void OnNestedTextBoxTextChanged(object sender, System.EventArgs e)
@@ -453,7 +453,7 @@ public sealed partial class MainForm : AldaTor.WForm
         WExtensionMethods.WShowTabPage(detailTabs, nestedTab2, allFilterRadio.Checked);
         WExtensionMethods.WShowTabPage(detailTabs, attachmentsTab, allFilterRadio.Checked);
         WExtensionMethods.WSelectTabPage(detailTabs, detailsTab);
-        ((ListView)ItemList).SelectedItems.Clear();
+        ItemList.SelectedItems.Clear();
         ResetItemDetails();
         isRefreshing = false;
 
