@@ -16,7 +16,7 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void InitialiseForm()
     {
-        pendingSelection = new AppTheme();
+        dueRecords = new AppTheme();
 
         LoadItemList();
         allFilterRadio.Checked = true;
@@ -202,9 +202,8 @@ public sealed partial class MainForm : AldaTor.WForm
     #region GetDateSelectionIDs
     private List<int> LoadScheduledDays(AppTheme.ItemMode WorkflowFilter, DateTime IN_TimeFilter)
     {
-        new AppTheme();
         List<int> IDs=new List<int>();
-        foreach (AppTheme.SettingsItem Occasions in pendingSelection.GetOccasionsBetweenDate(ConceptData.GetExpiryCheckInterval(), WorkflowFilter, IN_TimeFilter))
+        foreach (AppTheme.SettingsItem Occasions in dueRecords.GetOccasionsBetweenDate(ConceptData.GetExpiryCheckInterval(), WorkflowFilter, IN_TimeFilter))
         {
             IDs.Add(Occasions.itemId);
         }
@@ -218,7 +217,7 @@ public sealed partial class MainForm : AldaTor.WForm
     #region OnDetailTitleChanged
     private void OnDetailTitleChanged(object e, System.EventArgs es)
     {
-        ((Control)detailPanel).Visible = detailSplitter.Visible = detailTextBox.Text.Trim() != string.Empty;
+        detailPanel.Visible = detailSplitter.Visible = detailTextBox.Text.Trim() != string.Empty;
         if (MainList.SelectedItems.Count > 0)
         {
             MainList.SelectedItems[0].EnsureVisible();
@@ -347,8 +346,8 @@ public sealed partial class MainForm : AldaTor.WForm
 
     private void OnFilterBarResize(object sender, System.EventArgs e)
     {
-        searchBox.Location = new Point(((Control)filterBarPanel).Size.Width - searchBox.Size.Width, searchBox.Location.Y);
-        searchBoxLabel.Location = new Point(((Control)filterBarPanel).Size.Width - searchBox.Size.Width - searchBoxLabel.Size.Width - 10, searchBoxLabel.Location.Y);
+        searchBox.Location = new Point(filterBarPanel.Size.Width - searchBox.Size.Width, searchBox.Location.Y);
+        searchBoxLabel.Location = new Point(filterBarPanel.Size.Width - searchBox.Size.Width - searchBoxLabel.Size.Width - 10, searchBoxLabel.Location.Y);
         searchLabel.Location = new Point(searchBoxLabel.Location.X - searchLabel.Size.Width - 10, searchLabel.Location.Y);
     }
 

@@ -303,7 +303,7 @@ public sealed partial class MainForm : AldaTor.WForm
     private AldaTor.ListViewSortManager nestedListSorter;
     private AldaTor.ListViewSortManager fourthListSorter;
     private string selectedKeyText;
-    private AppTheme pendingSelection;
+    private AppTheme dueRecords;
     private bool IsLocked;
     private System.Windows.Forms.ToolStripControlHost datePickerHost;
     private bool isBusy;
